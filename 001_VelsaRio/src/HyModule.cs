@@ -1,0 +1,285 @@
+using System;
+using VelsaRio;
+using System.Windows.Forms;
+
+using System.Drawing;
+
+namespace VelsaRio
+{
+    /// <summary>
+    /// HyModule class  interface of Module class.
+    /// </summary>
+    public class HyModule : Module
+    { 
+        # region initilize
+         /// <summary>
+         /// Passes the handle straight to the Module base; this class keeps no state of its own.
+         /// </summary>
+         public HyModule(int handle):base(handle)
+        {
+        }
+
+        public HyModule(){}
+
+        /// <summary>
+        /// Only hides the capture-trace menu item; the cast fails unless the monitor passed in is
+        /// an HYMonitor.
+        /// </summary>
+        public override void Initial(InstrumentMonitor imfrm, short type)
+        {
+            HYMonitor frm = (HYMonitor)imfrm;
+            frm.captureTraceForAnalysisToolStripMenuItem.Visible = false;
+        }
+
+        #endregion 
+
+        /// 
+        /// 以下都是抽象方法，现在的实现基本为空
+        /// 
+
+        public override Bitmap CreateMonitorPic(int width, int height)
+        {
+            // Returns null, so callers must handle a missing monitor picture.
+            return null;
+        }
+
+        public override Bitmap CreateFilePic(int width, int height, int mode)
+        {
+            return null;
+        }
+
+        public override void DrawMonitorGrapics(Graphics gdi, 
+         int left, int top, int width, int height ,short type)
+        {
+        }
+
+
+        public override void ShowControlPanel(int n, short language, string sn, Form owner)
+        {
+        }
+
+        public override void ToolAction(int n)
+        {
+        }
+
+        public override bool ShowMousePanel(int x , int y)
+        {
+            return false;
+        }
+
+        public override void OpenMousePanel(int x, int y, short language, string sn, Form owner)
+        {
+        }
+
+        public override void DrawZoomRegion(Graphics g, int x, int y)
+        {
+        }
+
+        public override void ZoomOver(int x, int y)
+        {
+        }
+
+        public override bool ZoomStart(int x, int y)
+        {
+            return false;
+        }
+
+        public override bool ImportFile(string path ,short index)
+        {
+            // Always reports success without reading the file.
+            return true;
+        }
+
+        public override void SaveFiles(string path)
+        {
+        }
+
+        public override Parameters GetParameters(string str)
+        {
+            return null;
+        }
+
+         public override Bitmap CopyImage(int width, int height, short type)
+         {
+             return null;
+         }
+
+         public override bool ShowMarkers(int x)
+         {
+             return false;
+         }
+
+         public override Bitmap DrawBasicPic(int width, int height)
+         {
+             return null;
+         }
+
+         public override Bitmap DrawMarkerPic(Bitmap bmp, int x)
+         {
+             return null;
+         }
+         public override void SetMarker(int x)
+         {
+         }
+         public override void StepChange(int n)
+         {
+         }
+         public override DeviceFileOperation[]  FileOptFactory(FileOperation  fop){
+             return null;
+         }
+         public override bool IsChanged()
+         {
+             return false;
+         }
+         public override void ImportTraceData(Module m)
+         {
+         }
+
+
+         public override void AddInterval()
+         {
+         }
+
+         public override void SpecialAction(int act)
+         {
+         }
+
+        /// <summary>
+        /// 获取系统规定命令
+        /// </summary>
+        /// <param name="n">代码中数字</param>
+        /// <returns></returns>
+         public override string GetSysCmd(int n)
+         {
+             // Returns the same query command whatever n is.
+             return "debug:pc:allpara?";
+         }
+         
+         public override void UpdateKeyPad(ControlPanel keypad)
+         {
+         }
+
+         public override void MonitorSizeChange(int width, int height)
+         {
+         }
+
+
+         public override void Dispose()
+         {
+         }
+
+         public override void KeysProcess(Keys keycode)
+         {
+
+         }
+
+        /// <summary>
+        /// Accepts null, so callers can pass a picture from the null-returning methods above.
+        /// </summary>
+        public override void PicDispose(Bitmap bmp)
+        {
+            if (bmp != null)
+            {
+                bmp.Dispose();
+            }
+        }
+
+ #region Help
+
+         /// <summary>
+         /// 读写分开
+         /// </summary>
+         /// <param name="n"></param>
+         /// <param name="k"></param>
+         /// <returns></returns>
+         protected int Counter(ref int n, int k)
+         {
+            n += k;
+            return n ;
+         }
+
+         public virtual void MouseDoubleClick(int x, int y, bool flag)
+         {
+         }
+
+         /// <summary>
+        /// Filelist 快速查看
+        /// </summary>
+        /// <param name="frame">帧号</param>
+         public virtual void FileQuickView(int frame, int action)
+         {
+         }
+
+         /// <summary>
+         /// Returns exactly count bytes: the string encoded with the system default code page, cut
+         /// off at count bytes, or zero-padded when shorter. A null string gives count zero bytes.
+         /// </summary>
+         protected byte[] ToFormatBytes(String str, int count)
+         {
+             byte[] bs = new byte[count];
+             if (str==null)
+             {
+                 return bs;
+             }
+             
+             byte[] temp = System.Text.Encoding.Default.GetBytes(str);
+             int size = temp.Length < count ? temp.Length : count;
+
+             for (int i = 0; i < size; i++)
+             {
+                 bs[i] = temp[i];
+             }
+             return bs;
+         }
+
+
+         /// <summary>
+         /// Reads up to length bytes as one char each and stops at the first zero byte, but always
+         /// advances start by the full length, so fixed-width fields stay aligned. Throws if start
+         /// + length runs past the buffer before a zero byte is met.
+         /// </summary>
+         protected String ToFormatStr(byte[] buffer, ref int start, int length)
+         {
+             string ss = "";
+             for (int i = 0; i < length; i++)
+             {
+                 if (buffer[start + i] == 0)
+                 {
+                     break;
+                 }
+                 else
+                 {
+                     ss += (char)buffer[start + i];
+                 }
+             }
+             start +=  length;
+             return ss;
+         }
+
+         protected string GetGpsInfor(HY_sysinformation sysinfor)
+         {
+             string strGps = "";
+
+             double int1, int2, int3;
+             // Splits a value such as 120.3045 into 120, 30 and (0.0045 * 6000) = 27, giving
+             // "120.30.27E".
+             int1 = Math.Floor(sysinfor.gpslongitude);
+             int2 = Math.Floor((sysinfor.gpslongitude - int1) * 100);
+             int3 = ((sysinfor.gpslongitude - int1 - int2 / 100) * 6000);
+             // 0x45 is ASCII 'E'; any other byte is shown as west.
+             strGps = int1 + "." + int2 + "." + (int)int3 + ((sysinfor.gpsew == 0x45 ? "E" : "W"));
+
+             int1 = Math.Floor(sysinfor.gpslatitude);
+             int2 = Math.Floor((sysinfor.gpslatitude - int1) * 100);
+             int3 = ((sysinfor.gpslatitude - int1 - int2 / 100) * 6000);
+             // 0x4e is ASCII 'N'; any other byte is shown as south.
+             strGps = strGps + "," + int1 + "." + int2 + "." + (int)int3 + ((sysinfor.gpsns == 0x4e ? "N" : "S"));
+             strGps = strGps + "," + sysinfor.gpsmsl + "m";
+
+             return strGps;
+         }
+
+ #endregion
+
+    }
+}
