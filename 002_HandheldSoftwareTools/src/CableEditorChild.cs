@@ -5,7 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 using System.Text.RegularExpressions;
-using MessageEventArgs;
+using static Handheld_Software_Tools.MessageEventArgs;
 
 namespace Handheld_Software_Tools
 {

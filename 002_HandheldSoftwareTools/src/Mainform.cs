@@ -1,0 +1,293 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Windows.Forms;
+
+namespace Handheld_Software_Tools
+{
+    /// <summary>
+    /// The MDI main window. Its menus and toolbar reach the plot windows through GuiController
+    /// (dialogs and tools) and GraphicsController (file and display commands).
+    /// </summary>
+    public partial class Mainform : Form
+    {
+        /// <summary>
+        /// Number for the next "New_Chart" and "Smith_Chart" window.
+        /// </summary>
+        public static int UnsaveGp = 0;
+        public static int UnsaveSmp = 0;
+        /// <summary>
+        /// Number of open plot windows.
+        /// </summary>
+        public static int FormCount = 0;
+        /// <summary>
+        /// Counts the plot windows that cancelled their close while the program exits.
+        /// </summary>
+        public static int Cancel = 0;
+        /// <summary>
+        /// DisplayType of the trace being dragged for an overlay.
+        /// </summary>
+        public static int Type = 0;
+        /// <summary>
+        /// Install folder with a trailing separator; Logo.bmp and magnify.cur are read from it.
+        /// </summary>
+        public static string FullInstallPath = Application.StartupPath + Path.DirectorySeparatorChar;
+        /// <summary>
+        /// Titles of the open plots, filled for the print dialog.
+        /// </summary>
+        public static ArrayList FNcontainer = null;
+
+        private GuiController gc = new GuiController();
+        private GraphicsController gfc = new GraphicsController();
+        private string dataPath;
+
+        public Mainform(string dataPath)
+        {
+            InitializeComponent();
+            gc.mfrm = this;
+            this.dataPath = dataPath;
+        }
+
+        /// <summary>
+        /// Status text of the mouse function of the plot windows.
+        /// </summary>
+        public string MouseFunction
+        {
+            set { toolStripStatusLabel2.Text = value; }
+        }
+
+        /// <summary>
+        /// True shows the marker/limit/zoom image on the mouse function button, false the overlay one.
+        /// </summary>
+        public bool MFimage
+        {
+            set
+            {
+                tsbMouseFunction.Image = (System.Drawing.Image)new System.ComponentModel.ComponentResourceManager(typeof(Mainform)).GetObject(value ? "tsbMouseFunction.Image" : "tsbMouseFunctionOverlay.Image");
+                plotOverlayingToolStripMenuItem.Checked = !value;
+            }
+        }
+
+        private void Mainform_Load(object sender, EventArgs e)
+        {
+            MessageEvent.ShowDotValueEvent.Instance().OnShowDotValue += new MessageEvent.ShowDotValueEvent.ShowDotValueHandler(OnShowDotValue);
+            MessageEvent.UpdateEvent.Instance().OnUpdate += new MessageEvent.UpdateEvent.UpdateHandler(OnUpdate);
+            if (dataPath != "")
+                gfc.OpenHistoryFile(this, dataPath);
+        }
+
+        /// <summary>
+        /// Every plot window is asked to close; one that is cancelled keeps the program open.
+        /// </summary>
+        private void Mainform_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            Cancel = 0;
+            MessageEvent.SavePlotClosingEvent.Instance().SendMessage();
+            if (Cancel > 0)
+            {
+                e.Cancel = true;
+                Cancel = 0;
+            }
+        }
+
+        private void Mainform_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            MessageEvent.ShowDotValueEvent.Instance().OnShowDotValue -= new MessageEvent.ShowDotValueEvent.ShowDotValueHandler(OnShowDotValue);
+            MessageEvent.UpdateEvent.Instance().OnUpdate -= new MessageEvent.UpdateEvent.UpdateHandler(OnUpdate);
+        }
+
+        private void OnShowDotValue(object o, MessageEventArgs.UpdateLimitValueArgs e)
+        {
+            toolStripStatusLabel1.Text = e.LimitValue;
+        }
+
+        /// <summary>
+        /// A plot window has closed.
+        /// </summary>
+        private void OnUpdate(object o, EventArgs e)
+        {
+            FormCount--;
+        }
+
+        private void openToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gfc.OpenFile(this);
+        }
+
+        private void saveToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gfc.Save(true);
+        }
+
+        private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gfc.Save(false);
+        }
+
+        private void saveToDatabaseToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gc.SavePlotToDB(false);
+        }
+
+        private void saveToDatabaseAsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gc.SavePlotToDB(true);
+        }
+
+        private void openDatabaseToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gc.ShowSelDBForm(this);
+        }
+
+        private void exportTextToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gfc.ConvertTotextfile();
+        }
+
+        private void exportImageToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gfc.ConvertToJPEGfile();
+        }
+
+        private void printToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gfc.Print();
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void copyPlotToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gfc.CopyPlotData();
+        }
+
+        private void toolBarToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gc.ToolBarOnOff(this, true);
+            toolBarToolStripMenuItem.Checked = toolstrip1.Visible;
+        }
+
+        private void statusBarToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gc.ToolBarOnOff(this, false);
+            statusBarToolStripMenuItem.Checked = statusstrip1.Visible;
+        }
+
+        /// <summary>
+        /// The items of View ▸ Properties open the pages in their order: header, display mode,
+        /// limit/scale/unit, markers.
+        /// </summary>
+        private void propertiesPageToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gc.SetProperties(propertiesToolStripMenuItem.DropDownItems.IndexOf((ToolStripItem)sender));
+        }
+
+        private void traceInformationToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gc.ShowTraceInformation();
+        }
+
+        private void markerToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gfc.DrawMarker(markerToolStripMenuItem.DropDownItems.IndexOf((ToolStripItem)sender), "", false);
+        }
+
+        private void markerToPeakToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gfc.MarkerToPeak(markerToPeakToolStripMenuItem.DropDownItems.IndexOf((ToolStripItem)sender));
+        }
+
+        private void markerToValleyToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gfc.MarkerToValley(markerToValleyToolStripMenuItem.DropDownItems.IndexOf((ToolStripItem)sender));
+        }
+
+        private void undoZoomToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gfc.UndoZoom();
+        }
+
+        private void plotOverlayingToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gc.ChangeMouseFunction(this);
+        }
+
+        private void undoOverlayToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gfc.UndoTraceOverlay();
+        }
+
+        private void smithChartToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gfc.ConvetToSmithChart(this);
+        }
+
+        private void distanceToFaultToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gfc.ConvertToDTF(this);
+        }
+
+        private void captureCurrentTraceToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gc.CaptureCurrentPlot();
+        }
+
+        private void captureTraceAutoToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gc.CaptureTraceAuto();
+        }
+
+        private void uploadPlotToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gc.UploadCurrentPlot();
+        }
+
+        private void measurementCalculatorToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gc.ShowMeasurementCalculator();
+        }
+
+        private void cableEditorToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gc.ShowCableEditor();
+        }
+
+        private void antennaEditorToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gc.ShowAntennaEditor();
+        }
+
+        private void waveGuideEditorToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gc.ShowWaveGuidEditor();
+        }
+
+        private void dataConversionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gc.DataChange();
+        }
+
+        private void cascadeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gc.Cascade(this);
+        }
+
+        private void tileHorizontalToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gc.TileHorizontal(this);
+        }
+
+        private void tileVerticalToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gc.TileVertiacal(this);
+        }
+
+        private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gc.HelpAbout(this);
+        }
+    }
+}

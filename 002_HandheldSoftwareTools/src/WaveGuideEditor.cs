@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Handheld_Software_Tools
+{
+    class WaveGuideEditor : Form
+    {
+    }
+}
