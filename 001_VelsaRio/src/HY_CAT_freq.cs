@@ -6,7 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using VelsaRio;
-using VelsaRio.MessageEvent;
+using static VelsaRio.MessageEvent;
 
 
 namespace VelsaRio

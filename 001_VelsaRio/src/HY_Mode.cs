@@ -3,8 +3,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using IniFiles;
-using MessageEvent;
+using static VelsaRio.MessageEvent;
 namespace VelsaRio
 {
     public class HY_Mode : ControlPanel

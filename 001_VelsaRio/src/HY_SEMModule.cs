@@ -2,12 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 
-using VelsaRio.HY.HY_SA;
 
 using System.Data.Odbc;
 using System.Data.OleDb;
 using System.Xml.Schema;
-using System.ServiceModel;
 using System.Data.SqlClient;
 
 namespace VelsaRio

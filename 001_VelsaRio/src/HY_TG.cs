@@ -554,7 +554,7 @@ namespace VelsaRio
         private void btnStoreRef_Click(object sender, EventArgs e)
         {
             // Sends the store-reference command right away, not through the dirty flags.
-            MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[1101]);
+            MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[1101] + "");
         }
 
         private void numudNormRefLvl_ValueChanged(object sender, EventArgs e)

@@ -1,7 +1,7 @@
 using VelsaRio;
 using VelsaRio.Properties;
 using MessageArgs;
-using MessageEvent;
+using static VelsaRio.MessageEvent;
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -929,7 +929,7 @@ namespace VelsaRio
 			this.languagemode = mode;
 			Mainfrm.Vocabulary.Clear();
 			Mainfrm.Vocabulary = InstruFile.ReadXmlFile(Mainfrm.SysPath + "\\language.xml", this.GetLanguageZone((int)this.languagemode));
-			MulitLanguageEvent.Instance().SendMessage((int)this.languagemode);
+			MulitLanguageEvent.Instance().SendMessage(this.languagemode);
 		}
 
 		private int GetDeviceFileTypeIndex(string path)

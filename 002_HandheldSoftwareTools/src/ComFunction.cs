@@ -100,7 +100,7 @@ namespace Handheld_Software_Tools
 
         /// <summary>
         /// Returns -1 if the transfer fails and -2 if the payload starts with "ERROR". Otherwise it
-        /// returns the Int16 at byte 265.
+        /// returns the point count, the Int32 at byte 473 that GetPlot reads as Resolution.
         /// </summary>
         public static int GetCurrentPlot(string cmd, ref byte[] result, ref int rcount)
         {
@@ -114,7 +114,7 @@ namespace Handheld_Software_Tools
                 }
                 if (strTemp != "ERROR")
                 {
-                    return BitConverter.ToInt16(result, 265);
+                    return BitConverter.ToInt32(result, 473);
                 }
                 else
                 {
@@ -1926,43 +1926,43 @@ namespace Handheld_Software_Tools
                     plotinfor.MultLimit1StartX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
                     plotinfor.MultLimit1StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start,8)) * ResolutionCounter;
 
-                    plotinfor.MultLimit1StopX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
+                    plotinfor.MultLimit1StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
                     plotinfor.MultLimit1StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
 
                     counter--;
                     if (counter > 0)
                     {
                         plotinfor.MultLimit2Status = LimitEn > 0 ? true : false; ;
-                        plotinfor.MultLimit2StartX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
+                        plotinfor.MultLimit2StartX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
                         plotinfor.MultLimit2StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
 
-                        plotinfor.MultLimit2StopX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
+                        plotinfor.MultLimit2StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
                         plotinfor.MultLimit2StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
                         counter--;
                         if (counter > 0)
                         {
                             plotinfor.MultLimit3Status = LimitEn > 0 ? true : false; ;
-                            plotinfor.MultLimit3StartX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
+                            plotinfor.MultLimit3StartX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
                             plotinfor.MultLimit3StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
 
-                            plotinfor.MultLimit3StopX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
+                            plotinfor.MultLimit3StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
                             plotinfor.MultLimit3StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
                             counter--;
                             if (counter > 0)
                             {
                                 plotinfor.MultLimit4Status = LimitEn > 0 ? true : false; ;
-                                plotinfor.MultLimit4StartX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
+                                plotinfor.MultLimit4StartX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
                                 plotinfor.MultLimit4StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
 
-                                plotinfor.MultLimit4StopX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
+                                plotinfor.MultLimit4StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
                                 plotinfor.MultLimit4StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
                                 counter--;
                                 if (counter > 0)
                                 {
                                     plotinfor.MultLimit5Status = LimitEn > 0 ? true : false; ;
-                                    plotinfor.MultLimit5StartX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
+                                    plotinfor.MultLimit5StartX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
                                     plotinfor.MultLimit5StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
-                                    plotinfor.MultLimit5StopX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
+                                    plotinfor.MultLimit5StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
                                     plotinfor.MultLimit5StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
                                     counter--;
                                 }
@@ -1987,14 +1987,14 @@ namespace Handheld_Software_Tools
                     }
                     else
                     {
-                        plotinfor.MultLimit1StopX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
+                        plotinfor.MultLimit1StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
                         plotinfor.MultLimit1StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
                         plotinfor.MultLimit2Status = LimitEn > 0 ? true : false;
                         if (counter == 3)
                         {
                             plotinfor.MultLimit2StartX = plotinfor.MultLimit1StopX;
                             plotinfor.MultLimit2StartY = plotinfor.MultLimit1StopY;
-                            plotinfor.MultLimit2StopX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
+                            plotinfor.MultLimit2StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
                             plotinfor.MultLimit2StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
                         }
                     }
@@ -2034,43 +2034,43 @@ namespace Handheld_Software_Tools
                     plotinfor.MultLimit6StartX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
                     plotinfor.MultLimit6StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
 
-                    plotinfor.MultLimit6StopX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
+                    plotinfor.MultLimit6StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
                     plotinfor.MultLimit6StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
 
                     counter--;
                     if (counter > 0)
                     {
                         plotinfor.MultLimit7Status = LimitEn > 0 ? true : false; ;
-                        plotinfor.MultLimit7StartX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
+                        plotinfor.MultLimit7StartX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
                         plotinfor.MultLimit7StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
 
-                        plotinfor.MultLimit7StopX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
+                        plotinfor.MultLimit7StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
                         plotinfor.MultLimit7StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
                         counter--;
                         if (counter > 0)
                         {
                             plotinfor.MultLimit8Status = LimitEn > 0 ? true : false; ;
-                            plotinfor.MultLimit8StartX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
+                            plotinfor.MultLimit8StartX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
                             plotinfor.MultLimit8StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
 
-                            plotinfor.MultLimit8StopX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
+                            plotinfor.MultLimit8StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
                             plotinfor.MultLimit8StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
                             counter--;
                             if (counter > 0)
                             {
                                 plotinfor.MultLimit9Status = LimitEn > 0 ? true : false; ;
-                                plotinfor.MultLimit9StartX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
+                                plotinfor.MultLimit9StartX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
                                 plotinfor.MultLimit9StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
 
-                                plotinfor.MultLimit9StopX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
+                                plotinfor.MultLimit9StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
                                 plotinfor.MultLimit9StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
                                 counter--;
                                 if (counter > 0)
                                 {
                                     plotinfor.MultLimit10Status = LimitEn > 0 ? true : false; ;
-                                    plotinfor.MultLimit10StartX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
+                                    plotinfor.MultLimit10StartX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
                                     plotinfor.MultLimit10StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
-                                    plotinfor.MultLimit10StopX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
+                                    plotinfor.MultLimit10StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
                                     plotinfor.MultLimit10StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
                                     counter--;
                                 }
@@ -2092,14 +2092,14 @@ namespace Handheld_Software_Tools
                     }
                     else
                     {
-                        plotinfor.MultLimit6StopX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
+                        plotinfor.MultLimit6StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
                         plotinfor.MultLimit6StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
                         plotinfor.MultLimit7Status = LimitEn > 0 ? true : false;
                         if (counter == 3)
                         {
                             plotinfor.MultLimit7StartX = plotinfor.MultLimit6StopX;
                             plotinfor.MultLimit7StartY = plotinfor.MultLimit6StopY;
-                            plotinfor.MultLimit7StopX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
+                            plotinfor.MultLimit7StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
                             plotinfor.MultLimit7StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
                         }
                     }
@@ -2293,8 +2293,8 @@ namespace Handheld_Software_Tools
             start = start + 1;
            
             // Distance files keep the distance axis in the first pair and the frequencies in the
-            // second pair. This undoes the swap done in GetPlot. Both pairs are written in Hz, as
-            // MHz times 1e6.
+            // second pair. This undoes the swap done in GetPlot. The frequencies are written in
+            // Hz, as MHz times 1e6, and the distances as they are, as GetPlot reads them.
             if (tType != 2)
             {
                 fstart = plotinfor.FrequencyRangeF1;
@@ -2321,9 +2321,9 @@ namespace Handheld_Software_Tools
                 fstart = plotinfor.DistanceRangeD1;
                 fend = plotinfor.DistanceRangeD2;
             }
-            ftemp = fstart * 1000000F;
+            ftemp = fstart;
             SetParameter(ref buffer, BitConverter.GetBytes(ftemp), ref start, 0);
-            ftemp = fend * 1000000F;
+            ftemp = fend;
             SetParameter(ref buffer, BitConverter.GetBytes(ftemp), ref start, 0);
             start = start + 1;
             SetParameter(ref buffer, BitConverter.GetBytes((plotinfor.zUnit) ? 1 : 0), ref start, 0);

@@ -41,15 +41,12 @@ namespace Handheld_Software_Tools
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
 
-                string full_command_string = System.Environment.CommandLine;
                 string data_path = "";
 
-                // Splitting the raw command line on quotes gives the quoted executable path at
-                // index 1 and the first quoted argument at index 3. An unquoted data path is not
-                // picked up, and data_path stays empty.
-                string[] para = full_command_string.Split('\"');
-                if (para.Length > 3)
-                    data_path = para[3];
+                // The first argument is the data file. The raw command line is not split on
+                // quotes, because Mono does not quote the executable path in it.
+                if (arg.Length > 0)
+                    data_path = arg[0];
 
                 // Mainform receives an empty string when no data file was named on the command
                 // line.

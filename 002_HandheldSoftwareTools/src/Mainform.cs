@@ -45,6 +45,8 @@ namespace Handheld_Software_Tools
         {
             InitializeComponent();
             gc.mfrm = this;
+            // Plot windows offer to save when they close; auto capture turns this off while it runs.
+            PlotDisplayingForm.AutoCapMode = true;
             this.dataPath = dataPath;
         }
 
@@ -72,28 +74,16 @@ namespace Handheld_Software_Tools
         {
             MessageEvent.ShowDotValueEvent.Instance().OnShowDotValue += new MessageEvent.ShowDotValueEvent.ShowDotValueHandler(OnShowDotValue);
             MessageEvent.UpdateEvent.Instance().OnUpdate += new MessageEvent.UpdateEvent.UpdateHandler(OnUpdate);
+            MessageEvent.UIcontrollerEvent.Instance().OnUIcontroller += new MessageEvent.UIcontrollerEvent.UIcontrollerHandler(OnUIcontroller);
             if (dataPath != "")
                 gfc.OpenHistoryFile(this, dataPath);
-        }
-
-        /// <summary>
-        /// Every plot window is asked to close; one that is cancelled keeps the program open.
-        /// </summary>
-        private void Mainform_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            Cancel = 0;
-            MessageEvent.SavePlotClosingEvent.Instance().SendMessage();
-            if (Cancel > 0)
-            {
-                e.Cancel = true;
-                Cancel = 0;
-            }
         }
 
         private void Mainform_FormClosed(object sender, FormClosedEventArgs e)
         {
             MessageEvent.ShowDotValueEvent.Instance().OnShowDotValue -= new MessageEvent.ShowDotValueEvent.ShowDotValueHandler(OnShowDotValue);
             MessageEvent.UpdateEvent.Instance().OnUpdate -= new MessageEvent.UpdateEvent.UpdateHandler(OnUpdate);
+            MessageEvent.UIcontrollerEvent.Instance().OnUIcontroller -= new MessageEvent.UIcontrollerEvent.UIcontrollerHandler(OnUIcontroller);
         }
 
         private void OnShowDotValue(object o, MessageEventArgs.UpdateLimitValueArgs e)
@@ -107,6 +97,38 @@ namespace Handheld_Software_Tools
         private void OnUpdate(object o, EventArgs e)
         {
             FormCount--;
+        }
+
+        /// <summary>
+        /// The active plot window tells its display type and which markers are on: the marker
+        /// items show them, and Smith chart and DTF need a frequency plot.
+        /// </summary>
+        private void OnUIcontroller(object o, MessageEventArgs.UIcontrollerArgs e)
+        {
+            for (int i = 0; i < 6; i++)
+                ((ToolStripMenuItem)markerToolStripMenuItem.DropDownItems[i]).Checked = e.MarkerOn[i];
+            smithChartToolStripMenuItem.Enabled = e.Type < 4;
+            distanceToFaultToolStripMenuItem.Enabled = e.Type < 4;
+        }
+
+        /// <summary>
+        /// Lists the recent files under File ▸ Recent Files.
+        /// </summary>
+        private void fileToolStripMenuItem_DropDownOpening(object sender, EventArgs e)
+        {
+            recentFilesToolStripMenuItem.DropDownItems.Clear();
+            for (int i = 1; i <= FileIO.HistoryCount; i++)
+            {
+                string file = FileIO.ReadPath("//RecentFiles/HistoryItem[" + i + "]");
+                if (file != "")
+                    recentFilesToolStripMenuItem.DropDownItems.Add(file, null, recentFileToolStripMenuItem_Click);
+            }
+            recentFilesToolStripMenuItem.Enabled = recentFilesToolStripMenuItem.DropDownItems.Count > 0;
+        }
+
+        private void recentFileToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            gfc.OpenHistoryFile(this, ((ToolStripItem)sender).Text);
         }
 
         private void openToolStripMenuItem_Click(object sender, EventArgs e)
@@ -154,8 +176,18 @@ namespace Handheld_Software_Tools
             gfc.Print();
         }
 
+        /// <summary>
+        /// Every plot window is asked to close; one that is cancelled keeps the program open.
+        /// </summary>
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            Cancel = 0;
+            MessageEvent.SavePlotClosingEvent.Instance().SendMessage();
+            if (Cancel > 0)
+            {
+                Cancel = 0;
+                return;
+            }
             Close();
         }
 
@@ -193,6 +225,8 @@ namespace Handheld_Software_Tools
         private void markerToolStripMenuItem_Click(object sender, EventArgs e)
         {
             gfc.DrawMarker(markerToolStripMenuItem.DropDownItems.IndexOf((ToolStripItem)sender), "", false);
+            if (ActiveMdiChild is PlotDisplayingForm)
+                ((ToolStripMenuItem)sender).Checked = !((ToolStripMenuItem)sender).Checked;
         }
 
         private void markerToPeakToolStripMenuItem_Click(object sender, EventArgs e)

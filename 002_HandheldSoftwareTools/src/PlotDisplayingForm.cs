@@ -3751,7 +3751,7 @@ namespace Handheld_Software_Tools
                     cd.DrawPlotName(FormNames, ColorIndex);
                     cd.DrawOverLayPlots(ds, overplotds1, overplotds2, overplotds3, DisplayType, MarkerOnOff, Xcoordinate, Ycoordinate, mb, mlimit, ColorIndex, DMI, PlotInformations, WinType);
                 }
-                Clipboard.SetDataObject(bmp, true);
+                Clipboard.SetImage(bmp);
             }
         }
         /// <summary>

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Drawing;
-using VelsaRio.HY.CONST;
 
 namespace VelsaRio.HY.HY_AM
 {

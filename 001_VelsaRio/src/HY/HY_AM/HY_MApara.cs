@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Xml.Schema;
-using VelsaRio.HY.HY_SA;
 
 namespace VelsaRio.HY.HY_AM
 {

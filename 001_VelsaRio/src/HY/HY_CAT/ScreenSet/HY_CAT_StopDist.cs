@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using VelsaRio.MessageEvent;
+using static VelsaRio.MessageEvent;
 
 namespace VelsaRio.HY.HY_CAT.ScreenSet
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using MessageEvent;
+using static VelsaRio.MessageEvent;
 
 namespace VelsaRio.HY.HY_CAT.ScreenSet
 {

@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+
+namespace VelsaRio
+{
+    /// <summary>
+    /// Shows the program version.
+    /// </summary>
+    public partial class About : Form
+    {
+        public About()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,101 @@
+using System;
+using System.Collections;
+
+namespace VelsaRio
+{
+    /// <summary>
+    /// Unit conversions, peak search and instrument queries shared by the panels and modules.
+    /// </summary>
+    public static class CommFunctions
+    {
+        /// <summary>
+        /// Unit text of each amplitude unit (index AmpUnit).
+        /// </summary>
+        public static string[] AmpYAxisUnit;
+
+        /// <summary>
+        /// mode 0: frequency unit index (Hz, kHz, MHz, GHz); mode 2: exponent of a linear value.
+        /// </summary>
+        public static int GetUnit(double value, int mode)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Unit names the amplitude unit offers in a combo box.
+        /// </summary>
+        public static ArrayList GetAmpUnitString(int ampUnit)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// True for linear amplitude units.
+        /// </summary>
+        public static bool AmpUnitType(int ampUnit)
+        {
+            throw new NotImplementedException();
+        }
+
+        public static double DbmToOtherUnit(double dbm, int unit, short inputZ)
+        {
+            throw new NotImplementedException();
+        }
+
+        public static double DbmToOtherUnitForHY(double dbm, int ampUnit, int inputZ)
+        {
+            throw new NotImplementedException();
+        }
+
+        public static double OtherUnitToDbm(double value, int unit, int inputZ)
+        {
+            throw new NotImplementedException();
+        }
+
+        public static double OtherUnitToDbmForHY(double value, int ampUnit, int inputZ)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Converts value in the unit named by unitText to dBm.
+        /// </summary>
+        public static double OtherUnitToDbm_Pre(double value, string unitText, int inputZ)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Argument of an amplitude command, value followed by its unit, with a leading space.
+        /// </summary>
+        public static string getampcmdstring(int ampUnit, double value, string unitText)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Level shown in power density mode for the resolution bandwidth rbw.
+        /// </summary>
+        public static double GetAmpPSD(double dbm, double rbw, byte psdMode)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Marker peak functions on trace data: 0 peak, 1 minimum, 2 next peak, 3 next right,
+        /// 4 next left, 5 peak to peak, 6 peak table.
+        /// </summary>
+        public static void peaksearch(HY_Para para, double[,] data, int mode)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Reads the option register and firmware version of the instrument into para.
+        /// </summary>
+        public static void getinformation(HY_Parameters para, int handle)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}
