@@ -79,6 +79,9 @@ namespace Handheld_Software_Tools
             this.valleyMarker4ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.valleyMarker5ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.valleyMarker6ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.limit1ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.limit2ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.multiLimitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
             this.undoZoomToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.plotOverlayingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -334,6 +337,9 @@ namespace Handheld_Software_Tools
             this.markerToolStripMenuItem,
             this.markerToPeakToolStripMenuItem,
             this.markerToValleyToolStripMenuItem,
+            this.limit1ToolStripMenuItem,
+            this.limit2ToolStripMenuItem,
+            this.multiLimitToolStripMenuItem,
             this.toolStripSeparator6,
             this.undoZoomToolStripMenuItem,
             this.plotOverlayingToolStripMenuItem,
@@ -487,6 +493,24 @@ namespace Handheld_Software_Tools
             this.valleyMarker6ToolStripMenuItem.Name = "valleyMarker6ToolStripMenuItem";
             this.valleyMarker6ToolStripMenuItem.Text = "Marker &6";
             this.valleyMarker6ToolStripMenuItem.Click += new System.EventHandler(this.markerToValleyToolStripMenuItem_Click);
+            // 
+            // limit1ToolStripMenuItem
+            // 
+            this.limit1ToolStripMenuItem.Name = "limit1ToolStripMenuItem";
+            this.limit1ToolStripMenuItem.Text = "Limit &1";
+            this.limit1ToolStripMenuItem.Click += new System.EventHandler(this.limitToolStripMenuItem_Click);
+            // 
+            // limit2ToolStripMenuItem
+            // 
+            this.limit2ToolStripMenuItem.Name = "limit2ToolStripMenuItem";
+            this.limit2ToolStripMenuItem.Text = "Limit &2";
+            this.limit2ToolStripMenuItem.Click += new System.EventHandler(this.limitToolStripMenuItem_Click);
+            // 
+            // multiLimitToolStripMenuItem
+            // 
+            this.multiLimitToolStripMenuItem.Name = "multiLimitToolStripMenuItem";
+            this.multiLimitToolStripMenuItem.Text = "M&ulti-Limit";
+            this.multiLimitToolStripMenuItem.Click += new System.EventHandler(this.limitToolStripMenuItem_Click);
             // 
             // toolStripSeparator6
             // 
@@ -835,6 +859,9 @@ namespace Handheld_Software_Tools
         private System.Windows.Forms.ToolStripMenuItem valleyMarker4ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem valleyMarker5ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem valleyMarker6ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem limit1ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem limit2ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem multiLimitToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
         private System.Windows.Forms.ToolStripMenuItem undoZoomToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem plotOverlayingToolStripMenuItem;

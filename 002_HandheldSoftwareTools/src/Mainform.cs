@@ -75,6 +75,7 @@ namespace Handheld_Software_Tools
             MessageEvent.ShowDotValueEvent.Instance().OnShowDotValue += new MessageEvent.ShowDotValueEvent.ShowDotValueHandler(OnShowDotValue);
             MessageEvent.UpdateEvent.Instance().OnUpdate += new MessageEvent.UpdateEvent.UpdateHandler(OnUpdate);
             MessageEvent.UIcontrollerEvent.Instance().OnUIcontroller += new MessageEvent.UIcontrollerEvent.UIcontrollerHandler(OnUIcontroller);
+            MessageEvent.SingleLimitSwitchEvent.Instance().OnSingleLimitSwitch += new MessageEvent.SingleLimitSwitchEvent.SingleLimitSwitchHandler(OnSingleLimitSwitch);
             if (dataPath != "")
                 gfc.OpenHistoryFile(this, dataPath);
         }
@@ -84,6 +85,7 @@ namespace Handheld_Software_Tools
             MessageEvent.ShowDotValueEvent.Instance().OnShowDotValue -= new MessageEvent.ShowDotValueEvent.ShowDotValueHandler(OnShowDotValue);
             MessageEvent.UpdateEvent.Instance().OnUpdate -= new MessageEvent.UpdateEvent.UpdateHandler(OnUpdate);
             MessageEvent.UIcontrollerEvent.Instance().OnUIcontroller -= new MessageEvent.UIcontrollerEvent.UIcontrollerHandler(OnUIcontroller);
+            MessageEvent.SingleLimitSwitchEvent.Instance().OnSingleLimitSwitch -= new MessageEvent.SingleLimitSwitchEvent.SingleLimitSwitchHandler(OnSingleLimitSwitch);
         }
 
         private void OnShowDotValue(object o, MessageEventArgs.UpdateLimitValueArgs e)
@@ -109,6 +111,17 @@ namespace Handheld_Software_Tools
                 ((ToolStripMenuItem)markerToolStripMenuItem.DropDownItems[i]).Checked = e.MarkerOn[i];
             smithChartToolStripMenuItem.Enabled = e.Type < 4;
             distanceToFaultToolStripMenuItem.Enabled = e.Type < 4;
+        }
+
+        /// <summary>
+        /// The active plot window tells which limits it shows: 1 the multi-limit, 2 limit 1,
+        /// 3 limit 2, 4 both single limits.
+        /// </summary>
+        private void OnSingleLimitSwitch(object o, MessageEventArgs.SingleLimitSwitchArgs e)
+        {
+            multiLimitToolStripMenuItem.Checked = e.Index == 1;
+            limit1ToolStripMenuItem.Checked = e.Index == 2 || e.Index == 4;
+            limit2ToolStripMenuItem.Checked = e.Index == 3 || e.Index == 4;
         }
 
         /// <summary>
@@ -237,6 +250,23 @@ namespace Handheld_Software_Tools
         private void markerToValleyToolStripMenuItem_Click(object sender, EventArgs e)
         {
             gfc.MarkerToValley(markerToValleyToolStripMenuItem.DropDownItems.IndexOf((ToolStripItem)sender));
+        }
+
+        /// <summary>
+        /// A limit that is shown is switched off; one that is off is set on the limit page of the
+        /// plot's properties.
+        /// </summary>
+        private void limitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ToolStripMenuItem item = (ToolStripMenuItem)sender;
+            if (!item.Checked)
+                gc.SetProperties(2);
+            else if (item == multiLimitToolStripMenuItem)
+                gfc.DrawMultiLimit(null);
+            else
+                gfc.DrawMarker(item == limit1ToolStripMenuItem ? 6 : 7, "", false);
+            if (item.Checked && ActiveMdiChild is PlotDisplayingForm)
+                item.Checked = false;
         }
 
         private void undoZoomToolStripMenuItem_Click(object sender, EventArgs e)

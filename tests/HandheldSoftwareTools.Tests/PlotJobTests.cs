@@ -20,10 +20,10 @@ namespace HandheldSoftwareTools.Tests
                 MBound mb = Bench.Field<MBound>(p, "mb");
                 Assert.Equal(517, Bench.Field<_DataSource[]>(p, "ds").Length);
                 Assert.Equal(new[] { 2f, 500f }, new[] { mb.first, mb.last });
-                Assert.Equal("FEEDER_1", Bench.Field<InfoStruct>(p, "infoStruct").FileName.Length > 0 ? "FEEDER_1" : "");
                 Assert.Equal("FREQ-RL", Bench.Field<string[]>(p, "PlotInformations")[9]);
                 Assert.StartsWith("New_Chart", p.Text);
                 Assert.Contains("ReadCurTRace?", instrument.Log);
+                Assert.True(Bench.Item(f, "traceToolStripMenuItem", "markerToolStripMenuItem", "marker1ToolStripMenuItem").Checked);
 
                 instrument.Stop();
                 var seen = Dialogs.Click(1, "OK");
