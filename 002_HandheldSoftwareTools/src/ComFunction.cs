@@ -1536,7 +1536,8 @@ namespace Handheld_Software_Tools
             plotinfor.GPSInfoEn = buffer[Counter(ref start,16)];
             plotinfor.Speakervol = buffer[Counter(ref start,2)];
             // DataToMemEn moves Domain to different ranges. Value 1 forces cable loss (3), value 2
-            // gives distance types 5-7, and value 3 gives Smith types 8-11.
+            // gives distance types 5-7 (12 for sub-mode 4, cable loss), and value 3 gives Smith
+            // types 8-11.
             DataToMemEn = BitConverter.ToInt32(buffer, Counter(ref start,1));
 
             // Skips the 4-byte DataToMemEn field before the 20-character main serial.
@@ -1553,7 +1554,7 @@ namespace Handheld_Software_Tools
             }
             else if (DataToMemEn == 2)
             {
-                Domain += 5;
+                Domain += Domain == 4 ? 8 : 5;
             }
             else if (DataToMemEn == 3)
             {
@@ -1722,6 +1723,22 @@ namespace Handheld_Software_Tools
                     plotinfor.FrequencyRangeF2 = f2;
                     max = BitConverter.ToSingle(buffer, start + 16);
                     min = BitConverter.ToSingle(buffer, start + 20);
+                    break;
+                case 12:
+                    plotinfor.TestDomain = "Distance";
+                    plotinfor.DisplayMode = "cableloss";
+                    plotinfor.TestPattern = "Distance-to-fault";
+                    plotinfor.zMtitle = "DTF-CL";
+                    plotinfor.TraceType = "cableloss";
+                    f1 = plotinfor.DistanceRangeD1;
+                    f2 = plotinfor.DistanceRangeD2;
+                    plotinfor.DistanceRangeD1 = plotinfor.FrequencyRangeF1;
+                    plotinfor.DistanceRangeD2 = plotinfor.FrequencyRangeF2;
+                    plotinfor.FrequencyRangeF1 = f1;
+                    plotinfor.FrequencyRangeF2 = f2;
+                    max = BitConverter.ToSingle(buffer, start) * -1.0F;
+                    min = BitConverter.ToSingle(buffer, start + 4);
+                    ResolutionCounter = -1;
                     break;
 
                 case 8:
@@ -2221,6 +2238,8 @@ namespace Handheld_Software_Tools
                     Domain = 6;
                 else if (plotinfor.DisplayMode == "rho")
                     Domain = 7;
+                else if (plotinfor.DisplayMode == "cableloss")
+                    Domain = 4;   // distance type, sub-mode 4, as GetPlot reads it
             }
             // The top-level type code is 0 for the first three frequency modes, 1 for cable loss,
             // 2 for distance and 3 for Smith.
@@ -2362,6 +2381,7 @@ namespace Handheld_Software_Tools
                     SetParameter(ref buffer, BitConverter.GetBytes(min), ref start, 0);
                     break;
                 case 3:
+                case 4:
                 case 11: //DP_SMITH_CABLE:
                     max = plotinfor.zMagitudeRange2 * -1;
                     min = (plotinfor.zMagitudeRange2 - plotinfor.zMagitudeRange1) / 10;

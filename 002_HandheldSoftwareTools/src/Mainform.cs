@@ -12,7 +12,7 @@ namespace Handheld_Software_Tools
     public partial class Mainform : Form
     {
         /// <summary>
-        /// Number for the next "New_Chart" and "Smith_Chart" window.
+        /// Number for the next "New_Chart"/"DTF_Chart" and "Smith_Chart" window.
         /// </summary>
         public static int UnsaveGp = 0;
         public static int UnsaveSmp = 0;
