@@ -1,0 +1,16 @@
+// Stand-in for the OleDb provider with the Jet engine, which Mono does not implement: only the
+// members DBOperator calls, compiled into the program in place of System.Data's. The SQL goes on
+// to an SQLite file (Mono.Data.Sqlite) named by the Jet connection string's Data Source.
+namespace System.Data.OleDb
+{
+    public class OleDbParameter
+    {
+        public string ParameterName { get; }
+        public object Value { get; set; }
+
+        internal OleDbParameter(string name)
+        {
+            ParameterName = name;
+        }
+    }
+}
