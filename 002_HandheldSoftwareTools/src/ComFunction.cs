@@ -2562,6 +2562,7 @@ namespace Handheld_Software_Tools
             // Limits are always written as separate segments, with a point count of 2 per enabled
             // line, which GetPlot reads back as segments. Lines that are switched off are left
             // out, so the lines after them move up.
+            MoveLimitTail(ref buffer, start, i * 2);
             SetParameter(ref buffer, BitConverter.GetBytes((short)( i* 2)), ref start, 0);
             if (i > 0)
             {
@@ -2643,6 +2644,7 @@ namespace Handheld_Software_Tools
             if (plotinfor.MultLimit10Status) i++;
             SetParameter(ref buffer, BitConverter.GetBytes(i > 0 ? 1 : 0), ref start, 0);
             start = start + 4;
+            MoveLimitTail(ref buffer, start, i * 2);
             SetParameter(ref buffer, BitConverter.GetBytes((short)(i * 2)), ref start, 0);
             if (i > 0)
             {
@@ -2749,6 +2751,22 @@ namespace Handheld_Software_Tools
             }
 
 
+        }
+
+        /// <summary>
+        /// A limit block holds 16 bytes per point after its Int16 point count at start. When the
+        /// new count differs from the one in buffer, the buffer grows or shrinks and everything
+        /// after the old points moves with the change, so the fields SetPlot skips stay in place.
+        /// </summary>
+        static void MoveLimitTail(ref byte[] buffer, int start, int count)
+        {
+            int old = BitConverter.ToInt16(buffer, start) * 16, now = count * 16, tail = start + 2 + old;
+            if (old == now)
+                return;
+            byte[] moved = new byte[buffer.Length + now - old];
+            Array.Copy(buffer, moved, Math.Min(tail, start + 2 + now));
+            Array.Copy(buffer, tail, moved, start + 2 + now, buffer.Length - tail);
+            buffer = moved;
         }
 
         /// <summary>
