@@ -18,7 +18,12 @@ namespace VelsaRio
         /// </summary>
         public static int GetUnit(double value, int mode)
         {
-            throw new NotImplementedException();
+            int i = 0;
+            if (mode == 0)
+                while (i < 3 && Math.Abs(value) >= Math.Pow(1000, i + 1)) i++;
+            else
+                while (i > -3 && value != 0 && Math.Abs(value) < Math.Pow(1000, i)) i--;
+            return i;
         }
 
         /// <summary>
@@ -91,11 +96,15 @@ namespace VelsaRio
         }
 
         /// <summary>
-        /// Reads the option register and firmware version of the instrument into para.
+        /// Reads the option register (the numbers of the installed options) and firmware version of
+        /// the instrument into para.
         /// </summary>
         public static void getinformation(HY_Parameters para, int handle)
         {
-            throw new NotImplementedException();
+            para.Showoptions = InstruLink.Query(handle, "system:options?");
+            foreach (string n in para.Showoptions.Split(','))
+                if (n.Trim() != "") para.Optionregister[Convert.ToInt32(n)] = true;
+            para.FWversion = InstruLink.Query(handle, "system:firmware?");
         }
     }
 }

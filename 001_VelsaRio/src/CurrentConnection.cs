@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace VelsaRio
@@ -10,6 +11,11 @@ namespace VelsaRio
         public CurrentConnection(int language)
         {
             InitializeComponent();
+            foreach (KeyValuePair<int, string> link in InstruLink.Connections())
+            {
+                string[] idn = InstruLink.Query(link.Key, "*IDN?").Split(',');
+                listView1.Items.Add(new ListViewItem(new string[] { link.Key.ToString(), idn[1], idn[2], link.Value }));
+            }
         }
     }
 }

@@ -29,7 +29,8 @@ namespace VelsaRio
 		private void InitializeComponent()
 		{
 			this.SuspendLayout();
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+			this.ClientSize = new System.Drawing.Size(240, 120);
 			this.Name = "GetDPI";
 			this.Text = "GetDPI";
 			this.ResumeLayout(false);

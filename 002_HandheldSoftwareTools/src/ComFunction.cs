@@ -82,14 +82,14 @@ namespace Handheld_Software_Tools
         }
 
         /// <summary>
-        /// Returns the Int16 at byte 265 of the reply, or -1 if the transfer fails. The caller
-        /// cannot tell -1 from a stored value of -1.
+        /// Returns the point count, the Int32 at byte 473 that GetPlot reads as Resolution, or -1
+        /// if the transfer fails.
         /// </summary>
         public static int GetInitialPlotValue(string cmd, ref byte[] result, ref int rcount)
         {
             if (Communication.GetValueFromDevice(cmd, ref result, ref rcount))
             {
-                return BitConverter.ToInt16(result, 265);
+                return BitConverter.ToInt32(result, 473);
             }
             else
             {
@@ -389,8 +389,12 @@ namespace Handheld_Software_Tools
                 buffer[i + start] = 0;
             }
         }
-        public static bool UpdateDeviceData(InfoStruct plotinfor, _DataSource[] ds, short DisplayType)
+        /// <summary>
+        /// Writes the plot's current settings into the device file before it is uploaded.
+        /// </summary>
+        public static bool UpdateDeviceData(ref byte[] DeviceFile, InfoStruct plotinfor, _DataSource[] ds, short DisplayType)
         {
+            SetPlot(ref DeviceFile, ds, plotinfor);
             return true;
            
         }

@@ -149,8 +149,14 @@ namespace Handheld_Software_Tools
             MessageEvent.SaveFileEvent.Instance().SendMessage(flag);
         }
 
+        /// <summary>
+        /// Collects the titles of the open plots and shows the print dialog.
+        /// </summary>
         public void Print()
         {
+            Mainform.FNcontainer = new System.Collections.ArrayList();
+            MessageEvent.ShowPrintFormEvent.Instance().SendMessage();
+            new pfrm().ShowDialog();
         }
 
         public void CopyPlotData()

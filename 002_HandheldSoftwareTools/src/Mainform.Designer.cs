@@ -43,6 +43,7 @@ namespace Handheld_Software_Tools
             this.exportImageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.printToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.printHeaderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.editToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -92,7 +93,9 @@ namespace Handheld_Software_Tools
             this.deviceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.captureCurrentTraceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.captureTraceAutoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.stopAutoCaptureToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.uploadPlotToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.storedTracesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.measurementCalculatorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.cableEditorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -118,6 +121,7 @@ namespace Handheld_Software_Tools
             this.statusstrip1 = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStripStatusLabel2 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.autoCaptureTimer = new System.Windows.Forms.Timer(this.components);
             this.menuStrip1.SuspendLayout();
             this.toolstrip1.SuspendLayout();
             this.statusstrip1.SuspendLayout();
@@ -157,6 +161,7 @@ namespace Handheld_Software_Tools
             this.exportImageToolStripMenuItem,
             this.toolStripSeparator3,
             this.printToolStripMenuItem,
+            this.printHeaderToolStripMenuItem,
             this.toolStripSeparator4,
             this.exitToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
@@ -236,6 +241,12 @@ namespace Handheld_Software_Tools
             this.printToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.P)));
             this.printToolStripMenuItem.Text = "&Print...";
             this.printToolStripMenuItem.Click += new System.EventHandler(this.printToolStripMenuItem_Click);
+            // 
+            // printHeaderToolStripMenuItem
+            // 
+            this.printHeaderToolStripMenuItem.Name = "printHeaderToolStripMenuItem";
+            this.printHeaderToolStripMenuItem.Text = "Print &Header...";
+            this.printHeaderToolStripMenuItem.Click += new System.EventHandler(this.printHeaderToolStripMenuItem_Click);
             // 
             // toolStripSeparator4
             // 
@@ -555,7 +566,9 @@ namespace Handheld_Software_Tools
             this.deviceToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.captureCurrentTraceToolStripMenuItem,
             this.captureTraceAutoToolStripMenuItem,
-            this.uploadPlotToolStripMenuItem});
+            this.stopAutoCaptureToolStripMenuItem,
+            this.uploadPlotToolStripMenuItem,
+            this.storedTracesToolStripMenuItem});
             this.deviceToolStripMenuItem.Name = "deviceToolStripMenuItem";
             this.deviceToolStripMenuItem.Text = "&Device";
             // 
@@ -572,11 +585,24 @@ namespace Handheld_Software_Tools
             this.captureTraceAutoToolStripMenuItem.Text = "&Auto Capture...";
             this.captureTraceAutoToolStripMenuItem.Click += new System.EventHandler(this.captureTraceAutoToolStripMenuItem_Click);
             // 
+            // stopAutoCaptureToolStripMenuItem
+            // 
+            this.stopAutoCaptureToolStripMenuItem.Enabled = false;
+            this.stopAutoCaptureToolStripMenuItem.Name = "stopAutoCaptureToolStripMenuItem";
+            this.stopAutoCaptureToolStripMenuItem.Text = "S&top Auto Capture";
+            this.stopAutoCaptureToolStripMenuItem.Click += new System.EventHandler(this.stopAutoCaptureToolStripMenuItem_Click);
+            // 
             // uploadPlotToolStripMenuItem
             // 
             this.uploadPlotToolStripMenuItem.Name = "uploadPlotToolStripMenuItem";
             this.uploadPlotToolStripMenuItem.Text = "&Upload Plot";
             this.uploadPlotToolStripMenuItem.Click += new System.EventHandler(this.uploadPlotToolStripMenuItem_Click);
+            // 
+            // storedTracesToolStripMenuItem
+            // 
+            this.storedTracesToolStripMenuItem.Name = "storedTracesToolStripMenuItem";
+            this.storedTracesToolStripMenuItem.Text = "&Stored Traces...";
+            this.storedTracesToolStripMenuItem.Click += new System.EventHandler(this.storedTracesToolStripMenuItem_Click);
             // 
             // toolsToolStripMenuItem
             // 
@@ -779,6 +805,11 @@ namespace Handheld_Software_Tools
             this.toolStripStatusLabel2.Size = new System.Drawing.Size(115, 17);
             this.toolStripStatusLabel2.Text = "Marker/Limit/Zoom";
             // 
+            // autoCaptureTimer
+            // 
+            this.autoCaptureTimer.Interval = 3000;
+            this.autoCaptureTimer.Tick += new System.EventHandler(this.autoCaptureTimer_Tick);
+            // 
             // Mainform
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -823,6 +854,7 @@ namespace Handheld_Software_Tools
         private System.Windows.Forms.ToolStripMenuItem exportImageToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private System.Windows.Forms.ToolStripMenuItem printToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem printHeaderToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem editToolStripMenuItem;
@@ -872,7 +904,9 @@ namespace Handheld_Software_Tools
         private System.Windows.Forms.ToolStripMenuItem deviceToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem captureCurrentTraceToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem captureTraceAutoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem stopAutoCaptureToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem uploadPlotToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem storedTracesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem measurementCalculatorToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem cableEditorToolStripMenuItem;
@@ -898,5 +932,6 @@ namespace Handheld_Software_Tools
         public System.Windows.Forms.StatusStrip statusstrip1;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel2;
+        private System.Windows.Forms.Timer autoCaptureTimer;
     }
 }

@@ -40,6 +40,11 @@ namespace Handheld_Software_Tools
         private GuiController gc = new GuiController();
         private GraphicsController gfc = new GraphicsController();
         private string dataPath;
+        /// <summary>
+        /// Folder the auto capture saves into, and the number of the next "Auto_Chart" window.
+        /// </summary>
+        private string autoCapturePath;
+        private int autoCaptureCount = 0;
 
         public Mainform(string dataPath)
         {
@@ -76,6 +81,9 @@ namespace Handheld_Software_Tools
             MessageEvent.UpdateEvent.Instance().OnUpdate += new MessageEvent.UpdateEvent.UpdateHandler(OnUpdate);
             MessageEvent.UIcontrollerEvent.Instance().OnUIcontroller += new MessageEvent.UIcontrollerEvent.UIcontrollerHandler(OnUIcontroller);
             MessageEvent.SingleLimitSwitchEvent.Instance().OnSingleLimitSwitch += new MessageEvent.SingleLimitSwitchEvent.SingleLimitSwitchHandler(OnSingleLimitSwitch);
+            MessageEvent.GetTraceAutoEvent.Instance().OnGetTraceAuto += new MessageEvent.GetTraceAutoEvent.GetTraceAutoHandler(OnGetTraceAuto);
+            MessageEvent.KillThreadEvent.Instance().OnKillThread += new MessageEvent.KillThreadEvent.KillThreadHandler(OnKillThread);
+            MessageEvent.ShieldMenuEvent.Instance().OnShieldMenu += new MessageEvent.ShieldMenuEvent.ShieldMenuHandler(OnShieldMenu);
             if (dataPath != "")
                 gfc.OpenHistoryFile(this, dataPath);
         }
@@ -86,6 +94,9 @@ namespace Handheld_Software_Tools
             MessageEvent.UpdateEvent.Instance().OnUpdate -= new MessageEvent.UpdateEvent.UpdateHandler(OnUpdate);
             MessageEvent.UIcontrollerEvent.Instance().OnUIcontroller -= new MessageEvent.UIcontrollerEvent.UIcontrollerHandler(OnUIcontroller);
             MessageEvent.SingleLimitSwitchEvent.Instance().OnSingleLimitSwitch -= new MessageEvent.SingleLimitSwitchEvent.SingleLimitSwitchHandler(OnSingleLimitSwitch);
+            MessageEvent.GetTraceAutoEvent.Instance().OnGetTraceAuto -= new MessageEvent.GetTraceAutoEvent.GetTraceAutoHandler(OnGetTraceAuto);
+            MessageEvent.KillThreadEvent.Instance().OnKillThread -= new MessageEvent.KillThreadEvent.KillThreadHandler(OnKillThread);
+            MessageEvent.ShieldMenuEvent.Instance().OnShieldMenu -= new MessageEvent.ShieldMenuEvent.ShieldMenuHandler(OnShieldMenu);
         }
 
         private void OnShowDotValue(object o, MessageEventArgs.UpdateLimitValueArgs e)
@@ -187,6 +198,11 @@ namespace Handheld_Software_Tools
         private void printToolStripMenuItem_Click(object sender, EventArgs e)
         {
             gfc.Print();
+        }
+
+        private void printHeaderToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new PrintHeadfrm().ShowDialog(this);
         }
 
         /// <summary>
@@ -307,6 +323,101 @@ namespace Handheld_Software_Tools
         private void uploadPlotToolStripMenuItem_Click(object sender, EventArgs e)
         {
             gc.UploadCurrentPlot();
+        }
+
+        /// <summary>
+        /// Device ▸ Auto Capture: once a folder is chosen, the instrument's current trace is
+        /// captured now and at every tick of the timer until Stop Auto Capture.
+        /// </summary>
+        private void OnGetTraceAuto(object o, EventArgs e)
+        {
+            FolderBrowserDialog f = new FolderBrowserDialog();
+            f.SelectedPath = FileIO.ReadPath("//OpenFilePath/HistoryItem");
+            if (f.ShowDialog() != DialogResult.OK)
+                return;
+            FileIO.WritePath(f.SelectedPath, "//OpenFilePath/HistoryItem");
+            autoCapturePath = f.SelectedPath;
+            PlotDisplayingForm.AutoCapMode = false;
+            MessageEvent.ShieldMenuEvent.Instance().SendMessage(true);
+            autoCaptureTimer.Start();
+            autoCaptureTimer_Tick(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// The "Auto_Chart" windows of the capture before are saved into the folder and closed
+        /// (with every other plot window); then the current trace opens in a new one.
+        /// </summary>
+        private void autoCaptureTimer_Tick(object sender, EventArgs e)
+        {
+            MessageEvent.CloseOldTraceEvent.Instance().SendMessage(autoCapturePath);
+            byte[] buffer = new byte[25000];
+            int rcved = 0;
+            int count = ComFunction.GetCurrentPlot("ReadCurTRace?", ref buffer, ref rcved);
+            if (count < 0)
+            {
+                MessageEvent.KillThreadEvent.Instance().SendMessage();
+                MessageBox.Show(count == -1 ? "Check USB connection!" : "Device rejected visiting!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            ShowDeviceTrace(buffer, rcved, count, "Auto_Chart" + autoCaptureCount++);
+        }
+
+        /// <summary>
+        /// Shows the first rcved bytes of a trace buffer read from the instrument in a new plot
+        /// window titled name; count is its point count.
+        /// </summary>
+        public void ShowDeviceTrace(byte[] buffer, int rcved, int count, string name)
+        {
+            Array.Resize(ref buffer, rcved);
+            _DataSource[] ds = new _DataSource[count];
+            InfoStruct info = new InfoStruct();
+            ComFunction.GetPlot(buffer, ref ds, ref info);
+            info.FileName = name;
+            PlotDisplayingForm frm = new PlotDisplayingForm(ds, info);
+            frm.MdiParent = this;
+            frm.GetDeviceFile = buffer;
+            frm.Text = name;
+            frm.Show();
+            FormCount++;
+        }
+
+        private void stopAutoCaptureToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MessageEvent.KillThreadEvent.Instance().SendMessage();
+        }
+
+        /// <summary>
+        /// Stops the auto capture; the last capture is saved into the folder and closed too.
+        /// </summary>
+        private void OnKillThread(object o, EventArgs e)
+        {
+            autoCaptureTimer.Stop();
+            MessageEvent.CloseOldTraceEvent.Instance().SendMessage(autoCapturePath);
+            PlotDisplayingForm.AutoCapMode = true;
+            MessageEvent.ShieldMenuEvent.Instance().SendMessage(false);
+        }
+
+        /// <summary>
+        /// true while auto capture runs: only Device ▸ Stop Auto Capture and the Window menu can
+        /// be used; false undoes it.
+        /// </summary>
+        private void OnShieldMenu(object o, MessageEventArgs.ShieldMenuArgs e)
+        {
+            foreach (ToolStripItem item in menuStrip1.Items)
+                item.Enabled = !e.type || item == deviceToolStripMenuItem || item == windowToolStripMenuItem;
+            foreach (ToolStripItem item in deviceToolStripMenuItem.DropDownItems)
+                item.Enabled = e.type == (item == stopAutoCaptureToolStripMenuItem);
+            toolstrip1.Enabled = !e.type;
+        }
+
+        /// <summary>
+        /// Device ▸ Stored Traces: lists the traces stored on the instrument.
+        /// </summary>
+        private void storedTracesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ArrayList heads = new ArrayList();
+            if (ComFunction.GetAllFileHead(ref heads))
+                new DeviceTraceList(this, heads).ShowDialog(this);
         }
 
         private void measurementCalculatorToolStripMenuItem_Click(object sender, EventArgs e)

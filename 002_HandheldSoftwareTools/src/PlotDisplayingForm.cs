@@ -3713,7 +3713,7 @@ namespace Handheld_Software_Tools
                     }
                 string paramstr = "SendTRace " + Convert.ToString(15000) + "," + upparameter + "," + System.IO.Path.GetFileNameWithoutExtension(this.Text);
               
-                ComFunction.UpdateDeviceData(infoStruct, ds, (short)DisplayType);
+                ComFunction.UpdateDeviceData(ref DeviceFile, infoStruct, ds, (short)DisplayType);
                 re = ComFunction.UploadPlot(paramstr, DeviceFile);
                 // Positive means saved, 0 means the device refused, and negative means no USB
                 // connection.

@@ -28,6 +28,10 @@ namespace CableTester
         /// <summary>Uploaded traces and cable files by name. Lock it while reading from another thread.</summary>
         public Dictionary<string, byte[]> Store { get; } = new Dictionary<string, byte[]>();
 
+        /// <summary>The 58-byte list records of the stored traces by name, and how many were listed so far.</summary>
+        readonly Dictionary<string, byte[]> heads = new Dictionary<string, byte[]>();
+        int listed;
+
         public int Port { get; private set; }
 
         public Instrument(Settings settings)
@@ -120,6 +124,22 @@ namespace CableTester
             {
                 return TraceBuilder.Build(settings, DateTime.Now);
             }
+            lock (Store)
+            {
+                if (command == "ReadTRaceAll?")
+                {
+                    return List();
+                }
+                if (command.StartsWith("ReadTRace ") && heads.ContainsKey(command.Substring(10)))
+                {
+                    // The stored file is the buffer without its 4-byte length prefix: put one back.
+                    byte[] data = Store[command.Substring(10)];
+                    byte[] reply = new byte[4 + data.Length];
+                    BitConverter.GetBytes(reply.Length).CopyTo(reply, 0);
+                    data.CopyTo(reply, 4);
+                    return reply;
+                }
+            }
             byte[] error = new byte[9];
             BitConverter.GetBytes(5).CopyTo(error, 0);
             Encoding.ASCII.GetBytes("ERROR").CopyTo(error, 4);
@@ -146,8 +166,38 @@ namespace CableTester
             lock (Store)
             {
                 Store[args[2].Trim()] = data;
+                if (verb == "SendTRace")
+                {
+                    // Record: name 0-20, type 21-24, mode 32-40, time 41-57 (the trace's own BCD
+                    // system date and time, buffer bytes 316-324 less the prefix), NUL padded.
+                    byte[] head = new byte[58];
+                    string time = string.Format("{0:X2}-{1:X2}-{2:X2} {3:X2}:{4:X2}:{5:X2}", data[315], data[314], data[312], data[320], data[319], data[318]);
+                    Encoding.ASCII.GetBytes(args[2].Trim()).CopyTo(head, 0);
+                    Encoding.ASCII.GetBytes("TRC").CopyTo(head, 21);
+                    Encoding.ASCII.GetBytes(args[1].Trim()).CopyTo(head, 32);
+                    Encoding.ASCII.GetBytes(time).CopyTo(head, 41);
+                    heads[args[2].Trim()] = head;
+                }
             }
             return 1;
+        }
+
+        /// <summary>
+        /// One page of the stored-trace list: the Int32 byte length of all records, then up to 20
+        /// records from where the last page ended; after the last page the list starts again.
+        /// </summary>
+        byte[] List()
+        {
+            List<byte[]> all = new List<byte[]>(heads.Values);
+            int n = Math.Min(20, all.Count - listed);
+            byte[] reply = new byte[4 + 58 * n];
+            BitConverter.GetBytes(58 * all.Count).CopyTo(reply, 0);
+            for (int i = 0; i < n; i++)
+            {
+                all[listed + i].CopyTo(reply, 4 + 58 * i);
+            }
+            listed = listed + n < all.Count ? listed + n : 0;
+            return reply;
         }
 
         void Record(string line, string command)

@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using VelsaRio;
 using Xunit;
+using static VelsaRio.Tests.Bench;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -12,32 +13,9 @@ namespace VelsaRio.Tests
 {
     public class MainfrmTests
     {
-        /// <summary>
-        /// The program reads its data files beside the exe (Application.StartupPath), which in a
-        /// test is the test host's folder: they are copied there.
-        /// </summary>
         static MainfrmTests()
         {
-            foreach (string xml in new[] { "language.xml", "scpi.xml", "errorlist.xml", "device.xml" })
-                System.IO.File.Copy(xml, System.IO.Path.Combine(Application.StartupPath, xml), true);
-        }
-
-        static ToolStripItem Item(Mainfrm f, params string[] path)
-        {
-            ToolStripItem item = f.MainMenuStrip.Items[path[0]];
-            for (int i = 1; i < path.Length; i++)
-                item = ((ToolStripDropDownItem)item).DropDownItems[path[i]];
-            return item;
-        }
-
-        static void Pump(int ms)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
+            Bench.Folder();
         }
 
         static int CheckTexts(ToolStripItemCollection items, ArrayList words)

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using System.Drawing;
 
@@ -5,7 +6,8 @@ namespace VelsaRio.HY.HY_AM
 {
     class HY_MAModule : HyModule
     {
-        HY_MApara hy_mapara;
+        HY_AMpara hy_mapara;
+        HY_sysinformation sysinfor;
 
         /// <summary>
         /// This constructor makes a module with no instrument behind it. Handle 0 keeps
@@ -13,7 +15,7 @@ namespace VelsaRio.HY.HY_AM
         /// </summary>
         public HY_MAModule()
         {
-            hy_mapara = new HY_MApara();
+            hy_mapara = new HY_AMpara();
             hy_mapara.Handle = 0;
         }
 
@@ -24,7 +26,7 @@ namespace VelsaRio.HY.HY_AM
         /// </summary>
         public HY_MAModule(int handle) : base(handle)
         {
-            hy_mapara = new HY_MApara();
+            hy_mapara = new HY_AMpara();
             hy_mapara.Handle = 1;
             hy_mapara.Modulenum = 9;
             CommFunctions.getinformation(hy_mapara, handle);
@@ -129,16 +131,106 @@ namespace VelsaRio.HY.HY_AM
         }
 
         /// <summary>
-        /// The returned bitmap is always 100 by 100. The width and height arguments are not used.
+        /// Reads the reply to debug:pc:allpara?: the system information header as in the HY files
+        /// (Int16 version at 32, the fixed-width strings from 34, GPS, system and GPS date/time),
+        /// then at 400 the AM/FM block: Int32 Meas, f64 carrier, f64 IF BW, Int32 detector,
+        /// Int16 average count, beeper, time base, power-on mode, f32 carrier power,
+        /// depth/deviation, rate, SINAD, carrier offset, THD, Int16 point count and the f32 points.
+        /// </summary>
+        public override Parameters GetParameters(string str)
+        {
+            byte[] data = InstruLink.Bytes(str);
+            int site = 34;
+            sysinfor.fileversion = BitConverter.ToInt16(data, 32);
+            sysinfor.rfno = ToFormatStr(data, ref site, 35);
+            sysinfor.lono = ToFormatStr(data, ref site, 35);
+            sysinfor.tgno = ToFormatStr(data, ref site, 35);
+            sysinfor.mainsn = ToFormatStr(data, ref site, 16);
+            sysinfor.consn = ToFormatStr(data, ref site, 35);
+            sysinfor.cbversion = ToFormatStr(data, ref site, 3);
+            sysinfor.bspversion = ToFormatStr(data, ref site, 10);
+            sysinfor.mcuversion = ToFormatStr(data, ref site, 16);
+            sysinfor.dspversion = ToFormatStr(data, ref site, 20);
+            sysinfor.fpgaversion = ToFormatStr(data, ref site, 10);
+            sysinfor.rfcalversion = ToFormatStr(data, ref site, 10);
+            sysinfor.compiletime = ToFormatStr(data, ref site, 21);
+            sysinfor.hostid = ToFormatStr(data, ref site, 10);
+            sysinfor.gpsmsl = BitConverter.ToDouble(data, site);
+            sysinfor.gpslongitude = BitConverter.ToDouble(data, Counter(ref site, 8));
+            sysinfor.gpslatitude = BitConverter.ToDouble(data, Counter(ref site, 8));
+            sysinfor.gpsns = data[Counter(ref site, 8)];
+            sysinfor.gpsew = data[Counter(ref site, 1)];
+            sysinfor.sysdate.date = data[Counter(ref site, 2)];
+            sysinfor.sysdate.month = data[Counter(ref site, 1)];
+            sysinfor.sysdate.year = BitConverter.ToInt16(data, Counter(ref site, 1));
+            sysinfor.systime.second = data[Counter(ref site, 3)];
+            sysinfor.systime.minute = data[Counter(ref site, 1)];
+            sysinfor.systime.hour = data[Counter(ref site, 1)];
+            site = 400;
+            hy_mapara.Meas = BitConverter.ToInt32(data, site);
+            hy_mapara.Modcarrierfreq = BitConverter.ToDouble(data, Counter(ref site, 4));
+            hy_mapara.Ifbw = BitConverter.ToDouble(data, Counter(ref site, 8));
+            hy_mapara.Detector = BitConverter.ToInt32(data, Counter(ref site, 8));
+            hy_mapara.AverageCnt = BitConverter.ToInt16(data, Counter(ref site, 4));
+            hy_mapara.BeeperEn = BitConverter.ToInt16(data, Counter(ref site, 2));
+            hy_mapara.TimeBaseMode = BitConverter.ToInt16(data, Counter(ref site, 2));
+            hy_mapara.PowerOnMode = BitConverter.ToInt16(data, Counter(ref site, 2));
+            hy_mapara.Fl32carrpow = BitConverter.ToSingle(data, Counter(ref site, 2));
+            hy_mapara.Fl32depthdevi = BitConverter.ToSingle(data, Counter(ref site, 4));
+            hy_mapara.Fl32modrate = BitConverter.ToSingle(data, Counter(ref site, 4));
+            hy_mapara.Fl32sinad = BitConverter.ToSingle(data, Counter(ref site, 4));
+            hy_mapara.Fl32carrfreqoff = BitConverter.ToSingle(data, Counter(ref site, 4));
+            hy_mapara.Fl32thdcurrent = BitConverter.ToSingle(data, Counter(ref site, 4));
+            hy_mapara.Measpoints = BitConverter.ToInt16(data, Counter(ref site, 4));
+            hy_mapara.Points = new float[hy_mapara.Measpoints];
+            Counter(ref site, 2);
+            for (int i = 0; i < hy_mapara.Measpoints; i++)
+                hy_mapara.Points[i] = BitConverter.ToSingle(data, site + 4 * i);
+            sysinformation = "Serial number: " + sysinfor.mainsn + "\nRF / LO / TG: " + sysinfor.rfno + " / " + sysinfor.lono + " / " + sysinfor.tgno
+                + "\nControl board: " + sysinfor.consn + "\nFirmware: " + hy_mapara.FWversion + "\nOptions: " + hy_mapara.Showoptions
+                + "\nCB / BSP / MCU / DSP / FPGA / RF cal: " + sysinfor.cbversion + " / " + sysinfor.bspversion + " / " + sysinfor.mcuversion
+                + " / " + sysinfor.dspversion + " / " + sysinfor.fpgaversion + " / " + sysinfor.rfcalversion
+                + "\nCompiled: " + sysinfor.compiletime + "\nHost ID: " + sysinfor.hostid + "\nGPS: " + GetGpsInfor(sysinfor)
+                + "\nDate: " + sysinfor.sysdate.year + "-" + sysinfor.sysdate.month + "-" + sysinfor.sysdate.date
+                + " " + sysinfor.systime.hour + ":" + sysinfor.systime.minute.ToString("00") + ":" + sysinfor.systime.second.ToString("00");
+            return hy_mapara;
+        }
+
+        /// <summary>
+        /// Draws the last readings and the demodulated trace (AM: full scale 100 %, FM: 10 kHz).
         /// </summary>
         public override Bitmap CreateMonitorPic(int width, int height)
         {
-            Bitmap bit = new Bitmap(100, 100);
+            Bitmap bit = new Bitmap(width, height);
+            bool fm = hy_mapara.Meas == 1;
+            using (Graphics g = Graphics.FromImage(bit))
+            using (Font font = new Font(FontFamily.GenericSansSerif, 9))
+            {
+                g.Clear(Color.Black);
+                Rectangle r = new Rectangle(10, 50, width - 20, height - 60);
+                for (int i = 0; i <= 10; i++)
+                    g.DrawLine(Pens.DarkGreen, r.Left + r.Width * i / 10, r.Top, r.Left + r.Width * i / 10, r.Bottom);
+                for (int i = 0; i <= 8; i++)
+                    g.DrawLine(Pens.DarkGreen, r.Left, r.Top + r.Height * i / 8, r.Right, r.Top + r.Height * i / 8);
+                g.DrawString((fm ? "FM" : "AM") + "   Carrier " + (hy_mapara.Modcarrierfreq / 1e6).ToString("0.000000") + " MHz   IF BW "
+                    + (hy_mapara.Ifbw / 1e3).ToString("0.###") + " kHz", font, Brushes.White, 10, 6);
+                g.DrawString("Power " + hy_mapara.Fl32carrpow.ToString("0.00") + " dBm   " + (fm ? "Deviation " : "Depth ")
+                    + hy_mapara.Fl32depthdevi.ToString("0.00") + (fm ? " kHz" : " %") + "   Rate " + hy_mapara.Fl32modrate.ToString("0") + " Hz   SINAD "
+                    + hy_mapara.Fl32sinad.ToString("0.0") + " dB   THD " + hy_mapara.Fl32thdcurrent.ToString("0.00") + " %", font, Brushes.White, 10, 26);
+                float[] p = hy_mapara.Points;
+                if (p != null && p.Length > 1)
+                {
+                    PointF[] line = new PointF[p.Length];
+                    for (int i = 0; i < p.Length; i++)
+                        line[i] = new PointF(r.Left + (float)r.Width * i / (p.Length - 1), r.Top + r.Height / 2f * (1 - p[i] / (fm ? 10f : 100f)));
+                    g.DrawLines(Pens.Yellow, line);
+                }
+            }
             return bit;
         }
 
         /// <summary>
-        /// Apart from MODE and Preset, every keypad button listed here is disabled. keypad is cast
+        /// Apart from MODE, MEAS, SYS and Preset, every keypad button listed here is disabled. keypad is cast
         /// to HY_keypad each time it is used, so any other ControlPanel type gives a null reference
         /// here.
         /// </summary>
@@ -156,13 +248,13 @@ namespace VelsaRio.HY.HY_AM
                 (keypad as HY_keypad).btnhy3freq.Enabled = false;
                 (keypad as HY_keypad).btnhy3limit.Enabled = false;
                 (keypad as HY_keypad).btnhy3marker.Enabled = false;
-                (keypad as HY_keypad).btnhy3meas.Enabled = false;
+                (keypad as HY_keypad).btnhy3meas.Enabled = true;
                 (keypad as HY_keypad).btnhy3MODE.Enabled = true;
                 (keypad as HY_keypad).btnhy3peak.Enabled = false;
                 (keypad as HY_keypad).btnhy3QSave.Enabled = false;
                 (keypad as HY_keypad).btnhy3span.Enabled = false;
                 (keypad as HY_keypad).btnhy3swp.Enabled = false;
-                (keypad as HY_keypad).btnhy3sys.Enabled = false;
+                (keypad as HY_keypad).btnhy3sys.Enabled = true;
                 (keypad as HY_keypad).btnhy3trace.Enabled = false;
 
 
