@@ -1,7 +1,7 @@
 namespace VelsaRio
 {
     /// <summary>
-    /// An antenna factor file; AntennaEditor edits it like a corrections file.
+    /// An antenna factor file: a corrections file whose antenna set AntennaEditor edits.
     /// </summary>
     public class AntennaFile : CorrectionsFile
     {

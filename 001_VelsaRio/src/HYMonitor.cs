@@ -128,6 +128,16 @@ namespace VelsaRio
                 MessageBox.Show(this, module.SYSINFORMATION, "Instrument Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
+        /// <summary>
+        /// File ▸ Import: the module sends the file to the instrument.
+        /// </summary>
+        private void OnImportFile(object sender, MessageArgs.ImportArgs e)
+        {
+            if (!IsActive()) return;
+            module.ImportFile(e.Path, e.Index);
+            Poll();
+        }
+
         private void OnCloseAll(object sender)
         {
             Close();
@@ -143,6 +153,7 @@ namespace VelsaRio
             MessageEvent.InformationEvent.Instance().OnInformation += OnInformation;
             MessageEvent.DisconnectAllEvent.Instance().OnDisconnectall += OnCloseAll;
             MessageEvent.CloseAllEvent.Instance().OnCloseall += OnCloseAll;
+            MessageEvent.ImportFileEvent.Instance().OnImportFile += OnImportFile;
             base.OnLoad(e);
             Poll();
             timer1.Start();
@@ -170,6 +181,7 @@ namespace VelsaRio
             MessageEvent.InformationEvent.Instance().OnInformation -= OnInformation;
             MessageEvent.DisconnectAllEvent.Instance().OnDisconnectall -= OnCloseAll;
             MessageEvent.CloseAllEvent.Instance().OnCloseall -= OnCloseAll;
+            MessageEvent.ImportFileEvent.Instance().OnImportFile -= OnImportFile;
             MessageEvent.CloseControlPanelEvent.Instance().SendMessage(serialnumber, 0);
             module.Dispose();
             InstruLink.Close(InstruHandle);

@@ -147,7 +147,8 @@ namespace VelsaRio
             RegistryKey myKey;
             object obj;
             myKey = Registry.CurrentUser.OpenSubKey("Control Panel\\International");
-            obj = myKey.GetValue(name);
+            // No such key off Windows: the only name asked for is sDecimal.
+            obj = myKey == null ? System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator : myKey.GetValue(name);
             return obj;
         }
 

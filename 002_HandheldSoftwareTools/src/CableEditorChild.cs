@@ -808,11 +808,13 @@ namespace Handheld_Software_Tools
         {
             if (editedFlag)
             {
-                // A non-empty message label marks an unresolved validation error.
+                // A non-empty message label marks an unresolved validation error: the window
+                // stays open for the cell to be fixed.
                 if (lblMessage.Text != "")
                 {
                     MessageBox.Show("Invalid parameter(s)!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     dataGridView1.BeginEdit(true);
+                    e.Cancel = true;
                     return;
                 }
                 DialogResult dialogResult = MessageBox.Show("Save changes?", "Information", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);

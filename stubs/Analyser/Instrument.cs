@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -34,6 +35,10 @@ namespace Analyser
         public int Detector, AverageCount, Beeper, TimeBase, PowerOn;
         // The signal at the input: level (dBm), AM depth (%), FM deviation (kHz), modulation rate (Hz).
         public double Level = -20, Depth = 30, Deviation = 5, Rate = 1000;
+        /// <summary>Files the program imported (mmemory:load), by name.</summary>
+        public Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
+        // Points (Hz, dB) of the imported corrections' switched-on tables, added to the measured power.
+        List<double[]>[] corrections = new List<double[]>[0];
 
         public Instrument()
         {
@@ -125,6 +130,7 @@ namespace Analyser
                     case "debug:pc:allpara?": return Block();
                     case "system:mode": Mode = int.Parse(arg); break;
                     case "system:preset": Preset(); break;
+                    case "mmemory:load": Load(arg); break;
                     case ":demod:carrier:frequency": Carrier = Number(arg); break;
                     case ":demod:ifbw": Ifbw = Number(arg); break;
                     case ":demod:detector": Detector = arg.ToUpperInvariant().StartsWith("SAMP") ? 1 : 0; break;
@@ -136,6 +142,60 @@ namespace Analyser
                 }
             }
             return null;
+        }
+
+        /// <summary>
+        /// Keeps an imported file ("index,name,base64 bytes") and applies a state (mode and the
+        /// AM/FM settings at 400, as in the parameter block) or a text corrections file.
+        /// </summary>
+        void Load(string arg)
+        {
+            string[] a = arg.Split(',');
+            byte[] data = Convert.FromBase64String(a[2]);
+            Files[a[1]] = data;
+            string ext = Path.GetExtension(a[1]).ToUpperInvariant();
+            if (ext == ".STA")
+            {
+                Mode = BitConverter.ToInt32(data, 0);
+                Carrier = BitConverter.ToDouble(data, 404);
+                Ifbw = BitConverter.ToDouble(data, 412);
+                Detector = BitConverter.ToInt32(data, 420);
+                AverageCount = BitConverter.ToInt16(data, 424);
+                Beeper = BitConverter.ToInt16(data, 426);
+                TimeBase = BitConverter.ToInt16(data, 428);
+                PowerOn = BitConverter.ToInt16(data, 430);
+            }
+            if (Array.IndexOf(new[] { ".COR", ".ANT", ".CBL", ".OTH", ".AMP" }, ext) < 0) return;
+            string[] names = { "ANTENNA", "CABLE", "OTHER", "USER" };
+            bool[] on = new bool[4];
+            bool enabled = false, inData = false;
+            int set = -1;
+            List<double[]>[] sets = { new List<double[]>(), new List<double[]>(), new List<double[]>(), new List<double[]>() };
+            foreach (string line in Encoding.ASCII.GetString(data).Split('\n'))
+            {
+                string[] s = line.Trim().TrimEnd(',').Split(',');
+                int n = Array.IndexOf(names, s[0].TrimStart('@'));
+                if (s[0] == "[DATA]") inData = true;
+                else if (s[0] == "@CORRECTIONS") enabled = s[1] == "<ON>";
+                else if (n >= 0 && !inData) on[n] = s[1] == "<ON>";
+                else if (n >= 0) set = n;
+                else if (set >= 0 && s.Length == 2) sets[set].Add(new[] { Number(s[0]), Number(s[1]) });
+            }
+            corrections = enabled ? sets.Where((t, i) => on[i] && t.Count > 0).ToArray() : new List<double[]>[0];
+        }
+
+        /// <summary>The sum of the correction tables at f, each interpolated linearly (held beyond its ends).</summary>
+        double Correction(double f)
+        {
+            double sum = 0;
+            foreach (List<double[]> t in corrections)
+            {
+                int i = t.FindIndex(p => p[0] >= f);
+                if (i < 0) sum += t[t.Count - 1][1];
+                else if (i == 0) sum += t[0][1];
+                else sum += t[i - 1][1] + (t[i][1] - t[i - 1][1]) * (f - t[i - 1][0]) / (t[i][0] - t[i - 1][0]);
+            }
+            return sum;
         }
 
         static double Number(string s)
@@ -186,7 +246,7 @@ namespace Analyser
             w.Write(Detector);
             w.Write((short)AverageCount);
             w.Write((short)Beeper); w.Write((short)TimeBase); w.Write((short)PowerOn);
-            w.Write((float)(Level + Jitter(0.1)));
+            w.Write((float)(Level + Correction(Carrier) + Jitter(0.1)));
             w.Write((float)(swing * (1 + Jitter(noise))));
             w.Write((float)Rate);
             w.Write((float)(20 * Math.Log10(1 / noise) + Jitter(0.2)));

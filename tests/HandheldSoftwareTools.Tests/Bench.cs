@@ -28,7 +28,7 @@ namespace HandheldSoftwareTools.Tests
             Mainform.FullInstallPath = Directory.GetCurrentDirectory() + Path.DirectorySeparatorChar;
         }
 
-        public static ToolStripMenuItem Item(Mainform f, params string[] path)
+        public static ToolStripMenuItem Item(Form f, params string[] path)
         {
             ToolStripMenuItem item = (ToolStripMenuItem)f.MainMenuStrip.Items[path[0]];
             for (int i = 1; i < path.Length; i++)

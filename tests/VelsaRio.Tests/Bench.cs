@@ -56,6 +56,14 @@ namespace VelsaRio.Tests
             }
         }
 
+        /// <summary>Pumps messages until done holds (the instrument window polls), 10 s at most.</summary>
+        public static void Until(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < end)
+                Pump(50);
+        }
+
         public static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);

@@ -48,7 +48,7 @@ namespace VelsaRio.Tests
             Assert.InRange(Para(m).Fl32depthdevi, 28, 32);
             float before = Para(m).Points.Max();
             ins.Depth = 60;
-            Pump(800);
+            Until(() => Para(m).Fl32depthdevi > 57);
             Assert.InRange(Para(m).Fl32depthdevi, 57, 63);
             Assert.InRange(Para(m).Points.Max() / before, 1.8, 2.2);
             f.Close();
@@ -118,7 +118,7 @@ namespace VelsaRio.Tests
             f.Show();
             HYMonitor m = Connect(f);
             ins.Carrier = 50e6;
-            Pump(800);
+            Until(() => Para(m).Modcarrierfreq == 50e6);
             Assert.Equal(50e6, Para(m).Modcarrierfreq);
             Keypad(f, m).btnPreset.PerformClick();
             Assert.Contains("system:preset", ins.Log);
@@ -192,7 +192,7 @@ namespace VelsaRio.Tests
             Assert.Equal(2, ins.TimeBase);
             ins.Ifbw = 10e3;
             ins.Beeper = 1;
-            Pump(800);
+            Until(() => Field<ComboBox>(meas, "cboIfbw").Text == "10 kHz");
             Assert.Equal("433.92", Field<TextBox>(meas, "txtCarrier").Text);
             Assert.Equal("10 kHz", Field<ComboBox>(meas, "cboIfbw").Text);
             Assert.Equal("Off", Field<ComboBox>(sys, "cboBeeper").Text);

@@ -197,6 +197,17 @@ namespace VelsaRio.HY.HY_AM
         }
 
         /// <summary>
+        /// Sends a file to the instrument in one command: the index (the limit number of a limit,
+        /// else 0), the file name, whose extension tells the instrument the kind, and the bytes
+        /// in base64.
+        /// </summary>
+        public override bool ImportFile(string path, short index)
+        {
+            InstruLink.Write(handle, "mmemory:load " + index + "," + System.IO.Path.GetFileName(path) + "," + Convert.ToBase64String(System.IO.File.ReadAllBytes(path)));
+            return true;
+        }
+
+        /// <summary>
         /// Draws the last readings and the demodulated trace (AM: full scale 100 %, FM: 10 kHz).
         /// </summary>
         public override Bitmap CreateMonitorPic(int width, int height)
