@@ -10,11 +10,11 @@ namespace VelsaRio
             InitializeComponent();
         }
 
-        public bool Power { get; set; }
-        public bool Density { get; set; }
-        public double FloorPower { get; set; }
-        public double FloorDensity { get; set; }
-        public double CeilingPower { get; set; }
-        public double CeilingDensity { get; set; }
+        public bool Power { get { return chkPower.Checked; } set { chkPower.Checked = value; } }
+        public bool Density { get { return chkDensity.Checked; } set { chkDensity.Checked = value; } }
+        public double FloorPower { get { return Get(txtLowerPower); } set { Set(txtLowerPower, value); } }
+        public double FloorDensity { get { return Get(txtLowerDensity); } set { Set(txtLowerDensity, value); } }
+        public double CeilingPower { get { return Get(txtUpperPower); } set { Set(txtUpperPower, value); } }
+        public double CeilingDensity { get { return Get(txtUpperDensity); } set { Set(txtUpperDensity, value); } }
     }
 }

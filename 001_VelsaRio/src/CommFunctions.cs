@@ -42,9 +42,22 @@ namespace VelsaRio
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// unit: 0 dBm, 1 dBmV, 2 dBuV, 3 dBuA, 4 W, 5 V, 6 A; inputZ 0 is 50 ohm, else 75 ohm.
+        /// </summary>
         public static double DbmToOtherUnit(double dbm, int unit, short inputZ)
         {
-            throw new NotImplementedException();
+            double z = inputZ == 0 ? 50 : 75, w = Math.Pow(10, (dbm - 30) / 10);
+            switch (unit)
+            {
+                case 1: return dbm + 30 + 10 * Math.Log10(z);
+                case 2: return dbm + 90 + 10 * Math.Log10(z);
+                case 3: return dbm + 90 - 10 * Math.Log10(z);
+                case 4: return w;
+                case 5: return Math.Sqrt(w * z);
+                case 6: return Math.Sqrt(w / z);
+                default: return dbm;
+            }
         }
 
         public static double DbmToOtherUnitForHY(double dbm, int ampUnit, int inputZ)
@@ -54,7 +67,17 @@ namespace VelsaRio
 
         public static double OtherUnitToDbm(double value, int unit, int inputZ)
         {
-            throw new NotImplementedException();
+            double z = inputZ == 0 ? 50 : 75;
+            switch (unit)
+            {
+                case 1: return value - 30 - 10 * Math.Log10(z);
+                case 2: return value - 90 - 10 * Math.Log10(z);
+                case 3: return value - 90 + 10 * Math.Log10(z);
+                case 4: return 10 * Math.Log10(value) + 30;
+                case 5: return 10 * Math.Log10(value * value / z) + 30;
+                case 6: return 10 * Math.Log10(value * value * z) + 30;
+                default: return value;
+            }
         }
 
         public static double OtherUnitToDbmForHY(double value, int ampUnit, int inputZ)

@@ -138,6 +138,15 @@ namespace VelsaRio
             Poll();
         }
 
+        /// <summary>
+        /// Mainfrm leaves the task plan editor to a connected active monitor: the plan is for it.
+        /// </summary>
+        private void OnShowTaskPlan(object sender)
+        {
+            if (IsActive() && InstruHandle > 0)
+                new TaskPlanEditor(this, languagemode, "").ShowDialog(MdiParent);
+        }
+
         private void OnCloseAll(object sender)
         {
             Close();
@@ -151,6 +160,7 @@ namespace VelsaRio
             MessageEvent.KeyPadEvent.Instance().OnKeypad += OnKeypad;
             MessageEvent.ControlPanelEvent.Instance().OnControlPanel += OnControlPanel;
             MessageEvent.InformationEvent.Instance().OnInformation += OnInformation;
+            MessageEvent.ShowTaskPlanEvent.Instance().OnShowTaskPlan += OnShowTaskPlan;
             MessageEvent.DisconnectAllEvent.Instance().OnDisconnectall += OnCloseAll;
             MessageEvent.CloseAllEvent.Instance().OnCloseall += OnCloseAll;
             MessageEvent.ImportFileEvent.Instance().OnImportFile += OnImportFile;
@@ -179,6 +189,7 @@ namespace VelsaRio
             MessageEvent.KeyPadEvent.Instance().OnKeypad -= OnKeypad;
             MessageEvent.ControlPanelEvent.Instance().OnControlPanel -= OnControlPanel;
             MessageEvent.InformationEvent.Instance().OnInformation -= OnInformation;
+            MessageEvent.ShowTaskPlanEvent.Instance().OnShowTaskPlan -= OnShowTaskPlan;
             MessageEvent.DisconnectAllEvent.Instance().OnDisconnectall -= OnCloseAll;
             MessageEvent.CloseAllEvent.Instance().OnCloseall -= OnCloseAll;
             MessageEvent.ImportFileEvent.Instance().OnImportFile -= OnImportFile;

@@ -1,3 +1,6 @@
+using System;
+using System.Windows.Forms;
+
 namespace VelsaRio
 {
     /// <summary>
@@ -10,13 +13,23 @@ namespace VelsaRio
             InitializeComponent();
         }
 
-        public bool Marker1Flag { get; set; }
-        public bool Marker2Flag { get; set; }
-        public int AmpUnit { get; set; }
-        public int FreqUnit { get; set; }
-        public double LowerValue1 { get; set; }
-        public double LowerValue2 { get; set; }
-        public double UpperValue1 { get; set; }
-        public double UpperValue2 { get; set; }
+        protected static double Get(TextBox t)
+        {
+            return Convert.ToDouble(t.Text);
+        }
+
+        protected static void Set(TextBox t, double value)
+        {
+            t.Text = value.ToString();
+        }
+
+        public bool Marker1Flag { get { return chkMarker1.Checked; } set { chkMarker1.Checked = value; } }
+        public bool Marker2Flag { get { return chkMarker2.Checked; } set { chkMarker2.Checked = value; } }
+        public int AmpUnit { get { return cboAmpUnit.SelectedIndex; } set { cboAmpUnit.SelectedIndex = value; } }
+        public int FreqUnit { get { return cboFreqUnit.SelectedIndex; } set { cboFreqUnit.SelectedIndex = value; } }
+        public double LowerValue1 { get { return Get(txtLowerMarker1); } set { Set(txtLowerMarker1, value); } }
+        public double LowerValue2 { get { return Get(txtLowerMarker2); } set { Set(txtLowerMarker2, value); } }
+        public double UpperValue1 { get { return Get(txtUpperMarker1); } set { Set(txtUpperMarker1, value); } }
+        public double UpperValue2 { get { return Get(txtUpperMarker2); } set { Set(txtUpperMarker2, value); } }
     }
 }

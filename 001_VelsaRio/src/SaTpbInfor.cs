@@ -187,10 +187,13 @@ namespace VelsaRio
             }
 
             //可拓展参数预留
-            sm.ReadByte(); sm.ReadByte(); sm.ReadByte(); sm.ReadByte(); sm.ReadByte();
+            unit = sm.ReadByte(); xunit = sm.ReadByte(); sm.ReadByte(); sm.ReadByte(); sm.ReadByte();
             // The 10 reserved bytes that Write emits are consumed here, so a subclass's Read
             // starts right after them.
             sm.ReadByte(); sm.ReadByte(); sm.ReadByte(); sm.ReadByte(); sm.ReadByte();
+            // The limits were stored in dBm and Hz: back to the units they were entered in.
+            if (flag2) { lowerValue2 = CommFunctions.DbmToOtherUnit(lowerValue2, unit, 0); upperValue2 = CommFunctions.DbmToOtherUnit(upperValue2, unit, 0); }
+            if (flag1) { lowerValue1 /= GetFreqValue(1, xunit); upperValue1 /= GetFreqValue(1, xunit); }
         }
 
         public override void Write(Stream sm)
@@ -216,8 +219,8 @@ namespace VelsaRio
 
             if (flag2)
             {
-                // Amplitude limits are converted to dBm with the current unit before writing, but
-                // the unit itself is not written. Read takes the stored numbers as they are.
+                // Amplitude limits are converted to dBm with the current unit before writing; the
+                // unit goes in the first reserved byte and Read converts back with it.
                 sm.Write(BitConverter.GetBytes(CommFunctions.OtherUnitToDbm(lowerValue2, unit, 0)), 0, 8);
                 sm.Write(BitConverter.GetBytes(CommFunctions.OtherUnitToDbm(upperValue2, unit, 0)), 0, 8);
             }
@@ -227,14 +230,14 @@ namespace VelsaRio
 
             if (flag1)
             {
-                // Frequency limits pass through GetFreqValue with xunit before writing. The unit
-                // is not stored either.
+                // Frequency limits pass through GetFreqValue with xunit before writing; xunit goes
+                // in the second reserved byte.
                 sm.Write(BitConverter.GetBytes(GetFreqValue(lowerValue1, xunit)), 0, 8);
                 sm.Write(BitConverter.GetBytes(GetFreqValue(upperValue1, xunit)), 0, 8);
             }
 
             //预留参数Reserved
-            sm.WriteByte(0); sm.WriteByte(0); sm.WriteByte(0); sm.WriteByte(0); sm.WriteByte(0);
+            sm.WriteByte((byte)unit); sm.WriteByte((byte)xunit); sm.WriteByte(0); sm.WriteByte(0); sm.WriteByte(0);
             sm.WriteByte(0); sm.WriteByte(0); sm.WriteByte(0); sm.WriteByte(0); sm.WriteByte(0);
 
             // Covers the flags, any limit values and the 10 reserved bytes. For example, with both
@@ -611,8 +614,7 @@ namespace VelsaRio
 
             ObwTpbInfor iti = (ObwTpbInfor)ti;
 
-            // The unit fields ounit and cunit are copied as well, even though Write stores only
-            // the converted values.
+            // The unit fields ounit and cunit are copied as well.
             obw = iti.obw;
             ounit = iti.ounit;
             cunit = iti.cunit;
@@ -692,6 +694,9 @@ namespace VelsaRio
                 sm.Read(bytevalue, 0, 8);
                 upperValueC = BitConverter.ToDouble(bytevalue, 0);
             }
+            ounit = sm.ReadByte(); cunit = sm.ReadByte();
+            if (obw) { lowerValueO /= GetFreqValue(1, ounit); upperValueO /= GetFreqValue(1, ounit); }
+            if (centroid) { lowerValueC /= GetFreqValue(1, cunit); upperValueC /= GetFreqValue(1, cunit); }
         }
         public override void Write(Stream sm)
         {
@@ -713,7 +718,7 @@ namespace VelsaRio
             if (obw)
             {
                 // Bandwidth limits pass through GetFreqValue with ounit, and centroid limits with
-                // cunit. Read loads the stored numbers without converting them back.
+                // cunit. The units follow the centroid block and Read converts back with them.
                 sm.Write(BitConverter.GetBytes(GetFreqValue(lowerValueO, ounit)), 0, 8);
                 sm.Write(BitConverter.GetBytes(GetFreqValue(upperValueO, ounit)), 0, 8);
             }
@@ -726,6 +731,7 @@ namespace VelsaRio
                 sm.Write(BitConverter.GetBytes(GetFreqValue(lowerValueC, cunit)), 0, 8);
                 sm.Write(BitConverter.GetBytes(GetFreqValue(upperValueC, cunit)), 0, 8);
             }
+            sm.WriteByte((byte)ounit); sm.WriteByte((byte)cunit);
 
             // Adds this block's size to the base length, then rewrites the length at paraStart, as
             // the channel power Write does.
