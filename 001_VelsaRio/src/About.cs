@@ -10,6 +10,7 @@ namespace VelsaRio
         public About()
         {
             InitializeComponent();
+            label1.Text = "VelsaRio\r\nVersion " + GetType().Assembly.GetName().Version;
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace VelsaRio
@@ -16,6 +17,18 @@ namespace VelsaRio
         public Options(int language)
         {
             InitializeComponent();
+            nudSelectAreaMode.Value = SelectAreaMode;
+            nudFontSize.Value = FontSize;
+        }
+
+        /// <summary>
+        /// Takes both values and writes them back to device.xml, where Mainfrm reads them at start.
+        /// </summary>
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            SelectAreaMode = (int)nudSelectAreaMode.Value;
+            FontSize = (int)nudFontSize.Value;
+            InstruFile.WriteXmlLines(Mainfrm.SysPath + "\\device.xml", "//options/item", new string[] { SelectAreaMode.ToString(), FontSize.ToString() });
         }
     }
 }
