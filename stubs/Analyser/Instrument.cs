@@ -17,7 +17,7 @@ namespace Analyser
     /// little-endian byte count and the bytes; other commands set state and get no answer.
     /// The public fields are the instrument's state; tests may change the signal fields directly.
     /// </summary>
-    public class Instrument
+    public partial class Instrument
     {
         TcpListener listener;
         Thread thread;
@@ -121,6 +121,10 @@ namespace Analyser
             string arg = space < 0 ? "" : command.Substring(space + 1).Trim();
             lock (this)
             {
+                // The other measurement modes and the file store (Instrument.*.cs) answer first.
+                byte[] reply = null;
+                if (Cat(verb, arg, ref reply) || Spectrum(verb, arg, ref reply) || Legacy(verb, arg, ref reply) || Storage(verb, arg, ref reply))
+                    return reply;
                 switch (verb)
                 {
                     case "*idn?": return Text("Stand-in,HY3," + Serial + "," + Firmware);
