@@ -179,14 +179,12 @@ namespace VelsaRio
         /// </summary>
         public void Execute()
         {
-            // Holds the device command mutex only while the subclass command runs. The listing is
-            // re-read after the mutex is released, and the view is then rebuilt from it.
+            // Holds the device command mutex only while the subclass command runs. The listing,
+            // free space and path are re-read after the mutex is released.
             fop.DTF.CMDMUTEX.WaitOne();
             Execute(fop.DTF.HANDLE);
             fop.DTF.CMDMUTEX.ReleaseMutex();
-            fop.HEADER.Clear();
-            fop.HEADER = fop.DTF.GetFileHeads(fop.ADDRESS.GetPath());
-            ChangeSortType();
+            GetFileHeads();
         }
 
         /// <summary>

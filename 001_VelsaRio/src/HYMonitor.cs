@@ -164,6 +164,8 @@ namespace VelsaRio
             MessageEvent.DisconnectAllEvent.Instance().OnDisconnectall += OnCloseAll;
             MessageEvent.CloseAllEvent.Instance().OnCloseall += OnCloseAll;
             MessageEvent.ImportFileEvent.Instance().OnImportFile += OnImportFile;
+            MessageEvent.DatatransferEvent.Instance().OnDatatransfer += OnDatatransfer;
+            MessageEvent.UpgradeEvent.Instance().OnUpgrade += OnUpgrade;
             base.OnLoad(e);
             Poll();
             timer1.Start();
@@ -193,6 +195,8 @@ namespace VelsaRio
             MessageEvent.DisconnectAllEvent.Instance().OnDisconnectall -= OnCloseAll;
             MessageEvent.CloseAllEvent.Instance().OnCloseall -= OnCloseAll;
             MessageEvent.ImportFileEvent.Instance().OnImportFile -= OnImportFile;
+            MessageEvent.DatatransferEvent.Instance().OnDatatransfer -= OnDatatransfer;
+            MessageEvent.UpgradeEvent.Instance().OnUpgrade -= OnUpgrade;
             MessageEvent.CloseControlPanelEvent.Instance().SendMessage(serialnumber, 0);
             module.Dispose();
             InstruLink.Close(InstruHandle);

@@ -125,7 +125,7 @@ namespace VelsaRio
          {
          }
          public override DeviceFileOperation[]  FileOptFactory(FileOperation  fop){
-             return null;
+             return new DeviceFileOperation[] { new DeviceFileOpen(fop), new DeviceFileCopyToPC(fop), new DeviceFileCopyToInstrument(fop), new DeviceFileDelete(fop) };
          }
          public override bool IsChanged()
          {

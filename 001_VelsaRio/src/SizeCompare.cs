@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 
 namespace VelsaRio
@@ -10,8 +9,14 @@ namespace VelsaRio
     {
         public int Compare(object x, object y)
         {
-            // The text of SIZE comes with the instrument's listing format (device file transfer).
-            throw new NotImplementedException();
+            // The listing gives SIZE in bytes; folders and disks have none and come first.
+            return Size(x).CompareTo(Size(y));
+        }
+
+        private static long Size(object head)
+        {
+            long size;
+            return long.TryParse(((FileHead)head).SIZE, out size) ? size : -1;
         }
     }
 }

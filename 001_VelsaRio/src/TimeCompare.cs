@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 
 namespace VelsaRio
 {
@@ -10,8 +11,15 @@ namespace VelsaRio
     {
         public int Compare(object x, object y)
         {
-            // The text of TIME comes with the instrument's listing format (device file transfer).
-            throw new NotImplementedException();
+            // The listing gives TIME as "yyyy-MM-dd HH:mm:ss"; disks have none and come first.
+            return Time(x).CompareTo(Time(y));
+        }
+
+        private static DateTime Time(object head)
+        {
+            DateTime time;
+            DateTime.TryParse(((FileHead)head).TIME, CultureInfo.InvariantCulture, DateTimeStyles.None, out time);
+            return time;
         }
     }
 }
