@@ -5,33 +5,52 @@ namespace VelsaRio
 {
     public partial class DistToFault : UserControl
     {
+        /// <summary>
+        /// 0 while Init shows the instrument's settings: the handlers then send nothing back.
+        /// </summary>
+        private short initflag = 1;
+
         public DistToFault()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Shows the display type, frequency view, cable type and window of the parameters.
+        /// </summary>
+        public void Init(HY_CATPara para)
+        {
+            initflag = 0;
+            (para.Disptype == 1 ? rbtnVSWR : para.Disptype == 2 ? rbtnRefCoe : rbtnRetLoss).Checked = true;
+            chkFreqViewEn.Checked = para.FreqViewEn == 1;
+            cboCableType.SelectedIndex = para.Cabletype;
+            cboWindows.SelectedIndex = para.Window;
+            initflag = 1;
         }
 
         private void rbtnRetLoss_CheckedChanged(object sender, EventArgs e)
         {
             // CheckedChanged fires on both the button being cleared and the one being set, so the
             // guard sends only for the newly checked button.
-            if (rbtnRetLoss.Checked)
+            if (initflag == 1 && rbtnRetLoss.Checked)
                 MessageEvent.SettingEvent.Instance().SendMessage(":CAT:DISPlay:TYPE RL");
         }
 
         private void rbtnVSWR_CheckedChanged(object sender, EventArgs e)
         {
-            if(rbtnVSWR.Checked)
+            if (initflag == 1 && rbtnVSWR.Checked)
                 MessageEvent.SettingEvent.Instance().SendMessage(":CAT:DISPlay:TYPE VSWR");
         }
 
         private void rbtnRefCoe_CheckedChanged(object sender, EventArgs e)
         {
-            if (rbtnRefCoe.Checked)
+            if (initflag == 1 && rbtnRefCoe.Checked)
                 MessageEvent.SettingEvent.Instance().SendMessage(":CAT:DISPlay:TYPE LIN");
         }
 
         private void cboCableType_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (initflag == 0) return;
             string cableCommand = string.Empty;
             // Index -1 (no selection) matches no case, so the command is sent with an empty cable
             // argument; indexes follow the order of the designer's item list.
@@ -72,6 +91,7 @@ namespace VelsaRio
 
         private void cboWindows_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (initflag == 0) return;
             string windowCommand = string.Empty;
             // Cases must stay in step with the designer's window item order; index -1 sends
             // ":CAT:WINDow " with nothing after it.
@@ -100,6 +120,8 @@ namespace VelsaRio
         {
             // Both states send a command, so unchecking turns the frequency view off on the
             // instrument rather than leaving it unchanged.
+            if (initflag == 0)
+                return;
             if (chkFreqViewEn.Checked)
                 MessageEvent.SettingEvent.Instance().SendMessage(":CAT:DTF:FVIew 1");
             else

@@ -30,7 +30,7 @@ namespace VelsaRio
 		{
 			this.SuspendLayout();
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-			this.ClientSize = new System.Drawing.Size(240, 120);
+			this.ClientSize = new System.Drawing.Size(340, 120);
 			this.Name = "GetDPI";
 			this.Text = "GetDPI";
 			this.ResumeLayout(false);

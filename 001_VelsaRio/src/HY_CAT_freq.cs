@@ -536,11 +536,14 @@ namespace VelsaRio
         
         #region Override reference methods
         /// <summary>
-        /// Reloads every control from the updated parameters and drops any edits not yet applied.
+        /// Reloads every control from the updated parameters, unless edits wait to be applied.
         /// </summary>
         protected override void ParaUpdate(Parameters pm)
         {
-            Init((HY_CATPara)pm);
+            if (centfreqflag + startfreqflag + stopfreqflag + startdistflag + stopdistflag > 0)
+                return;
+            mypara = (HY_CATPara)pm;
+            Init(mypara);
         }
         #endregion
 

@@ -130,8 +130,8 @@ namespace VelsaRio
 			chkL2LineEn.Checked    = mysapara.Limit[1].limitlineEn == 1 ? true : false;
 		}
 		/// <summary>
-		/// Reloads the dialog from the parameters. It also runs on every parameter update, so
-		/// unsent edits of line values are discarded.
+		/// Reloads the dialog from the parameters. It also runs on parameter updates while no
+		/// line value waits to be applied.
 		/// </summary>
 		private void Init(HY_CATPara mysapara)
 		{
@@ -173,7 +173,10 @@ namespace VelsaRio
 		/// </summary>
 		protected override void ParaUpdate(Parameters pm)
 		{
-			this.Init((HY_CATPara)pm);
+			if (line1flag + line2flag > 0)
+				return;
+			mypara = (HY_CATPara)pm;
+			this.Init(mypara);
 		}
 		#endregion
 

@@ -128,7 +128,10 @@ namespace VelsaRio
         }
         protected override void ParaUpdate(Parameters pm)
         {
-            Init((HY_CATPara)pm);
+            if (avgnumflag == 1)
+                return;
+            mypara = (HY_CATPara)pm;
+            Init(mypara);
         }
         private void Execute()
         {
