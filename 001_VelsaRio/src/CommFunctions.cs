@@ -98,7 +98,9 @@ namespace VelsaRio
         /// </summary>
         public static string getampcmdstring(int ampUnit, double value, string unitText)
         {
-            throw new NotImplementedException();
+            // An item such as "-dBm" enters the value negated.
+            if (unitText.StartsWith("-")) return " " + (-value).ToString(System.Globalization.CultureInfo.InvariantCulture) + unitText.Substring(1);
+            return " " + value.ToString(System.Globalization.CultureInfo.InvariantCulture) + unitText;
         }
 
         /// <summary>

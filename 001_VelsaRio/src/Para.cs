@@ -12,8 +12,8 @@ namespace VelsaRio
         /// </summary>
         public int AmpUnit;
         public short InputZ;
-        public double RefLevelValue, RefLevelOffset, SpanValue;
-        // 标记
+        public double RefLevelValue, RefLevelOffset, SpanValue, CentFreq, CfStep;
+        // 标记 (DotX: frequency of the marker, modeFlag: 0 off)
         public markerstruct[] Mark = new markerstruct[12];
         public int Markn, PHNoiseEn, PHNoiseToMark;
         // 轨迹 (TraceModeFlag 0 blank, 1 clear write, 2 max hold, 3 min hold, else view)

@@ -50,6 +50,7 @@ namespace Analyser
             Carrier = 100e6;
             Ifbw = 100e3;
             Detector = AverageCount = Beeper = TimeBase = PowerOn = 0;
+            LegacyPreset();
         }
 
         /// <summary>Starts listening on 127.0.0.1. Port 0 takes any free port; Port tells which.</summary>
