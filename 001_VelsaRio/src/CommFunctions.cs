@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace VelsaRio
 {
@@ -11,7 +13,7 @@ namespace VelsaRio
         /// <summary>
         /// Unit text of each amplitude unit (index AmpUnit).
         /// </summary>
-        public static string[] AmpYAxisUnit;
+        public static string[] AmpYAxisUnit = { "dBm", "dBmV", "dBuV", "dBuA", "W", "V", "A" };
 
         /// <summary>
         /// mode 0: frequency unit index (Hz, kHz, MHz, GHz); mode 2: exponent of a linear value.
@@ -31,7 +33,10 @@ namespace VelsaRio
         /// </summary>
         public static ArrayList GetAmpUnitString(int ampUnit)
         {
-            throw new NotImplementedException();
+            // A linear unit lists its 1000-steps (the combo index is minus the exponent of GetUnit).
+            if (!AmpUnitType(ampUnit)) return new ArrayList { AmpYAxisUnit[ampUnit] };
+            string u = AmpYAxisUnit[ampUnit];
+            return new ArrayList { u, "m" + u, "u" + u, "n" + u };
         }
 
         /// <summary>
@@ -39,7 +44,7 @@ namespace VelsaRio
         /// </summary>
         public static bool AmpUnitType(int ampUnit)
         {
-            throw new NotImplementedException();
+            return ampUnit > 3;
         }
 
         /// <summary>
@@ -62,7 +67,7 @@ namespace VelsaRio
 
         public static double DbmToOtherUnitForHY(double dbm, int ampUnit, int inputZ)
         {
-            throw new NotImplementedException();
+            return DbmToOtherUnit(dbm, ampUnit, (short)inputZ);
         }
 
         public static double OtherUnitToDbm(double value, int unit, int inputZ)
@@ -82,7 +87,7 @@ namespace VelsaRio
 
         public static double OtherUnitToDbmForHY(double value, int ampUnit, int inputZ)
         {
-            throw new NotImplementedException();
+            return OtherUnitToDbm(value, ampUnit, inputZ);
         }
 
         /// <summary>
@@ -90,7 +95,13 @@ namespace VelsaRio
         /// </summary>
         public static double OtherUnitToDbm_Pre(double value, string unitText, int inputZ)
         {
-            throw new NotImplementedException();
+            int unit = Array.IndexOf(AmpYAxisUnit, unitText), prefix = 0;
+            if (unit < 0)
+            {
+                prefix = " mun".IndexOf(unitText[0]);
+                unit = Array.IndexOf(AmpYAxisUnit, unitText.Substring(1));
+            }
+            return OtherUnitToDbm(value * Math.Pow(1000, -prefix), unit, inputZ);
         }
 
         /// <summary>
@@ -108,7 +119,8 @@ namespace VelsaRio
         /// </summary>
         public static double GetAmpPSD(double dbm, double rbw, byte psdMode)
         {
-            throw new NotImplementedException();
+            // Density mode shows the level per hertz of the resolution bandwidth.
+            return psdMode == 1 && rbw > 0 ? dbm - 10 * Math.Log10(rbw) : dbm;
         }
 
         /// <summary>
@@ -117,7 +129,60 @@ namespace VelsaRio
         /// </summary>
         public static void peaksearch(HY_Para para, double[,] data, int mode)
         {
-            throw new NotImplementedException();
+            int m = para.Markn, t = para.Mark[m].markertotrace, n = data.GetLength(1), x = para.Mark[m].MkPtX;
+            double[] d = new double[n];
+            for (int i = 0; i < n; i++) d[i] = data[t, i];
+            List<int> peaks = Peaks(d, para.PeakExValue, para.PeakThValue);
+            if (mode == 6)
+            {
+                // The table holds the peaks (peak type 0) or the valleys, strongest first.
+                if (para.PeakType != 0) { for (int i = 0; i < n; i++) d[i] = -d[i]; peaks = Peaks(d, para.PeakExValue, double.MinValue); }
+                peaks.Sort((a, b) => d[b].CompareTo(d[a]));
+                para.PeakList = peaks;
+                return;
+            }
+            int k = -1;
+            if (mode == 0 || mode == 5) k = Array.IndexOf(d, d.Max());
+            else if (mode == 1) k = Array.IndexOf(d, d.Min());
+            else if (mode == 2) k = peaks.Where(i => d[i] < d[x]).OrderBy(i => -d[i]).DefaultIfEmpty(-1).First();
+            else if (mode == 3) k = peaks.Where(i => i > x).DefaultIfEmpty(-1).First();
+            else if (mode == 4) k = peaks.Where(i => i < x).DefaultIfEmpty(-1).Last();
+            if (k < 0) return;
+            SetMarker(para, k, d[k], n);
+            if (mode == 5)
+            {
+                // Peak to peak: the delta marker goes to the lowest point.
+                int v = Array.IndexOf(d, d.Min());
+                para.Mark[m].MkPtDelX = v;
+                para.Mark[m].MkValDelX = para.StartFreqValue + (para.StopFreqValue - para.StartFreqValue) * v / (n - 1) - para.Mark[m].MkValX;
+                para.Mark[m].MkValDelY = d[v] - d[k];
+            }
+        }
+
+        static void SetMarker(HY_Para para, int k, double y, int n)
+        {
+            para.Mark[para.Markn].modeFlag = Math.Max(1, para.Mark[para.Markn].modeFlag);
+            para.Mark[para.Markn].MkPtX = k;
+            para.Mark[para.Markn].MkValX = para.StartFreqValue + (para.StopFreqValue - para.StartFreqValue) * k / (n - 1);
+            para.Mark[para.Markn].MkValY = y;
+        }
+
+        /// <summary>
+        /// Points of d that are above the threshold and rise at least excursion dB above the
+        /// lowest point on each side before a higher point (or the end of the trace).
+        /// </summary>
+        public static List<int> Peaks(double[] d, double excursion, double threshold)
+        {
+            List<int> peaks = new List<int>();
+            for (int i = 0; i < d.Length; i++)
+            {
+                if (d[i] < threshold || (i > 0 && d[i - 1] > d[i]) || (i < d.Length - 1 && d[i + 1] >= d[i])) continue;
+                double left = d[i], right = d[i];
+                for (int j = i - 1; j >= 0 && d[j] <= d[i]; j--) left = Math.Min(left, d[j]);
+                for (int j = i + 1; j < d.Length && d[j] <= d[i]; j++) right = Math.Min(right, d[j]);
+                if (d[i] - Math.Max(left, right) >= excursion) peaks.Add(i);
+            }
+            return peaks;
         }
 
         /// <summary>

@@ -6,7 +6,6 @@ namespace VelsaRio
     /// </summary>
     public class HY_ACPPara : HY_Para
     {
-        public byte CalOut;
         /// <summary>
         /// Index of the limit line a limit file is saved from.
         /// </summary>

@@ -294,9 +294,7 @@ namespace VelsaRio
                 byte[] preBuffer = new byte[32];
                 for (i = 0; i < buffer.Length; i++) preBuffer[i] = buffer[i];
                 
-                // File.OpenWrite does not truncate an existing file. Bytes beyond what is written
-                // here stay in place.
-                sm = File.OpenWrite(path);
+                sm = File.Create(path);
                 sm.Write(preBuffer, 0, preBuffer.Length);
                 // Limitn selects which Limit entry is saved and must be a valid index.
                 SaveLimit(sm, (int)hy_sapara.Limitn);
@@ -327,7 +325,7 @@ namespace VelsaRio
                 byte[] preBuffer = new byte[28];
                 for (i = 0; i < buffer.Length; i++) preBuffer[i] = buffer[i];
                 
-                sm = File.OpenWrite(path);
+                sm = File.Create(path);
                 // Together with the 28-byte prefix, this gives the same 32 bytes ahead of the body
                 // as the limit file. The offsets 400 and 1280 used in the body depend on this
                 // length.
@@ -376,7 +374,7 @@ namespace VelsaRio
                 byte[] buffer = new byte[] { 0x43, 0x49, 0x44, 0x48, 0x59, 0x33, 0x34, 0x00, 0x00, 0x54, 0x52, 0x43 };
                 byte[] preBuffer = new byte[28];
                 for (i = 0; i < buffer.Length; i++) preBuffer[i] = buffer[i];
-                sm = File.OpenWrite(path);
+                sm = File.Create(path);
                 sm.Write(BitConverter.GetBytes(19), 0, 4);
                 sm.Write(preBuffer, 0, preBuffer.Length);
                 SaveState(sm);

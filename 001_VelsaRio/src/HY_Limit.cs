@@ -768,7 +768,9 @@ namespace VelsaRio
 		/// </summary>
 		protected override void ParaUpdate(Parameters pm)
 		{
-			Init((HY_Para)pm);
+			// Refreshed once the sending handler has returned: an update that arrives while Execute
+			// sends would otherwise reset the values and flags still to be sent.
+			BeginInvoke(new Action<HY_Para>(Init), (HY_Para)pm);
 		}
 		/// <summary>
 		/// All on/off checkboxes send at once when clicked. Only numeric and text values wait for

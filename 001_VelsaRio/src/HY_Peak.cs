@@ -209,7 +209,9 @@ namespace VelsaRio
         {
             // A parameter update from the main program refills every control from the new values
             // without sending any commands.
-            Init((HY_Para)pm);
+            // Refreshed once the sending handler has returned: an update that arrives while Execute
+            // sends would otherwise reset the values and flags still to be sent.
+            BeginInvoke(new Action<HY_Para>(Init), (HY_Para)pm);
         }
 
         //////////////////////////////////////////////////////////////////////////
@@ -485,6 +487,7 @@ namespace VelsaRio
             }
             peakexcurvalueflag = 0;
             peakthresholdvalueflag = 0;
+            peakthresholdvaluetxtflag = 0;
 
         }
 

@@ -1,4 +1,7 @@
 using System;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
 
 namespace VelsaRio
 {
@@ -9,13 +12,28 @@ namespace VelsaRio
     {
         private HY_sysinformation sysinfor;
         private HY_SEMPara hy_Sempara = new HY_SEMPara();
+        /// <summary>
+        /// 4 traces of 461 points.
+        /// </summary>
+        private double[,] tracedata = new double[4, 461];
+        /// <summary>
+        /// The bytes read last, where limit record 0 and 1 start and end, and where the state and
+        /// the trace part end (SaveFiles writes from them).
+        /// </summary>
+        private byte[] data;
+        private int[] limitsite = new int[3];
+        private int stateend, traceend;
 
         public HY_SEMmodule()
         {
+            hy_Sempara.Handle = 0;
         }
 
         public HY_SEMmodule(int handle) : base(handle)
         {
+            hy_Sempara.Handle = 1;
+            hy_Sempara.Modulenum = 21;
+            CommFunctions.getinformation(hy_Sempara, handle);
         }
 
         /// <summary>
@@ -23,15 +41,120 @@ namespace VelsaRio
         /// </summary>
         private void LoadLimit(byte[] data, ref int site, int n)
         {
-            throw new NotImplementedException();
+            BinaryReader r = new BinaryReader(new MemoryStream(data));
+            r.BaseStream.Position = limitsite[n] = site;
+            hy_Sempara.ReadLimit(r, n);
+            site = limitsite[n + 1] = (int)r.BaseStream.Position;
         }
 
         /// <summary>
-        /// Reads the points of a trace at site.
+        /// Reads the 461 points of a trace at site.
         /// </summary>
         private void LoadPoints(byte[] data, ref int site, int trace)
         {
-            throw new NotImplementedException();
+            for (int i = 0; i < 461; i++, site += 4)
+                tracedata[trace, i] = BitConverter.ToSingle(data, site);
+        }
+
+        private bool Load(byte[] bytes)
+        {
+            if (bytes.Length < 1600 || BitConverter.ToInt32(bytes, 0) != 21 || Encoding.ASCII.GetString(bytes, 4, 9) != "CIDHY34\0\0") return false;
+            data = bytes;
+            LoadTrace(bytes);
+            sysinformation = "Serial number: " + sysinfor.mainsn + "\nRF / LO / TG: " + sysinfor.rfno + " / " + sysinfor.lono + " / " + sysinfor.tgno
+                + "\nFirmware: " + hy_Sempara.FWversion + "\nOptions: " + hy_Sempara.Showoptions + "\nCompiled: " + sysinfor.compiletime + "\nGPS: " + GetGpsInfor(sysinfor);
+            return true;
+        }
+
+        public override Parameters GetParameters(string str)
+        {
+            Load(InstruLink.Bytes(str));
+            return hy_Sempara;
+        }
+
+        /// <summary>
+        /// Connected: sends the file to the instrument. File view (handle 0): reads a SEM state or
+        /// trace file; false for any other file.
+        /// </summary>
+        public override bool ImportFile(string path, short index)
+        {
+            if (handle != 0)
+            {
+                InstruLink.Write(handle, "mmemory:load " + index + "," + Path.GetFileName(path) + "," + Convert.ToBase64String(File.ReadAllBytes(path)));
+                return true;
+            }
+            return Load(File.ReadAllBytes(path));
+        }
+
+        /// <summary>
+        /// Writes the file kind the extension names from the bytes read last: .STA the state part
+        /// and the 0x55 0xAA trailer, .TRC with the traces and results, .LIM limit 1.
+        /// </summary>
+        public override void SaveFiles(string path)
+        {
+            if (data == null) return;
+            string ext = Path.GetExtension(path).ToUpperInvariant();
+            MemoryStream ms = new MemoryStream();
+            if (ext == ".LIM")
+            {
+                ms.Write(Encoding.ASCII.GetBytes("CIDHY34\0\0LIM"), 0, 12);
+                ms.Position = 32;
+                ms.Write(data, limitsite[0], limitsite[1] - limitsite[0]);
+            }
+            else if (ext == ".STA" || ext == ".TRC")
+            {
+                ms.Write(data, 0, ext == ".TRC" ? traceend : stateend);
+                ms.Position = 13;
+                ms.Write(Encoding.ASCII.GetBytes(ext.Substring(1)), 0, 3);
+                ms.Position = ms.Length;
+                if (ext == ".STA") ms.Write(new byte[] { 0x55, 0xAA }, 0, 2);
+            }
+            else return;
+            File.WriteAllBytes(path, ms.ToArray());
+        }
+
+        public override void UpdateKeyPad(ControlPanel keypad)
+        {
+            HY_keypad k = (HY_keypad)keypad;
+            foreach (Button b in new[] { k.btnhy3freq, k.btnhy3span, k.btnhy3amp, k.btnhy3bw, k.btnhy3swp, k.btnhy3display, k.btnhy3marker, k.btnhy3meas, k.btnhy3file, k.btnhy3QSave })
+                b.Enabled = false;
+            // A file view keeps the trace view and the peak search, which work on the file.
+            k.btnhy3limit.Enabled = k.btnhy3MODE.Enabled = k.btnhy3sys.Enabled = k.btnPreset.Enabled = handle != 0;
+        }
+
+        public override void ShowControlPanel(int n, short language, string sn, Form owner)
+        {
+            switch (n)
+            {
+                case 5:
+                    HY_SEM_Trace.Instance(hy_Sempara, language, sn).Show(owner);
+                    break;
+                case 9:
+                    if (handle != 0) HY_Mode.Instance(3, language, sn, hy_Sempara.Optionregister, hy_Sempara.FWversion).Show(owner);
+                    break;
+                case 10:
+                    HY_Peak.Instance(hy_Sempara, language, sn, tracedata).Show(owner);
+                    break;
+                case 11:
+                    if (handle != 0) HY_Limit.Instance(hy_Sempara, language, sn).Show(owner);
+                    break;
+                case 12:
+                    if (handle != 0) HY_SYS.Instance(hy_Sempara, language, sn).Show(owner);
+                    break;
+                case 15:
+                    if (handle != 0) MessageEvent.PresetEvent.Instance().SendMessage("system:preset");
+                    break;
+            }
+        }
+
+        public override bool ShowMousePanel(int x, int y)
+        {
+            return handle != 0;
+        }
+
+        public override void OpenMousePanel(int x, int y, short language, string sn, Form owner)
+        {
+            VelsaRio.OpenMousePanel.RefLevelForm.Instance_HY(hy_Sempara, language, sn).Show(owner);
         }
     }
 }

@@ -12,9 +12,12 @@ namespace VelsaRio
 {
     public partial class HY_SEMmodule : HyModule
     {
-        private void LoadTrace(string path)
+        /// <summary>
+        /// Reads a state or trace file (or the parameter block of the instrument, which is a trace
+        /// file followed by the live fields).
+        /// </summary>
+        private void LoadTrace(byte[] hydata1)
         {
-            Stream hyfile1 = null;
             #region
             try
             {
@@ -25,12 +28,7 @@ namespace VelsaRio
                 int m = 0;
                 double ValueX = 0;
                 double ValueY = 0;
-                hyfile1 = File.OpenRead(path);
-                // The whole file is read into memory once and every field below is taken from this
-                // buffer by absolute offset.
-                Byte[] hydata1 = new Byte[hyfile1.Length];
-                int f;
-                f = hyfile1.Read(hydata1, 0, hydata1.Length);
+                // Every field below is taken from the buffer by absolute offset.
 
                 #region
 
@@ -121,7 +119,11 @@ namespace VelsaRio
                 hy_Sempara.RbwValue = BitConverter.ToDouble(hydata1, Counter(ref Site, 4));
                 hy_Sempara.VbwValue = BitConverter.ToDouble(hydata1, Counter(ref Site, 8));
                 hy_Sempara.Xaxisunit = BitConverter.ToInt32(hydata1, Counter(ref Site, 8));
-                hy_Sempara.TrigModeSelect = BitConverter.ToInt32(hydata1, Counter(ref Site, 6));
+                // The writer puts the point count and three bytes after the x axis unit.
+                hy_Sempara.LowfrechnEn = hydata1[Counter(ref Site, 6)];
+                hy_Sempara.PSDModeflag = hydata1[Counter(ref Site, 1)];
+                hy_Sempara.CalOut = hydata1[Counter(ref Site, 1)];
+                hy_Sempara.TrigModeSelect = BitConverter.ToInt32(hydata1, Counter(ref Site, 1));
                 hy_Sempara.TrigSlopeMode = BitConverter.ToInt32(hydata1, Counter(ref Site, 4));
                 hy_Sempara.TrigOffsetEn = hydata1[Counter(ref Site, 4)];
                 hy_Sempara.TrigOffsetValue = BitConverter.ToDouble(hydata1, Counter(ref Site, 1));
@@ -134,9 +136,10 @@ namespace VelsaRio
                 if (sysinfor.fileversion > 2)
                 {
                     hy_Sempara.GateviewEn = hydata1[Counter(ref Site, 8)];
-                    hy_Sempara.Rfbursttrigslopemode = BitConverter.ToInt32(hydata1, Counter(ref Site, 1));
+                    // In the writer's order.
+                    hy_Sempara.TrigSlopeMode = BitConverter.ToInt32(hydata1, Counter(ref Site, 1));
                     hy_Sempara.Gatesourcemode = BitConverter.ToInt32(hydata1, Counter(ref Site, 4));
-                    hy_Sempara.Peritimersyncsourmode = BitConverter.ToInt32(hydata1, Counter(ref Site, 4));
+                    hy_Sempara.Rfbursttrigslopemode = BitConverter.ToInt32(hydata1, Counter(ref Site, 4));
                     hy_Sempara.Viewsweeptimeval = BitConverter.ToSingle(hydata1, Counter(ref Site, 4));
                     hy_Sempara.Rfburstlevel = BitConverter.ToDouble(hydata1, Counter(ref Site, 4));
                     hy_Sempara.Peritimerperival = BitConverter.ToDouble(hydata1, Counter(ref Site, 8));
@@ -309,6 +312,10 @@ namespace VelsaRio
                     hy_Sempara.Sem_Offset_RelStopAmpt[i] = BitConverter.ToSingle(hydata1, Site + 51);
                     Site += 55;
                 }
+                hy_Sempara.AmpUnit = hy_Sempara.ScaleType == 0 ? hy_Sempara.AmpLogUnit : 4 + hy_Sempara.AmpLinUnit;
+                stateend = traceend = Site;
+                // A state file ends here.
+                if (hydata1[13] != 'T') return;
                 for (i = 0; i < 4; i++)
                 {
                     // A trace whose mode flag is 4 has no point data in the file, so nothing is
@@ -331,20 +338,17 @@ namespace VelsaRio
                     hy_Sempara.Sem_Offset_PeakUpperFreq[i] = BitConverter.ToDouble(hydata1, Site + 28);
                     Site += 38;
                 }
+                traceend = Site;
+                BinaryReader r = new BinaryReader(new MemoryStream(hydata1));
+                r.BaseStream.Position = Site;
+                hy_Sempara.ReadLive(r);
+                if (hy_Sempara.PeakTableEn == 1) CommFunctions.peaksearch(hy_Sempara, tracedata, 6);
                 #endregion
             }
             catch (Exception er)
             {
                 MessageBox.Show(er.Message, "Error",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-            finally
-            {
-                // The stream is closed whether parsing finished or failed.
-                if (hyfile1 != null)
-                {
-                    hyfile1.Close();
-                }
             }
             #endregion
         }

@@ -134,7 +134,7 @@ namespace VelsaRio
             // Clearing initflag keeps the radio and list handlers from echoing the refreshed
             // values back to the instrument. Resetting flag drops any pending wheel send.
             initflag = 0;
-            InitItem(mypara);
+            InitItem(mypara = mysempara);
             initflag = 1;
             flag = 0;
 

@@ -482,7 +482,9 @@ namespace VelsaRio
 
         protected override void ParaUpdate(Parameters pm)
         {
-            Init((HY_Para)pm);
+            // Refreshed once the sending handler has returned: an update that arrives while Execute
+            // sends would otherwise reset the values and flags still to be sent.
+            BeginInvoke(new Action<HY_Para>(Init), (HY_Para)pm);
         }
         private void chkNormEn_CheckedChanged(object sender, EventArgs e)
         {

@@ -315,7 +315,7 @@ namespace VelsaRio
         public override bool ShowMarkers(int x) { return false; }
         public override bool ZoomStart(int x, int y) { return false; }
         public override bool IsChanged() { return false; }
-        public override DeviceFileOperation[] FileOptFactory(FileOperation fop) { return null; }
+        public override DeviceFileOperation[] FileOptFactory(FileOperation fop) { return new DeviceFileOperation[] { new DeviceFileOpen(fop), new DeviceFileCopyToPC(fop), new DeviceFileCopyToInstrument(fop), new DeviceFileDelete(fop) }; }
         public override void DrawMonitorGrapics(Graphics gdi, int left, int top, int width, int height, Int16 type) { }
         public override void ToolAction(int n) { }
         public override void DrawZoomRegion(Graphics g, int x, int y) { }

@@ -124,7 +124,7 @@ namespace Analyser
             {
                 // The other measurement modes and the file store (Instrument.*.cs) answer first.
                 byte[] reply = null;
-                if (Cat(verb, arg, ref reply) || Spectrum(verb, arg, ref reply) || Legacy(verb, arg, ref reply) || Storage(verb, arg, ref reply))
+                if (Spectrum(verb, arg, ref reply) || Cat(verb, arg, ref reply) || Legacy(verb, arg, ref reply) || Storage(verb, arg, ref reply))
                     return reply;
                 switch (verb)
                 {
