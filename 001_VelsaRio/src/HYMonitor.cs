@@ -1,5 +1,7 @@
 using System;
 using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -8,7 +10,8 @@ namespace VelsaRio
     /// <summary>
     /// Monitor window of the HY instruments: polls the instrument through its Module, hands the
     /// parameters to the control panels (UpdateParameterEvent) and draws them; forwards the
-    /// panels' commands to the instrument while it is the active window.
+    /// panels' commands to the instrument while it is the active window. With handle 0 it shows a
+    /// file: the module read it, and the window draws it without polling.
     /// </summary>
     public partial class HYMonitor : InstrumentMonitor
     {
@@ -20,6 +23,13 @@ namespace VelsaRio
         private Parameters pm;
         private string serialnumber;
         private HY_keypad keypad;
+        /// <summary>
+        /// The file the window shows or was last saved to; null for a live window not saved yet.
+        /// </summary>
+        private string filepath;
+        private Bitmap zoomBase;
+        private bool markerDrag;
+        private short printType;
 
         /// <summary>
         /// identity is the instrument's answer to *IDN? (maker, model, serial number, firmware).
@@ -36,9 +46,21 @@ namespace VelsaRio
         }
 
         /// <summary>
+        /// File view: module has read the file at path (ImportFile with handle 0).
+        /// </summary>
+        public HYMonitor(Module module, string path, short language) : base(language)
+        {
+            InitializeComponent();
+            this.module = module;
+            filepath = serialnumber = path;
+            Text = Path.GetFileName(path);
+            module.Initial(this, 0);
+        }
+
+        /// <summary>
         /// The module factory of a mode code (device.xml //hymodule/item "code,type"), or null.
         /// </summary>
-        private static ModuleFactory Factory(int code)
+        internal static ModuleFactory Factory(int code)
         {
             foreach (object item in InstruFile.ReadXmlFile(Mainfrm.SysPath + "\\device.xml", "//hymodule/item"))
             {
@@ -59,9 +81,171 @@ namespace VelsaRio
             pm = module.GetParameters(InstruLink.Query(InstruHandle, module.GetSysCmd(0)));
             if (pm != null)
                 MessageEvent.UpdateParameterEvent.Instance().SendMessage(pm);
+            if (zoomBase == null && !markerDrag)
+                Redraw();
+        }
+
+        /// <summary>
+        /// Shows the module's picture: the live view, or the file view of a window with handle 0.
+        /// </summary>
+        private void Redraw()
+        {
+            int w = Math.Max(1, pictureBox1.Width), h = Math.Max(1, pictureBox1.Height);
             Image old = pictureBox1.Image;
-            pictureBox1.Image = module.CreateMonitorPic(Math.Max(1, pictureBox1.Width), Math.Max(1, pictureBox1.Height));
+            pictureBox1.Image = InstruHandle > 0 ? module.CreateMonitorPic(w, h) : module.CreateFilePic(w, h, 0);
             module.PicDispose((Bitmap)old);
+        }
+
+        private void pictureBox1_Resize(object sender, EventArgs e)
+        {
+            if (module == null) return;
+            module.MonitorSizeChange(Math.Max(1, pictureBox1.Width), Math.Max(1, pictureBox1.Height));
+            if (InstruHandle == 0 && IsHandleCreated) Redraw();
+        }
+
+        /// <summary>
+        /// Left button: grabs a marker near x, else starts a zoom drag; right button in a live
+        /// window: the module's mouse panel.
+        /// </summary>
+        private void pictureBox1_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+            {
+                if (InstruHandle > 0 && module.ShowMousePanel(e.X, e.Y))
+                    module.OpenMousePanel(e.X, e.Y, languagemode, serialnumber, MdiParent);
+                return;
+            }
+            if (module.ShowMarkers(e.X))
+                markerDrag = true;
+            else if (module.ZoomStart(e.X, e.Y) && pictureBox1.Image != null)
+                zoomBase = new Bitmap(pictureBox1.Image);
+        }
+
+        private void pictureBox1_MouseMove(object sender, MouseEventArgs e)
+        {
+            Image old = pictureBox1.Image;
+            if (markerDrag)
+                pictureBox1.Image = module.DrawMarkerPic(module.DrawBasicPic(Math.Max(1, pictureBox1.Width), Math.Max(1, pictureBox1.Height)), e.X);
+            else if (zoomBase != null)
+            {
+                Bitmap b = new Bitmap(zoomBase);
+                using (Graphics g = Graphics.FromImage(b))
+                    module.DrawZoomRegion(g, e.X, e.Y);
+                pictureBox1.Image = b;
+            }
+            else
+                return;
+            module.PicDispose((Bitmap)old);
+        }
+
+        private void pictureBox1_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (markerDrag)
+                module.SetMarker(e.X);
+            else if (zoomBase != null)
+            {
+                module.ZoomOver(e.X, e.Y);
+                zoomBase.Dispose();
+            }
+            else
+                return;
+            markerDrag = false;
+            zoomBase = null;
+            Redraw();
+        }
+
+        /// <summary>
+        /// HY_Peak and HY_SEM_Trace changed the file's data (Handle 0): draw it again.
+        /// </summary>
+        private void OnFileEdit(object sender)
+        {
+            if (IsActive() && InstruHandle == 0)
+                Redraw();
+        }
+
+        /// <summary>
+        /// File ▸ Save: a file view writes its file again; a live window not saved yet asks where.
+        /// </summary>
+        private void OnSave(object sender)
+        {
+            if (!IsActive()) return;
+            if (filepath == null)
+                OnSaveAs(sender);
+            else
+                module.SaveFiles(filepath);
+        }
+
+        /// <summary>
+        /// File ▸ Save As: the kinds are Mainfrm.OpenFormats, as far as the module names them in FORMATS.
+        /// </summary>
+        private void OnSaveAs(object sender)
+        {
+            if (!IsActive()) return;
+            string[] kinds = Mainfrm.OpenFormats.Where(k => module.FORMATS == null || module.FORMATS.Contains(k)).ToArray();
+            SaveFileDialog dlg = new SaveFileDialog();
+            dlg.Filter = string.Join("|", kinds.Select(k => k + "(*." + k + ")|*." + k));
+            dlg.FilterIndex = Math.Max(0, Array.IndexOf(kinds, Path.GetExtension(filepath ?? "").TrimStart('.').ToUpper())) + 1;
+            dlg.Title = "Save As";
+            dlg.AddExtension = true;
+            dlg.RestoreDirectory = true;
+            if (dlg.ShowDialog(this) != DialogResult.OK) return;
+            module.SaveFiles(dlg.FileName);
+            filepath = dlg.FileName;
+            if (InstruHandle == 0)
+                Text = Path.GetFileName(filepath);
+        }
+
+        private Bitmap Picture(short type)
+        {
+            return module.CopyImage(Math.Max(1, pictureBox1.Width), Math.Max(1, pictureBox1.Height), type);
+        }
+
+        private void OnCopyImage(object sender, MessageArgs.PictureArgs e)
+        {
+            if (IsActive())
+                Clipboard.SetImage(Picture(e.Type));
+        }
+
+        /// <summary>
+        /// Print image: the picture in the chosen style on the printer chosen in the print dialog.
+        /// </summary>
+        private void OnPrint(object sender, MessageArgs.PictureArgs e)
+        {
+            if (!IsActive()) return;
+            printType = e.Type;
+            printDialog1.Document = printDocument1;
+            if (printDialog1.ShowDialog(this) == DialogResult.OK)
+                printDocument1.Print();
+        }
+
+        /// <summary>
+        /// Scales the picture into the page margins, keeping its aspect.
+        /// </summary>
+        private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            using (Bitmap b = Picture(printType))
+            {
+                Rectangle r = e.MarginBounds;
+                float k = Math.Min((float)r.Width / b.Width, (float)r.Height / b.Height);
+                e.Graphics.DrawImage(b, r.Left, r.Top, b.Width * k, b.Height * k);
+            }
+        }
+
+        /// <summary>
+        /// File ▸ Report: an HTML page with the window's title, the instrument information and the
+        /// picture (a PNG file beside it), where the user says.
+        /// </summary>
+        private void OnReport(object sender)
+        {
+            if (!IsActive()) return;
+            SaveFileDialog dlg = new SaveFileDialog { Filter = "Report(*.htm)|*.htm", Title = "Report", AddExtension = true, RestoreDirectory = true };
+            if (dlg.ShowDialog(this) != DialogResult.OK) return;
+            string png = Path.ChangeExtension(dlg.FileName, ".png");
+            using (Bitmap b = Picture(0))
+                b.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            string esc(string t) => System.Net.WebUtility.HtmlEncode(t ?? "");
+            File.WriteAllText(dlg.FileName, "<html><head><title>" + esc(Text) + "</title></head><body>\n<h1>" + esc(Text) + "</h1>\n<p>"
+                + DateTime.Now + "</p>\n<pre>" + esc(module.SYSINFORMATION) + "</pre>\n<img src=\"" + Path.GetFileName(png) + "\">\n</body></html>\n");
         }
 
         private void timer1_Tick(object sender, EventArgs e)
@@ -154,27 +338,41 @@ namespace VelsaRio
 
         protected override void OnLoad(EventArgs e)
         {
-            MessageEvent.SettingEvent.Instance().OnSetting += OnSetting;
-            MessageEvent.PresetEvent.Instance().OnPreset += OnPreset;
-            MessageEvent.ChangeModuleEvent.Instance().OnChangeModule += OnChangeModule;
+            if (InstruHandle > 0)
+            {
+                MessageEvent.SettingEvent.Instance().OnSetting += OnSetting;
+                MessageEvent.PresetEvent.Instance().OnPreset += OnPreset;
+                MessageEvent.ChangeModuleEvent.Instance().OnChangeModule += OnChangeModule;
+                MessageEvent.DisconnectAllEvent.Instance().OnDisconnectall += OnCloseAll;
+            }
             MessageEvent.KeyPadEvent.Instance().OnKeypad += OnKeypad;
             MessageEvent.ControlPanelEvent.Instance().OnControlPanel += OnControlPanel;
             MessageEvent.InformationEvent.Instance().OnInformation += OnInformation;
             MessageEvent.ShowTaskPlanEvent.Instance().OnShowTaskPlan += OnShowTaskPlan;
-            MessageEvent.DisconnectAllEvent.Instance().OnDisconnectall += OnCloseAll;
             MessageEvent.CloseAllEvent.Instance().OnCloseall += OnCloseAll;
             MessageEvent.ImportFileEvent.Instance().OnImportFile += OnImportFile;
+            MessageEvent.FileEditEvent.Instance().OnFileEdit += OnFileEdit;
+            MessageEvent.SaveEvent.Instance().OnSave += OnSave;
+            MessageEvent.SaveAsEvent.Instance().OnSaveAs += OnSaveAs;
+            MessageEvent.PrintEvent.Instance().OnPrint += OnPrint;
+            MessageEvent.CopyImageEvent.Instance().OnCopyImage += OnCopyImage;
+            MessageEvent.ReportEvent.Instance().OnReport += OnReport;
             MessageEvent.DatatransferEvent.Instance().OnDatatransfer += OnDatatransfer;
             MessageEvent.UpgradeEvent.Instance().OnUpgrade += OnUpgrade;
             base.OnLoad(e);
-            Poll();
-            timer1.Start();
-            MessageEvent.UpdateMainfrmEvent.Instance().SendMessage(1);
+            if (InstruHandle > 0)
+            {
+                Poll();
+                timer1.Start();
+            }
+            else
+                Redraw();
+            MessageEvent.UpdateMainfrmEvent.Instance().SendMessage((short)(InstruHandle > 0 ? 1 : 0));
         }
 
         protected override void OnActivated(EventArgs e)
         {
-            MessageEvent.UpdateMainfrmEvent.Instance().SendMessage(1);
+            MessageEvent.UpdateMainfrmEvent.Instance().SendMessage((short)(InstruHandle > 0 ? 1 : 0));
             base.OnActivated(e);
         }
 
@@ -195,11 +393,18 @@ namespace VelsaRio
             MessageEvent.DisconnectAllEvent.Instance().OnDisconnectall -= OnCloseAll;
             MessageEvent.CloseAllEvent.Instance().OnCloseall -= OnCloseAll;
             MessageEvent.ImportFileEvent.Instance().OnImportFile -= OnImportFile;
+            MessageEvent.FileEditEvent.Instance().OnFileEdit -= OnFileEdit;
+            MessageEvent.SaveEvent.Instance().OnSave -= OnSave;
+            MessageEvent.SaveAsEvent.Instance().OnSaveAs -= OnSaveAs;
+            MessageEvent.PrintEvent.Instance().OnPrint -= OnPrint;
+            MessageEvent.CopyImageEvent.Instance().OnCopyImage -= OnCopyImage;
+            MessageEvent.ReportEvent.Instance().OnReport -= OnReport;
             MessageEvent.DatatransferEvent.Instance().OnDatatransfer -= OnDatatransfer;
             MessageEvent.UpgradeEvent.Instance().OnUpgrade -= OnUpgrade;
             MessageEvent.CloseControlPanelEvent.Instance().SendMessage(serialnumber, 0);
             module.Dispose();
-            InstruLink.Close(InstruHandle);
+            if (InstruHandle > 0)
+                InstruLink.Close(InstruHandle);
             if (MdiParent.MdiChildren.All(c => c == this))
                 MessageEvent.UpdateMainfrmEvent.Instance().SendMessage(-1);
             base.OnClosed(e);

@@ -8,6 +8,10 @@ namespace VelsaRio.HY.HY_AM
     {
         HY_AMpara hy_mapara;
         HY_sysinformation sysinfor;
+        /// <summary>
+        /// The all-parameters block last received or read from a file; a state file holds it as it is.
+        /// </summary>
+        byte[] block;
 
         /// <summary>
         /// This constructor makes a module with no instrument behind it. Handle 0 keeps
@@ -17,6 +21,7 @@ namespace VelsaRio.HY.HY_AM
         {
             hy_mapara = new HY_AMpara();
             hy_mapara.Handle = 0;
+            formats = new string[] { "STA" };
         }
 
         /// <summary>
@@ -30,6 +35,7 @@ namespace VelsaRio.HY.HY_AM
             hy_mapara.Handle = 1;
             hy_mapara.Modulenum = 9;
             CommFunctions.getinformation(hy_mapara, handle);
+            formats = new string[] { "STA" };
         }
 
         /// <summary>
@@ -139,7 +145,12 @@ namespace VelsaRio.HY.HY_AM
         /// </summary>
         public override Parameters GetParameters(string str)
         {
-            byte[] data = InstruLink.Bytes(str);
+            return Load(InstruLink.Bytes(str));
+        }
+
+        private Parameters Load(byte[] data)
+        {
+            block = data;
             int site = 34;
             sysinfor.fileversion = BitConverter.ToInt16(data, 32);
             sysinfor.rfno = ToFormatStr(data, ref site, 35);
@@ -203,38 +214,73 @@ namespace VelsaRio.HY.HY_AM
         /// </summary>
         public override bool ImportFile(string path, short index)
         {
+            if (handle == 0)
+            {
+                // A file view: a state file of the AM or FM mode (mode code 6 or 8, "CIDHY34\0\0STA").
+                byte[] data = System.IO.File.ReadAllBytes(path);
+                if (data.Length < 400 || System.Text.Encoding.ASCII.GetString(data, 4, 12) != "CIDHY34\0\0STA")
+                    return false;
+                int code = BitConverter.ToInt32(data, 0);
+                if (code != 6 && code != 8)
+                    return false;
+                Load(data);
+                return true;
+            }
             InstruLink.Write(handle, "mmemory:load " + index + "," + System.IO.Path.GetFileName(path) + "," + Convert.ToBase64String(System.IO.File.ReadAllBytes(path)));
             return true;
         }
 
         /// <summary>
-        /// Draws the last readings and the demodulated trace (AM: full scale 100 %, FM: 10 kHz).
+        /// Writes the block as a state file (the only kind of this mode).
         /// </summary>
+        public override void SaveFiles(string path)
+        {
+            System.IO.File.WriteAllBytes(path, block);
+        }
+
+        public override Bitmap CreateFilePic(int width, int height, int mode)
+        {
+            return CopyImage(width, height, 0);
+        }
+
         public override Bitmap CreateMonitorPic(int width, int height)
+        {
+            return CopyImage(width, height, 0);
+        }
+
+        /// <summary>
+        /// Draws the last readings and the demodulated trace (AM: full scale 100 %, FM: 10 kHz) in
+        /// the style type (0 normal, 1 black-and-white, 2 economic).
+        /// </summary>
+        public override Bitmap CopyImage(int width, int height, short type)
         {
             Bitmap bit = new Bitmap(width, height);
             bool fm = hy_mapara.Meas == 1;
+            Color[] c = HySpectrumPlot.Style(type);
             using (Graphics g = Graphics.FromImage(bit))
             using (Font font = new Font(FontFamily.GenericSansSerif, 9))
+            using (Pen grid = new Pen(c[1]))
+            using (Pen trace = new Pen(c[3], type == 2 ? 1 : 2))
+            using (Brush text = new SolidBrush(c[2]))
             {
-                g.Clear(Color.Black);
+                g.Clear(c[0]);
                 Rectangle r = new Rectangle(10, 50, width - 20, height - 60);
                 for (int i = 0; i <= 10; i++)
-                    g.DrawLine(Pens.DarkGreen, r.Left + r.Width * i / 10, r.Top, r.Left + r.Width * i / 10, r.Bottom);
+                    g.DrawLine(grid, r.Left + r.Width * i / 10, r.Top, r.Left + r.Width * i / 10, r.Bottom);
                 for (int i = 0; i <= 8; i++)
-                    g.DrawLine(Pens.DarkGreen, r.Left, r.Top + r.Height * i / 8, r.Right, r.Top + r.Height * i / 8);
+                    g.DrawLine(grid, r.Left, r.Top + r.Height * i / 8, r.Right, r.Top + r.Height * i / 8);
                 g.DrawString((fm ? "FM" : "AM") + "   Carrier " + (hy_mapara.Modcarrierfreq / 1e6).ToString("0.000000") + " MHz   IF BW "
-                    + (hy_mapara.Ifbw / 1e3).ToString("0.###") + " kHz", font, Brushes.White, 10, 6);
+                    + (hy_mapara.Ifbw / 1e3).ToString("0.###") + " kHz", font, text, 10, 6);
                 g.DrawString("Power " + hy_mapara.Fl32carrpow.ToString("0.00") + " dBm   " + (fm ? "Deviation " : "Depth ")
                     + hy_mapara.Fl32depthdevi.ToString("0.00") + (fm ? " kHz" : " %") + "   Rate " + hy_mapara.Fl32modrate.ToString("0") + " Hz   SINAD "
-                    + hy_mapara.Fl32sinad.ToString("0.0") + " dB   THD " + hy_mapara.Fl32thdcurrent.ToString("0.00") + " %", font, Brushes.White, 10, 26);
+                    + hy_mapara.Fl32sinad.ToString("0.0") + " dB   THD " + hy_mapara.Fl32thdcurrent.ToString("0.00") + " %", font, text, 10, 26);
                 float[] p = hy_mapara.Points;
                 if (p != null && p.Length > 1)
                 {
                     PointF[] line = new PointF[p.Length];
                     for (int i = 0; i < p.Length; i++)
                         line[i] = new PointF(r.Left + (float)r.Width * i / (p.Length - 1), r.Top + r.Height / 2f * (1 - p[i] / (fm ? 10f : 100f)));
-                    g.DrawLines(Pens.Yellow, line);
+                    g.DrawLines(trace, line);
                 }
             }
             return bit;
