@@ -319,6 +319,11 @@ namespace VelsaRio
         {
             if (!IsActive()) return;
             module.ImportFile(e.Path, e.Index);
+            // A state of another mode switches the instrument; the window follows it.
+            int mode = Convert.ToInt32(InstruLink.Query(InstruHandle, "system:mode?"));
+            ModuleFactory factory = Factory(mode);
+            if (factory != null && factory.GetModule().GetType() != module.GetType())
+                OnChangeModule(this, new MessageArgs.ChangeModuleArgs(mode));
             Poll();
         }
 

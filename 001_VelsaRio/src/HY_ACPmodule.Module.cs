@@ -20,11 +20,13 @@ namespace VelsaRio
         public HY_ACPmodule()
         {
             hy_sapara.Handle = 0;
+            formats = new string[] { "STA", "TRC", "LIM" };
         }
 
         public HY_ACPmodule(int handle) : base(handle)
         {
             hy_sapara.Handle = 1;
+            formats = new string[] { "STA", "TRC", "LIM" };
             hy_sapara.Modulenum = 19;
             CommFunctions.getinformation(hy_sapara, handle);
         }

@@ -27,11 +27,13 @@ namespace VelsaRio
         public HY_SEMmodule()
         {
             hy_Sempara.Handle = 0;
+            formats = new string[] { "STA", "TRC", "LIM" };
         }
 
         public HY_SEMmodule(int handle) : base(handle)
         {
             hy_Sempara.Handle = 1;
+            formats = new string[] { "STA", "TRC", "LIM" };
             hy_Sempara.Modulenum = 21;
             CommFunctions.getinformation(hy_Sempara, handle);
         }

@@ -97,7 +97,7 @@ namespace VelsaRio
                         g.DrawString((p.RefLevelValue - i * Div(p)).ToString("0.#"), font, text, 4, area.Top + area.Height * i / 10 - 6);
                 }
                 double start = PointFreq(first), stop = PointFreq(last);
-                g.DrawString("Start " + Freq(start) + "    Center " + Freq((start + stop) / 2) + "    Span " + Freq(stop - start) + "    Stop " + Freq(stop),
+                g.DrawString("Start " + Freq(start) + "    Center " + Freq((start + stop) / 2) + (p.CentFreqChnVal > 0 ? " (CH " + p.CentFreqChnVal + ")" : "") + "    Span " + Freq(stop - start) + "    Stop " + Freq(stop),
                     font, text, area.Left, area.Bottom + 6);
                 g.SetClip(area);
                 for (int n = 0; n < p.Limit.Length; n++)

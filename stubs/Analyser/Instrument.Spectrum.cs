@@ -71,7 +71,6 @@ namespace Analyser
             {
                 case "debug:pc:allpara?": reply = SpectrumBlock(); break;
                 case "system:preset": SpectrumPreset(); return false;
-                case "mmemory:load": SpectrumLoad(arg); return false;
                 case ":display:window:trace:y:scale:rlevel":
                     double r = SaLevel(arg);
                     if (r >= -120 && r <= 30) SaRef = r - SaRefOffset;
@@ -275,7 +274,8 @@ namespace Analyser
             w.Write(new byte[3]); w.Write(1f); w.Write(new byte[2]); w.Write(0); w.Write(0); w.Write(0.1f); w.Write(0); w.Write(0); w.Write(0);
             w.Write(SaRef); w.Write(SaRefOffset); w.Write((byte)0); w.Write(0);
             w.Write(SaCenter); w.Write(SaSpan / 10); w.Write(SaSpan); w.Write(SaCenter - SaSpan / 2); w.Write(SaCenter + SaSpan / 2); w.Write(0.0); w.Write(SaSpan);
-            w.Write(new byte[14]); w.Write(SaRbw); w.Write(SaRbw); w.Write(0); w.Write((short)461); w.Write(new byte[3]);
+            double[] channel = Channels.Find(c => Math.Abs(SaCenter - c[1]) <= c[2] / 2);
+            w.Write((short)(channel == null ? 0 : channel[0])); w.Write(new byte[12]); w.Write(SaRbw); w.Write(SaRbw); w.Write(0); w.Write((short)461); w.Write(new byte[3]);
             w.Write(0); w.Write(0); w.Write((byte)0); w.Write(0.0); w.Write(0.0); w.Write((byte)0); w.Write(0.0); w.Write(0.0); w.Write((byte)0);
             w.Write(0); w.Write(0); w.Write(0); w.Write(0f); w.Write(0.0); w.Write(0.0); w.Write(0.0);
             w.Write(new byte[] { 1, 1, 1, 1, 0 }); w.Write(-50.0);
@@ -338,18 +338,41 @@ namespace Analyser
             return ms.ToArray();
         }
 
-        /// <summary>An imported limit file ("index,name,base64 bytes") becomes limit line 1.</summary>
-        void SpectrumLoad(string arg)
+        /// <summary>
+        /// Applies an imported limit file (to limit line index, 0 and 1 being the first) or a state of
+        /// these modes (its mode, centre, span, RBW, reference level and both limit lines, where
+        /// SpectrumBlock writes them); false for any other file.
+        /// </summary>
+        bool SpectrumLoad(int index, byte[] data)
         {
-            string[] a = arg.Split(',');
-            byte[] data = Convert.FromBase64String(a[2]);
-            if (data.Length < 90 || Encoding.ASCII.GetString(data, 0, 12) != "CIDHY34\0\0LIM") return;
+            if (!saReady) SpectrumPreset();
             BinaryReader r = new BinaryReader(new MemoryStream(data));
-            r.BaseStream.Position = 32 + 4;
-            SaDomain = r.ReadInt32(); SaRelative = r.ReadInt32(); r.ReadBytes(5);
-            SaMarginOn[0] = r.ReadInt32(); SaMargin[0] = r.ReadDouble(); SaLineOn[0] = r.ReadInt32(); SaLine[0] = r.ReadDouble(); r.ReadUInt16();
-            SaLimitOn[0] = r.ReadInt32(); SaLimitType[0] = r.ReadInt32();
-            SaLimitPoints[0] = Enumerable.Range(0, r.ReadInt16()).Select(i => new[] { r.ReadDouble(), r.ReadDouble() }).ToList();
+            if (data.Length >= 90 && Encoding.ASCII.GetString(data, 0, 12) == "CIDHY34\0\0LIM")
+            {
+                r.BaseStream.Position = 32;
+                SaLimit(r, Math.Max(0, index - 1));
+                return true;
+            }
+            int mode = data.Length > 1280 ? BitConverter.ToInt32(data, 0) : 0;
+            if (mode != 1 && mode != 19 && mode != 21) return false;
+            Mode = mode;
+            SaRef = BitConverter.ToDouble(data, 459); SaRefOffset = BitConverter.ToDouble(data, 467);
+            SaCenter = BitConverter.ToDouble(data, 480); SaSpan = BitConverter.ToDouble(data, 496); SaRbw = BitConverter.ToDouble(data, 550);
+            r.BaseStream.Position = 1280;
+            SaLimit(r, 0);
+            SaLimit(r, 1);
+            for (int k = 0; k < 4; k++) saTraces[k, 0] = float.NaN;
+            return true;
+        }
+
+        /// <summary>Reads limit record n (the layout SpectrumBlock writes at 1280).</summary>
+        void SaLimit(BinaryReader r, int n)
+        {
+            r.ReadInt32(); SaDomain = r.ReadInt32(); SaRelative = r.ReadInt32(); r.ReadBytes(5);
+            SaMarginOn[n] = r.ReadInt32(); SaMargin[n] = r.ReadDouble(); SaLineOn[n] = r.ReadInt32(); SaLine[n] = r.ReadDouble(); r.ReadUInt16();
+            SaLimitOn[n] = r.ReadInt32(); SaLimitType[n] = r.ReadInt32();
+            SaLimitPoints[n] = Enumerable.Range(0, r.ReadInt16()).Select(i => new[] { r.ReadDouble(), r.ReadDouble() }).ToList();
+            r.ReadInt16(); SaThreOn[n] = r.ReadByte(); SaThre[n] = r.ReadSingle(); r.ReadBytes(39);
         }
     }
 }

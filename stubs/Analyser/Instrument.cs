@@ -35,6 +35,8 @@ namespace Analyser
         public int Detector, AverageCount, Beeper, TimeBase, PowerOn;
         // The signal at the input: level (dBm), AM depth (%), FM deviation (kHz), modulation rate (Hz).
         public double Level = -20, Depth = 30, Deviation = 5, Rate = 1000;
+        /// <summary>The imported standard channel table: number, centre frequency and bandwidth (Hz) of each channel.</summary>
+        public List<double[]> Channels = new List<double[]>();
         /// <summary>Files the program imported (mmemory:load), by name.</summary>
         public Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
         // Points (Hz, dB) of the imported corrections' switched-on tables, added to the measured power.
@@ -151,13 +153,15 @@ namespace Analyser
 
         /// <summary>
         /// Keeps an imported file ("index,name,base64 bytes") and applies a state (mode and the
-        /// AM/FM settings at 400, as in the parameter block) or a text corrections file.
+        /// AM/FM settings at 400, as in the parameter block), a limit or spectrum state file
+        /// (SpectrumLoad) or a text corrections file.
         /// </summary>
         void Load(string arg)
         {
             string[] a = arg.Split(',');
             byte[] data = Convert.FromBase64String(a[2]);
             Files[a[1]] = data;
+            if (SpectrumLoad(int.Parse(a[0]), data)) return;
             string ext = Path.GetExtension(a[1]).ToUpperInvariant();
             if (ext == ".STA")
             {
@@ -170,6 +174,9 @@ namespace Analyser
                 TimeBase = BitConverter.ToInt16(data, 428);
                 PowerOn = BitConverter.ToInt16(data, 430);
             }
+            if (ext == ".STD")
+                Channels = Encoding.ASCII.GetString(data).Split('\n').Select(l => l.Trim().Split(',')).Where(c => c.Length == 5 && c[0] != "[DATA]")
+                    .Select(c => new[] { Number(c[0]), Number(c[1]), Number(c[2]) }).ToList();
             if (Array.IndexOf(new[] { ".COR", ".ANT", ".CBL", ".OTH", ".AMP" }, ext) < 0) return;
             string[] names = { "ANTENNA", "CABLE", "OTHER", "USER" };
             bool[] on = new bool[4];

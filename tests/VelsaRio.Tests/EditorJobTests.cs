@@ -189,5 +189,50 @@ namespace VelsaRio.Tests
             f.Close();
             ins.Stop();
         }
+
+        [Fact]
+        public void ImportedLimitStateAndChannelTableShowInASpectrumWindow()
+        {
+            Instrument ins = Start();
+            ins.Mode = 1;
+            Mainfrm f = new Mainfrm();
+            f.Show();
+            Form ed = New(f, Item(f, "toolStripMenuItem1", "closeToolStripMenuItem", "limitToolStripMenuItem"), 2);
+            Set(ed, "txtFreq", "900MHz", "txtAmp", "-40");
+            Set(ed, "txtFreq", "1100MHz", "txtAmp", "-45");
+            string lim = SaveAs(ed, ".LIM");
+            ed.Close();
+            Click("Connect", "Connect");
+            Item(f, "toolStripMenuItem3", "connectToolStripMenuItem").PerformClick();
+            Pump(300);
+            HYMonitor m = (HYMonitor)f.ActiveMdiChild;
+            Answer("Import Limit", d => { Field<TextBox>(d, "txtFile").Text = lim; Field<ComboBox>(d, "cboLimit").SelectedIndex = 1; Field<Button>(d, "btnOK").PerformClick(); });
+            Item(f, "toolStripMenuItem1", "toolStripMenuItem4", "importLimitToolStripMenuItem").PerformClick();
+            Pump(300);
+            HY_Limitstruct l = Field<HY_Para>(m, "pm").Limit[1];
+            Assert.Equal(new[] { 900e6, -45 }, new[] { l.point[0].freq, l.point[1].amp });
+
+            string std = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".STD");
+            File.WriteAllLines(std, new[] { "[DATA],", "7,1000000000,200000,B 7," });
+            Import(f, "standardChannelToolStripMenuItem", std);
+            Assert.Equal(7, Field<HY_Para>(m, "pm").CentFreqChnVal);
+
+            byte[] state = InstruLink.Bytes(InstruLink.Query(m.InstruHandle, "debug:pc:allpara?"));
+            BitConverter.GetBytes(19).CopyTo(state, 0);
+            BitConverter.GetBytes(1.5e9).CopyTo(state, 480);
+            string sta = Path.ChangeExtension(std, ".STA");
+            File.WriteAllBytes(sta, state);
+            Import(f, "toolStripMenuItem9", sta);
+            Assert.Equal(1.5e9, Field<HY_Para>(m, "pm").CentFreqValue);
+            Assert.Equal(0, Field<HY_Para>(m, "pm").CentFreqChnVal);
+
+            ins.Mode = 6;
+            File.WriteAllBytes(sta, InstruLink.Bytes(InstruLink.Query(m.InstruHandle, "debug:pc:allpara?")));
+            ins.Mode = 19;
+            Import(f, "toolStripMenuItem9", sta);
+            Assert.IsType<HY.HY_AM.HY_MAModule>(Field<Module>(m, "module"));
+            f.Close();
+            ins.Stop();
+        }
     }
 }
