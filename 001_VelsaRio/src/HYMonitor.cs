@@ -43,6 +43,7 @@ namespace VelsaRio
             Text = idn[1] + " " + idn[2];
             module = Factory(Convert.ToInt32(InstruLink.Query(handle, "system:mode?"))).GetModule(handle);
             module.Initial(this, 1);
+            WireKeys();
         }
 
         /// <summary>
@@ -55,6 +56,28 @@ namespace VelsaRio
             filepath = serialnumber = path;
             Text = Path.GetFileName(path);
             module.Initial(this, 0);
+            WireKeys();
+        }
+
+        /// <summary>
+        /// The window's key buttons and its context menu's items are the keypad's keys (the numbers
+        /// of HY_keypad); Report sends ReportEvent.
+        /// </summary>
+        private void WireKeys()
+        {
+            ToolStripItem[][] keys = {
+                new ToolStripItem[] { toolStripButton1, toolStripButton2, toolStripButton3, toolStripButton4, toolStripButton5, toolStripButton9, toolStripButton14, toolStripButton10,
+                    toolStripButton13, toolStripButton16, toolStripButton11, toolStripButton12, toolStripButton17, toolStripButton18, toolStripButton19, tsbModePreset },
+                new ToolStripItem[] { freqSpanToolStripMenuItem, null, amplitudeToolStripMenuItem, bWAvgToolStripMenuItem, sweepTrigToolStripMenuItem, viewTraceToolStripMenuItem,
+                    detDisplayToolStripMenuItem, markerToolStripMenuItem, measureToolStripMenuItem, modeToolStripMenuItem, peakSearchToolStripMenuItem, toolStripMenuItem1,
+                    toolStripMenuItem2, filePrintToolStripMenuItem, qSaveToolStripMenuItem } };
+            foreach (ToolStripItem[] row in keys)
+                for (int i = 0; i < row.Length; i++)
+                {
+                    int n = i;
+                    if (row[i] != null) row[i].Click += delegate { MessageEvent.ControlPanelEvent.Instance().SendMessage(n); };
+                }
+            toolStripReport.Click += delegate { MessageEvent.ReportEvent.Instance().SendMessage(); };
         }
 
         /// <summary>

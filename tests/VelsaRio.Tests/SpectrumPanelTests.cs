@@ -84,7 +84,9 @@ namespace VelsaRio.Tests
             Instrument ins = Start();
             Mainfrm f = new Mainfrm();
             HYMonitor m = Connect(f, ins, 1);
-            HY_Peak p = Key<HY_Peak>(f, m, "btnhy3peak");
+            // The window's own Peak button is the keypad's PEAK key.
+            m.toolStripButton11.PerformClick();
+            HY_Peak p = Application.OpenForms.OfType<HY_Peak>().Single();
             Assert.Equal(1e9, Para(m).Mark[0].MkValX);
             double[] x = new[] { "btnNextPeak", "btnNextPkLeft", "btnNextPkRight", "btnToCenter" }.Select(b =>
             {
