@@ -41,14 +41,14 @@ namespace VelsaRio
             : base(language, sn)
         {
             InitializeComponent();
-            Initial(mode, flag);
             // The flag array must have at least 120 entries, because positions 101 to 104 and 119
-            // are read directly.
+            // are read directly. The instrument type names the CAT entry Initial lists.
+            instrumenttype = flag[119];
+            Initial(mode, flag);
             CATOptionflag = flag[101];
             AMAOptionflag = flag[102];
             DMAOptionflag = flag[103];
             TGOptionflag = flag[104];
-            instrumenttype = flag[119];
             Fwversion = fwversion;
         }
 

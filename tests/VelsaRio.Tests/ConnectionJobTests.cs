@@ -147,6 +147,7 @@ namespace VelsaRio.Tests
         public void ModeKeySwitchesAllowedModeAndRefusesOthers()
         {
             Instrument ins = Start();
+            ins.Options = "102,119";
             Mainfrm f = new Mainfrm();
             f.Show();
             HYMonitor m = Connect(f);
@@ -154,6 +155,7 @@ namespace VelsaRio.Tests
             Assert.False(keypad.btnhy3freq.Enabled);
             keypad.btnhy3MODE.PerformClick();
             HY_Mode mode = Application.OpenForms.OfType<HY_Mode>().Single();
+            Assert.Equal("Reflection Measurement", Field<ComboBox>(mode, "comboBox1").Items[2]);
             Field<ComboBox>(mode, "comboBox1").SelectedIndex = 2;
             List<string> seen = Click("Warning!", "OK");
             Field<Button>(mode, "button1").PerformClick();
