@@ -230,11 +230,11 @@ namespace VelsaRio
 		private System.Windows.Forms.TextBox txtAmp;
 		private System.Windows.Forms.Button btnAdd;
 		private System.Windows.Forms.Button btnDelete;
-		private System.Windows.Forms.CheckBox chkCorr;
-		private System.Windows.Forms.Label lblInterp;
-		private System.Windows.Forms.ComboBox cboInterp;
-		private System.Windows.Forms.ComboBox cboSet;
-		private System.Windows.Forms.CheckBox chkSetOn;
+		protected System.Windows.Forms.CheckBox chkCorr;
+		protected System.Windows.Forms.Label lblInterp;
+		protected System.Windows.Forms.ComboBox cboInterp;
+		protected System.Windows.Forms.ComboBox cboSet;
+		protected System.Windows.Forms.CheckBox chkSetOn;
 		private System.Windows.Forms.Button btnSave;
 		private System.Windows.Forms.Button btnSaveAs;
 	}

@@ -11,7 +11,7 @@ namespace VelsaRio
     /// </summary>
     public partial class CorrectionsEditor : Form
     {
-        private CorrectionsFile file = new CorrectionsFile();
+        protected CorrectionsFile file = new CorrectionsFile();
         private string path = "";
 
         public CorrectionsEditor(int index, int language)
@@ -28,17 +28,38 @@ namespace VelsaRio
         public void LoadFile(string name)
         {
             file.Load(name);
-            chkCorr.Checked = file.CorrEn > 0;
-            cboInterp.SelectedIndex = file.CorrFreqInterp;
+            ShowSwitches(name);
             path = name;
             Text = Path.GetFileName(name);
             cboSet_SelectedIndexChanged(this, EventArgs.Empty);
         }
 
-        private void Save(string name)
+        /// <summary>
+        /// Shows the switches of the file just read from name.
+        /// </summary>
+        protected virtual void ShowSwitches(string name)
+        {
+            chkCorr.Checked = file.CorrEn > 0;
+            cboInterp.SelectedIndex = file.CorrFreqInterp;
+        }
+
+        /// <summary>
+        /// Takes the shown switches into the file before it is saved.
+        /// </summary>
+        protected virtual void TakeSwitches()
         {
             file.CorrEn = chkCorr.Checked ? 1 : 0;
             file.CorrFreqInterp = cboInterp.SelectedIndex;
+        }
+
+        protected virtual SaveFileDialog SaveDialog()
+        {
+            return new SaveFileDialog { Filter = "Corrections(*.COR)|*.COR", Title = "Save As", RestoreDirectory = true };
+        }
+
+        private void Save(string name)
+        {
+            TakeSwitches();
             try
             {
                 file.Save(name);
@@ -114,7 +135,7 @@ namespace VelsaRio
 
         private void btnSaveAs_Click(object sender, EventArgs e)
         {
-            SaveFileDialog dlg = new SaveFileDialog { Filter = "Corrections(*.COR)|*.COR", Title = "Save As", RestoreDirectory = true };
+            SaveFileDialog dlg = SaveDialog();
             if (dlg.ShowDialog(this) == DialogResult.OK) Save(dlg.FileName);
         }
 
