@@ -10,12 +10,17 @@ namespace VelsaRio
     /// </summary>
     public partial class HY_ACPmodule
     {
-        private HY_sysinformation sysinfor;
         private HY_ACPPara hy_sapara = new HY_ACPPara();
-        /// <summary>
-        /// 4 traces of 461 points.
-        /// </summary>
-        private double[,] tracedata = new double[4, 461];
+
+        protected override HY_Para SpectrumPara
+        {
+            get { return hy_sapara; }
+        }
+
+        protected override string Title
+        {
+            get { return "Spectrum Analyzer"; }
+        }
 
         public HY_ACPmodule()
         {
@@ -81,31 +86,7 @@ namespace VelsaRio
             }
             int mode = BitConverter.ToInt32(data, 0);
             if (data.Length < 1400 || tag.Substring(4, 9) != "CIDHY34\0\0" || (mode != 1 && mode != 19)) return false;
-            int site = 34;
-            sysinfor.fileversion = BitConverter.ToInt16(data, 32);
-            sysinfor.rfno = ToFormatStr(data, ref site, 35);
-            sysinfor.lono = ToFormatStr(data, ref site, 35);
-            sysinfor.tgno = ToFormatStr(data, ref site, 35);
-            sysinfor.mainsn = ToFormatStr(data, ref site, 16);
-            sysinfor.consn = ToFormatStr(data, ref site, 35);
-            sysinfor.cbversion = ToFormatStr(data, ref site, 3);
-            sysinfor.bspversion = ToFormatStr(data, ref site, 10);
-            sysinfor.mcuversion = ToFormatStr(data, ref site, 16);
-            sysinfor.dspversion = ToFormatStr(data, ref site, 20);
-            sysinfor.fpgaversion = ToFormatStr(data, ref site, 10);
-            sysinfor.rfcalversion = ToFormatStr(data, ref site, 10);
-            sysinfor.compiletime = ToFormatStr(data, ref site, 21);
-            sysinfor.hostid = ToFormatStr(data, ref site, 10);
-            r.BaseStream.Position = site;
-            sysinfor.gpsmsl = r.ReadDouble();
-            sysinfor.gpslongitude = r.ReadDouble();
-            sysinfor.gpslatitude = r.ReadDouble();
-            sysinfor.gpsns = r.ReadByte();
-            sysinfor.gpsew = r.ReadByte();
-            sysinfor.sysdate = new HY_date { day = r.ReadByte(), date = r.ReadByte(), month = r.ReadByte(), year = r.ReadInt16() };
-            sysinfor.systime = new HY_time { msecond = r.ReadByte(), second = r.ReadByte(), minute = r.ReadByte(), hour = r.ReadByte() };
-            sysinfor.gpsdate = new HY_date { day = r.ReadByte(), date = r.ReadByte(), month = r.ReadByte(), year = r.ReadInt16() };
-            sysinfor.gpstime = new HY_time { msecond = r.ReadByte(), second = r.ReadByte(), minute = r.ReadByte(), hour = r.ReadByte() };
+            sysinfor = ReadSysInfor(data);
 
             HY_ACPPara p = hy_sapara;
             r.BaseStream.Position = 400;
@@ -265,8 +246,7 @@ namespace VelsaRio
                 p.ReadLive(r);
             }
             if (p.PeakTableEn == 1) CommFunctions.peaksearch(p, tracedata, 6);
-            sysinformation = "Serial number: " + sysinfor.mainsn + "\nRF / LO / TG: " + sysinfor.rfno + " / " + sysinfor.lono + " / " + sysinfor.tgno
-                + "\nFirmware: " + p.FWversion + "\nOptions: " + p.Showoptions + "\nCompiled: " + sysinfor.compiletime + "\nGPS: " + GetGpsInfor(sysinfor);
+            sysinformation = SysInformationText(sysinfor, p);
             return true;
         }
 

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace VelsaRio
 {
-    public partial class HY_ACPmodule:HyModule 
+    public partial class HY_ACPmodule:HySpectrumModule 
     {
         /// <summary>
         /// Writes the shared settings body. It is used by both the state file and the trace file,

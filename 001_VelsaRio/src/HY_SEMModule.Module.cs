@@ -10,12 +10,17 @@ namespace VelsaRio
     /// </summary>
     public partial class HY_SEMmodule
     {
-        private HY_sysinformation sysinfor;
         private HY_SEMPara hy_Sempara = new HY_SEMPara();
-        /// <summary>
-        /// 4 traces of 461 points.
-        /// </summary>
-        private double[,] tracedata = new double[4, 461];
+
+        protected override HY_Para SpectrumPara
+        {
+            get { return hy_Sempara; }
+        }
+
+        protected override string Title
+        {
+            get { return "Spectrum Emission Mask"; }
+        }
         /// <summary>
         /// The bytes read last, where limit record 0 and 1 start and end, and where the state and
         /// the trace part end (SaveFiles writes from them).
@@ -63,8 +68,7 @@ namespace VelsaRio
             if (bytes.Length < 1600 || BitConverter.ToInt32(bytes, 0) != 21 || Encoding.ASCII.GetString(bytes, 4, 9) != "CIDHY34\0\0") return false;
             data = bytes;
             LoadTrace(bytes);
-            sysinformation = "Serial number: " + sysinfor.mainsn + "\nRF / LO / TG: " + sysinfor.rfno + " / " + sysinfor.lono + " / " + sysinfor.tgno
-                + "\nFirmware: " + hy_Sempara.FWversion + "\nOptions: " + hy_Sempara.Showoptions + "\nCompiled: " + sysinfor.compiletime + "\nGPS: " + GetGpsInfor(sysinfor);
+            sysinformation = SysInformationText(sysinfor, hy_Sempara);
             return true;
         }
 

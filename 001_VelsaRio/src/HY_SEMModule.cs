@@ -10,7 +10,7 @@ using System.Data.SqlClient;
 
 namespace VelsaRio
 {
-    public partial class HY_SEMmodule : HyModule
+    public partial class HY_SEMmodule : HySpectrumModule
     {
         /// <summary>
         /// Reads a state or trace file (or the parameter block of the instrument, which is a trace

@@ -279,6 +279,56 @@ namespace VelsaRio
              return strGps;
          }
 
+         /// <summary>
+         /// Reads the system information at 32 of a parameter block or file (the header
+         /// HY_ACPmodule.SaveState writes).
+         /// </summary>
+         protected HY_sysinformation ReadSysInfor(byte[] data)
+         {
+             HY_sysinformation s = new HY_sysinformation();
+             int site = 34;
+             s.fileversion = BitConverter.ToInt16(data, 32);
+             s.rfno = ToFormatStr(data, ref site, 35);
+             s.lono = ToFormatStr(data, ref site, 35);
+             s.tgno = ToFormatStr(data, ref site, 35);
+             s.mainsn = ToFormatStr(data, ref site, 16);
+             s.consn = ToFormatStr(data, ref site, 35);
+             s.cbversion = ToFormatStr(data, ref site, 3);
+             s.bspversion = ToFormatStr(data, ref site, 10);
+             s.mcuversion = ToFormatStr(data, ref site, 16);
+             s.dspversion = ToFormatStr(data, ref site, 20);
+             s.fpgaversion = ToFormatStr(data, ref site, 10);
+             s.rfcalversion = ToFormatStr(data, ref site, 10);
+             s.compiletime = ToFormatStr(data, ref site, 21);
+             s.hostid = ToFormatStr(data, ref site, 10);
+             System.IO.BinaryReader r = new System.IO.BinaryReader(new System.IO.MemoryStream(data, site, data.Length - site));
+             s.gpsmsl = r.ReadDouble();
+             s.gpslongitude = r.ReadDouble();
+             s.gpslatitude = r.ReadDouble();
+             s.gpsns = r.ReadByte();
+             s.gpsew = r.ReadByte();
+             s.sysdate = new HY_date { day = r.ReadByte(), date = r.ReadByte(), month = r.ReadByte(), year = r.ReadInt16() };
+             s.systime = new HY_time { msecond = r.ReadByte(), second = r.ReadByte(), minute = r.ReadByte(), hour = r.ReadByte() };
+             s.gpsdate = new HY_date { day = r.ReadByte(), date = r.ReadByte(), month = r.ReadByte(), year = r.ReadInt16() };
+             s.gpstime = new HY_time { msecond = r.ReadByte(), second = r.ReadByte(), minute = r.ReadByte(), hour = r.ReadByte() };
+             return s;
+         }
+
+         /// <summary>
+         /// The instrument information: the system information s with the firmware and options
+         /// that para holds.
+         /// </summary>
+         protected string SysInformationText(HY_sysinformation s, HY_Parameters para)
+         {
+             return "Serial number: " + s.mainsn + "\nRF / LO / TG: " + s.rfno + " / " + s.lono + " / " + s.tgno
+                 + "\nControl board: " + s.consn + "\nFirmware: " + para.FWversion + "\nOptions: " + para.Showoptions
+                 + "\nCB / BSP / MCU / DSP / FPGA / RF cal: " + s.cbversion + " / " + s.bspversion + " / " + s.mcuversion
+                 + " / " + s.dspversion + " / " + s.fpgaversion + " / " + s.rfcalversion
+                 + "\nCompiled: " + s.compiletime + "\nHost ID: " + s.hostid + "\nGPS: " + GetGpsInfor(s)
+                 + "\nDate: " + s.sysdate.year + "-" + s.sysdate.month + "-" + s.sysdate.date
+                 + " " + s.systime.hour + ":" + s.systime.minute.ToString("00") + ":" + s.systime.second.ToString("00");
+         }
+
  #endregion
 
     }

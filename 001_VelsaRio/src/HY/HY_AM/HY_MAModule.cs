@@ -151,33 +151,8 @@ namespace VelsaRio.HY.HY_AM
         private Parameters Load(byte[] data)
         {
             block = data;
-            int site = 34;
-            sysinfor.fileversion = BitConverter.ToInt16(data, 32);
-            sysinfor.rfno = ToFormatStr(data, ref site, 35);
-            sysinfor.lono = ToFormatStr(data, ref site, 35);
-            sysinfor.tgno = ToFormatStr(data, ref site, 35);
-            sysinfor.mainsn = ToFormatStr(data, ref site, 16);
-            sysinfor.consn = ToFormatStr(data, ref site, 35);
-            sysinfor.cbversion = ToFormatStr(data, ref site, 3);
-            sysinfor.bspversion = ToFormatStr(data, ref site, 10);
-            sysinfor.mcuversion = ToFormatStr(data, ref site, 16);
-            sysinfor.dspversion = ToFormatStr(data, ref site, 20);
-            sysinfor.fpgaversion = ToFormatStr(data, ref site, 10);
-            sysinfor.rfcalversion = ToFormatStr(data, ref site, 10);
-            sysinfor.compiletime = ToFormatStr(data, ref site, 21);
-            sysinfor.hostid = ToFormatStr(data, ref site, 10);
-            sysinfor.gpsmsl = BitConverter.ToDouble(data, site);
-            sysinfor.gpslongitude = BitConverter.ToDouble(data, Counter(ref site, 8));
-            sysinfor.gpslatitude = BitConverter.ToDouble(data, Counter(ref site, 8));
-            sysinfor.gpsns = data[Counter(ref site, 8)];
-            sysinfor.gpsew = data[Counter(ref site, 1)];
-            sysinfor.sysdate.date = data[Counter(ref site, 2)];
-            sysinfor.sysdate.month = data[Counter(ref site, 1)];
-            sysinfor.sysdate.year = BitConverter.ToInt16(data, Counter(ref site, 1));
-            sysinfor.systime.second = data[Counter(ref site, 3)];
-            sysinfor.systime.minute = data[Counter(ref site, 1)];
-            sysinfor.systime.hour = data[Counter(ref site, 1)];
-            site = 400;
+            sysinfor = ReadSysInfor(data);
+            int site = 400;
             hy_mapara.Meas = BitConverter.ToInt32(data, site);
             hy_mapara.Modcarrierfreq = BitConverter.ToDouble(data, Counter(ref site, 4));
             hy_mapara.Ifbw = BitConverter.ToDouble(data, Counter(ref site, 8));
@@ -197,13 +172,7 @@ namespace VelsaRio.HY.HY_AM
             Counter(ref site, 2);
             for (int i = 0; i < hy_mapara.Measpoints; i++)
                 hy_mapara.Points[i] = BitConverter.ToSingle(data, site + 4 * i);
-            sysinformation = "Serial number: " + sysinfor.mainsn + "\nRF / LO / TG: " + sysinfor.rfno + " / " + sysinfor.lono + " / " + sysinfor.tgno
-                + "\nControl board: " + sysinfor.consn + "\nFirmware: " + hy_mapara.FWversion + "\nOptions: " + hy_mapara.Showoptions
-                + "\nCB / BSP / MCU / DSP / FPGA / RF cal: " + sysinfor.cbversion + " / " + sysinfor.bspversion + " / " + sysinfor.mcuversion
-                + " / " + sysinfor.dspversion + " / " + sysinfor.fpgaversion + " / " + sysinfor.rfcalversion
-                + "\nCompiled: " + sysinfor.compiletime + "\nHost ID: " + sysinfor.hostid + "\nGPS: " + GetGpsInfor(sysinfor)
-                + "\nDate: " + sysinfor.sysdate.year + "-" + sysinfor.sysdate.month + "-" + sysinfor.sysdate.date
-                + " " + sysinfor.systime.hour + ":" + sysinfor.systime.minute.ToString("00") + ":" + sysinfor.systime.second.ToString("00");
+            sysinformation = SysInformationText(sysinfor, hy_mapara);
             return hy_mapara;
         }
 

@@ -3,11 +3,35 @@ using System.Drawing;
 namespace VelsaRio
 {
     /// <summary>
-    /// Drawing and mouse of the spectrum emission mask module (live and file views).
+    /// Base of the spectrum analyser family's modules (ACP, SEM): the header, traces and drawing
+    /// and mouse of their live and file views.
     /// </summary>
-    public partial class HY_SEMmodule
+    public abstract class HySpectrumModule : HyModule
     {
+        protected HY_sysinformation sysinfor;
+        /// <summary>
+        /// 4 traces of 461 points.
+        /// </summary>
+        protected double[,] tracedata = new double[4, 461];
         private HySpectrumPlot plot = new HySpectrumPlot();
+
+        protected HySpectrumModule()
+        {
+        }
+
+        protected HySpectrumModule(int handle) : base(handle)
+        {
+        }
+
+        /// <summary>
+        /// The parameters the module reads from the instrument or a file.
+        /// </summary>
+        protected abstract HY_Para SpectrumPara { get; }
+
+        /// <summary>
+        /// The title of the picture.
+        /// </summary>
+        protected abstract string Title { get; }
 
         public override Bitmap CreateMonitorPic(int width, int height)
         {
@@ -21,7 +45,7 @@ namespace VelsaRio
 
         public override Bitmap CopyImage(int width, int height, short type)
         {
-            return plot.Draw(width, height, type, hy_Sempara, tracedata, sysinfor, "Spectrum Emission Mask", true);
+            return plot.Draw(width, height, type, SpectrumPara, tracedata, sysinfor, Title, true);
         }
 
         public override void DrawMonitorGrapics(Graphics gdi, int left, int top, int width, int height, short type)
@@ -32,19 +56,19 @@ namespace VelsaRio
 
         public override Bitmap DrawBasicPic(int width, int height)
         {
-            return plot.Draw(width, height, 0, hy_Sempara, tracedata, sysinfor, "Spectrum Emission Mask", false);
+            return plot.Draw(width, height, 0, SpectrumPara, tracedata, sysinfor, Title, false);
         }
 
         public override Bitmap DrawMarkerPic(Bitmap bmp, int x)
         {
             using (Graphics g = Graphics.FromImage(bmp))
-                plot.DrawMarkers(g, 0, hy_Sempara, tracedata, x);
+                plot.DrawMarkers(g, 0, SpectrumPara, tracedata, x);
             return bmp;
         }
 
         public override bool ShowMarkers(int x)
         {
-            return plot.Grab(hy_Sempara, x);
+            return plot.Grab(SpectrumPara, x);
         }
 
         /// <summary>
@@ -52,9 +76,9 @@ namespace VelsaRio
         /// </summary>
         public override void SetMarker(int x)
         {
-            int n = plot.Drop(hy_Sempara, tracedata, x);
+            int n = plot.Drop(SpectrumPara, tracedata, x);
             if (n >= 0 && handle > 0)
-                MessageEvent.SettingEvent.Instance().SendMessage(":CALCulate:MARKer" + (n + 1) + ":X " + hy_Sempara.Mark[n].MkValX);
+                MessageEvent.SettingEvent.Instance().SendMessage(":CALCulate:MARKer" + (n + 1) + ":X " + SpectrumPara.Mark[n].MkValX);
         }
 
         public override bool ZoomStart(int x, int y)
