@@ -9,7 +9,7 @@ namespace VelsaRio
     /// Editor of an amplitude corrections file (*.COR, text format): the corrections switch, the
     /// frequency interpolation and the four sets, each with its switch and its points.
     /// </summary>
-    public partial class CorrectionsEditor : Form
+    public partial class CorrectionsEditor : EditorWindow
     {
         protected CorrectionsFile file = new CorrectionsFile();
         private string path = "";
@@ -137,25 +137,6 @@ namespace VelsaRio
         {
             SaveFileDialog dlg = SaveDialog();
             if (dlg.ShowDialog(this) == DialogResult.OK) Save(dlg.FileName);
-        }
-
-        protected override void OnLoad(EventArgs e)
-        {
-            MessageEvent.UpdateMainfrmEvent.Instance().SendMessage(2);
-            base.OnLoad(e);
-        }
-
-        protected override void OnActivated(EventArgs e)
-        {
-            MessageEvent.UpdateMainfrmEvent.Instance().SendMessage(2);
-            base.OnActivated(e);
-        }
-
-        protected override void OnClosed(EventArgs e)
-        {
-            if (MdiParent != null && MdiParent.MdiChildren.All(c => c == this))
-                MessageEvent.UpdateMainfrmEvent.Instance().SendMessage(-1);
-            base.OnClosed(e);
         }
     }
 }

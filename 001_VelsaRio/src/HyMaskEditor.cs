@@ -10,7 +10,7 @@ namespace VelsaRio
     /// Editor of a limit file in the HY format: the 32-byte "CIDHY34\0\0LIM" prefix, then one
     /// limit record laid out as the HY modules write it (HY_ACPmodule.SaveLimit).
     /// </summary>
-    public partial class HyMaskEditor : Form
+    public partial class HyMaskEditor : EditorWindow
     {
         private List<pointstruct> points = new List<pointstruct>();
         private string path = "";
@@ -158,25 +158,6 @@ namespace VelsaRio
         {
             SaveFileDialog dlg = new SaveFileDialog { Filter = "Limit(*.LIM)|*.LIM", Title = "Save As", RestoreDirectory = true };
             if (dlg.ShowDialog(this) == DialogResult.OK) Save(dlg.FileName);
-        }
-
-        protected override void OnLoad(EventArgs e)
-        {
-            MessageEvent.UpdateMainfrmEvent.Instance().SendMessage(2);
-            base.OnLoad(e);
-        }
-
-        protected override void OnActivated(EventArgs e)
-        {
-            MessageEvent.UpdateMainfrmEvent.Instance().SendMessage(2);
-            base.OnActivated(e);
-        }
-
-        protected override void OnClosed(EventArgs e)
-        {
-            if (MdiParent != null && MdiParent.MdiChildren.All(c => c == this))
-                MessageEvent.UpdateMainfrmEvent.Instance().SendMessage(-1);
-            base.OnClosed(e);
         }
     }
 }

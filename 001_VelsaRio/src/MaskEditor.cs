@@ -10,7 +10,7 @@ namespace VelsaRio
     /// Editor of a limit (mask) file in the text format: the limit's type and margin in a [CONTROL]
     /// section and its points, "frequency,amplitude," per line, in a [DATA] section.
     /// </summary>
-    public partial class MaskEditor : Form
+    public partial class MaskEditor : EditorWindow
     {
         private List<pointstruct> points = new List<pointstruct>();
         private string path = "";
@@ -114,25 +114,6 @@ namespace VelsaRio
         {
             SaveFileDialog dlg = new SaveFileDialog { Filter = "Limit(*.LIM)|*.LIM", Title = "Save As", RestoreDirectory = true };
             if (dlg.ShowDialog(this) == DialogResult.OK) Save(dlg.FileName);
-        }
-
-        protected override void OnLoad(EventArgs e)
-        {
-            MessageEvent.UpdateMainfrmEvent.Instance().SendMessage(2);
-            base.OnLoad(e);
-        }
-
-        protected override void OnActivated(EventArgs e)
-        {
-            MessageEvent.UpdateMainfrmEvent.Instance().SendMessage(2);
-            base.OnActivated(e);
-        }
-
-        protected override void OnClosed(EventArgs e)
-        {
-            if (MdiParent != null && MdiParent.MdiChildren.All(c => c == this))
-                MessageEvent.UpdateMainfrmEvent.Instance().SendMessage(-1);
-            base.OnClosed(e);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace VelsaRio
     /// Editor of a standard channel table (*.STD, text): after a [DATA] line, one channel per line
     /// as "number,center frequency in Hz,bandwidth in Hz,name,", in channel order.
     /// </summary>
-    public partial class StdEditor : Form
+    public partial class StdEditor : EditorWindow
     {
         private List<string[]> channels = new List<string[]>();
         private string path = "";
@@ -112,25 +112,6 @@ namespace VelsaRio
         {
             SaveFileDialog dlg = new SaveFileDialog { Filter = "Standard Channel(*.STD)|*.STD", Title = "Save As", RestoreDirectory = true };
             if (dlg.ShowDialog(this) == DialogResult.OK) Save(dlg.FileName);
-        }
-
-        protected override void OnLoad(EventArgs e)
-        {
-            MessageEvent.UpdateMainfrmEvent.Instance().SendMessage(2);
-            base.OnLoad(e);
-        }
-
-        protected override void OnActivated(EventArgs e)
-        {
-            MessageEvent.UpdateMainfrmEvent.Instance().SendMessage(2);
-            base.OnActivated(e);
-        }
-
-        protected override void OnClosed(EventArgs e)
-        {
-            if (MdiParent != null && MdiParent.MdiChildren.All(c => c == this))
-                MessageEvent.UpdateMainfrmEvent.Instance().SendMessage(-1);
-            base.OnClosed(e);
         }
     }
 }
