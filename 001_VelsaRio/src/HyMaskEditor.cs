@@ -1,34 +1,35 @@
 using System;
-using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace VelsaRio
 {
     /// <summary>
     /// Editor of a limit file in the HY format: the 32-byte "CIDHY34\0\0LIM" prefix, then one
-    /// limit record laid out as the HY modules write it (HY_ACPmodule.SaveLimit).
+    /// limit record laid out as the HY modules write it (HY_ACPmodule.SaveLimit). The text format's
+    /// editor with the record's threshold.
     /// </summary>
-    public partial class HyMaskEditor : EditorWindow
+    public class HyMaskEditor : MaskEditor
     {
-        private List<pointstruct> points = new List<pointstruct>();
-        private string path = "";
+        private CheckBox chkThreshold = new CheckBox { Location = new Point(284, 158), Size = new Size(80, 20), Text = "Threshold", UseVisualStyleBackColor = true };
+        private TextBox txtThreshold = new TextBox { Location = new Point(370, 158), Size = new Size(110, 20), Text = "0" };
         // Fields of the record the editor keeps as read; a new limit is on.
         private HY_Limitstruct limit = new HY_Limitstruct { limitEn = 1 };
         private int xAxisUnit, fixRef;
 
         public HyMaskEditor(int language, int index)
+            : base(language, index)
         {
-            InitializeComponent();
-            Text = "Limit" + (index + 1);
-            cboType.SelectedIndex = 0;
+            Name = "HyMaskEditor";
+            Controls.Add(txtThreshold);
+            Controls.Add(chkThreshold);
         }
 
         /// <summary>
         /// Reads an HY limit file into the editor.
         /// </summary>
-        public void LoadFile(string file)
+        public override void LoadFile(string file)
         {
             using (BinaryReader r = new BinaryReader(File.OpenRead(file)))
             {
@@ -62,7 +63,7 @@ namespace VelsaRio
             ShowPoints();
         }
 
-        private void Save(string file)
+        protected override void Save(string file)
         {
             double margin = double.NaN, threshold = double.NaN;
             InputCheck.AmplitudeCheck(ref margin, txtMargin.Text, double.MaxValue, double.MinValue);
@@ -108,56 +109,6 @@ namespace VelsaRio
             {
                 MessageBox.Show(e.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-        }
-
-        private void ShowPoints()
-        {
-            listView1.Items.Clear();
-            foreach (pointstruct p in points)
-                listView1.Items.Add(new ListViewItem(new string[] { p.freq.ToString(), p.amp.ToString() }));
-        }
-
-        /// <summary>
-        /// Adds the point in the entry fields, or changes the amplitude of the point at that
-        /// frequency; an invalid entry is refused with InputCheck's message.
-        /// </summary>
-        private void btnAdd_Click(object sender, EventArgs e)
-        {
-            double f = double.NaN, a = double.NaN;
-            InputCheck.FrequencyCheck(ref f, txtFreq.Text, double.MaxValue, 0);
-            if (double.IsNaN(f)) return;
-            InputCheck.AmplitudeCheck(ref a, txtAmp.Text, double.MaxValue, double.MinValue);
-            if (double.IsNaN(a)) return;
-            points.RemoveAll(p => p.freq == f);
-            points.Add(new pointstruct { freq = f, amp = a });
-            points.Sort((p, q) => p.freq.CompareTo(q.freq));
-            ShowPoints();
-        }
-
-        private void btnDelete_Click(object sender, EventArgs e)
-        {
-            foreach (int i in listView1.SelectedIndices.Cast<int>().OrderByDescending(i => i))
-                points.RemoveAt(i);
-            ShowPoints();
-        }
-
-        private void listView1_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (listView1.SelectedIndices.Count != 1) return;
-            txtFreq.Text = points[listView1.SelectedIndices[0]].freq.ToString();
-            txtAmp.Text = points[listView1.SelectedIndices[0]].amp.ToString();
-        }
-
-        private void btnSave_Click(object sender, EventArgs e)
-        {
-            if (path == "") btnSaveAs_Click(sender, e);
-            else Save(path);
-        }
-
-        private void btnSaveAs_Click(object sender, EventArgs e)
-        {
-            SaveFileDialog dlg = new SaveFileDialog { Filter = "Limit(*.LIM)|*.LIM", Title = "Save As", RestoreDirectory = true };
-            if (dlg.ShowDialog(this) == DialogResult.OK) Save(dlg.FileName);
         }
     }
 }

@@ -213,9 +213,9 @@ namespace VelsaRio
 		private System.Windows.Forms.Button btnAdd;
 		private System.Windows.Forms.Button btnDelete;
 		private System.Windows.Forms.Label lblType;
-		private System.Windows.Forms.ComboBox cboType;
-		private System.Windows.Forms.CheckBox chkMargin;
-		private System.Windows.Forms.TextBox txtMargin;
+		protected System.Windows.Forms.ComboBox cboType;
+		protected System.Windows.Forms.CheckBox chkMargin;
+		protected System.Windows.Forms.TextBox txtMargin;
 		private System.Windows.Forms.Button btnSave;
 		private System.Windows.Forms.Button btnSaveAs;
 	}

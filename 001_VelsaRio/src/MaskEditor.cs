@@ -8,12 +8,13 @@ namespace VelsaRio
 {
     /// <summary>
     /// Editor of a limit (mask) file in the text format: the limit's type and margin in a [CONTROL]
-    /// section and its points, "frequency,amplitude," per line, in a [DATA] section.
+    /// section and its points, "frequency,amplitude," per line, in a [DATA] section. HyMaskEditor
+    /// is this editor with the HY file format.
     /// </summary>
     public partial class MaskEditor : EditorWindow
     {
-        private List<pointstruct> points = new List<pointstruct>();
-        private string path = "";
+        protected List<pointstruct> points = new List<pointstruct>();
+        protected string path = "";
 
         public MaskEditor(int language, int index)
         {
@@ -25,7 +26,7 @@ namespace VelsaRio
         /// <summary>
         /// Reads a text limit file into the editor.
         /// </summary>
-        public void LoadFile(string file)
+        public virtual void LoadFile(string file)
         {
             bool data = false;
             points.Clear();
@@ -43,7 +44,7 @@ namespace VelsaRio
             ShowPoints();
         }
 
-        private void Save(string file)
+        protected virtual void Save(string file)
         {
             double margin = double.NaN;
             InputCheck.AmplitudeCheck(ref margin, txtMargin.Text, double.MaxValue, double.MinValue);
@@ -66,7 +67,7 @@ namespace VelsaRio
             }
         }
 
-        private void ShowPoints()
+        protected void ShowPoints()
         {
             listView1.Items.Clear();
             foreach (pointstruct p in points)
