@@ -261,37 +261,12 @@ namespace VelsaRio
 
         public override void ShowControlPanel(int n, short language, string sn, Form owner)
         {
-            switch (n)
+            if (n == 2)
             {
-                case 2:
-                    if (handle != 0) HY_TG.Instance(hy_sapara, language, sn).Show(owner);
-                    break;
-                case 9:
-                    if (handle != 0) HY_Mode.Instance(3, language, sn, hy_sapara.Optionregister, hy_sapara.FWversion).Show(owner);
-                    break;
-                case 10:
-                    HY_Peak.Instance(hy_sapara, language, sn, tracedata).Show(owner);
-                    break;
-                case 11:
-                    if (handle != 0) HY_Limit.Instance(hy_sapara, language, sn).Show(owner);
-                    break;
-                case 12:
-                    if (handle != 0) HY_SYS.Instance(hy_sapara, language, sn).Show(owner);
-                    break;
-                case 15:
-                    if (handle != 0) MessageEvent.PresetEvent.Instance().SendMessage("system:preset");
-                    break;
+                if (handle != 0) HY_TG.Instance(hy_sapara, language, sn).Show(owner);
             }
-        }
-
-        public override bool ShowMousePanel(int x, int y)
-        {
-            return handle != 0;
-        }
-
-        public override void OpenMousePanel(int x, int y, short language, string sn, Form owner)
-        {
-            VelsaRio.OpenMousePanel.RefLevelForm.Instance_HY(hy_sapara, language, sn).Show(owner);
+            else
+                base.ShowControlPanel(n, language, sn, owner);
         }
     }
 }

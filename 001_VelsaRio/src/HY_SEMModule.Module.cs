@@ -130,37 +130,10 @@ namespace VelsaRio
 
         public override void ShowControlPanel(int n, short language, string sn, Form owner)
         {
-            switch (n)
-            {
-                case 5:
-                    HY_SEM_Trace.Instance(hy_Sempara, language, sn).Show(owner);
-                    break;
-                case 9:
-                    if (handle != 0) HY_Mode.Instance(3, language, sn, hy_Sempara.Optionregister, hy_Sempara.FWversion).Show(owner);
-                    break;
-                case 10:
-                    HY_Peak.Instance(hy_Sempara, language, sn, tracedata).Show(owner);
-                    break;
-                case 11:
-                    if (handle != 0) HY_Limit.Instance(hy_Sempara, language, sn).Show(owner);
-                    break;
-                case 12:
-                    if (handle != 0) HY_SYS.Instance(hy_Sempara, language, sn).Show(owner);
-                    break;
-                case 15:
-                    if (handle != 0) MessageEvent.PresetEvent.Instance().SendMessage("system:preset");
-                    break;
-            }
-        }
-
-        public override bool ShowMousePanel(int x, int y)
-        {
-            return handle != 0;
-        }
-
-        public override void OpenMousePanel(int x, int y, short language, string sn, Form owner)
-        {
-            VelsaRio.OpenMousePanel.RefLevelForm.Instance_HY(hy_Sempara, language, sn).Show(owner);
+            if (n == 5)
+                HY_SEM_Trace.Instance(hy_Sempara, language, sn).Show(owner);
+            else
+                base.ShowControlPanel(n, language, sn, owner);
         }
     }
 }

@@ -1,10 +1,11 @@
 using System.Drawing;
+using System.Windows.Forms;
 
 namespace VelsaRio
 {
     /// <summary>
     /// Base of the spectrum analyser family's modules (ACP, SEM): the header, traces and drawing
-    /// and mouse of their live and file views.
+    /// and mouse of their live and file views, and the panels they share.
     /// </summary>
     public abstract class HySpectrumModule : HyModule
     {
@@ -94,6 +95,42 @@ namespace VelsaRio
         public override void ZoomOver(int x, int y)
         {
             plot.ZoomOver(x, y);
+        }
+
+        /// <summary>
+        /// The panels both modules open: mode, peak search, limit, system and preset; a file view
+        /// keeps only the peak search.
+        /// </summary>
+        public override void ShowControlPanel(int n, short language, string sn, Form owner)
+        {
+            switch (n)
+            {
+                case 9:
+                    if (handle != 0) HY_Mode.Instance(3, language, sn, SpectrumPara.Optionregister, SpectrumPara.FWversion).Show(owner);
+                    break;
+                case 10:
+                    HY_Peak.Instance(SpectrumPara, language, sn, tracedata).Show(owner);
+                    break;
+                case 11:
+                    if (handle != 0) HY_Limit.Instance(SpectrumPara, language, sn).Show(owner);
+                    break;
+                case 12:
+                    if (handle != 0) HY_SYS.Instance(SpectrumPara, language, sn).Show(owner);
+                    break;
+                case 15:
+                    if (handle != 0) MessageEvent.PresetEvent.Instance().SendMessage("system:preset");
+                    break;
+            }
+        }
+
+        public override bool ShowMousePanel(int x, int y)
+        {
+            return handle != 0;
+        }
+
+        public override void OpenMousePanel(int x, int y, short language, string sn, Form owner)
+        {
+            VelsaRio.OpenMousePanel.RefLevelForm.Instance_HY(SpectrumPara, language, sn).Show(owner);
         }
     }
 }
