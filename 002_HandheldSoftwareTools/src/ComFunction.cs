@@ -432,7 +432,7 @@ namespace Handheld_Software_Tools
         /// <summary>
         /// Writes v into data at start and then moves start forward. With size &gt; 0, at most size
         /// bytes are copied and start always advances by exactly size, so fixed-width fields stay
-        /// aligned. Bytes beyond a shorter v keep their previous contents. With size 0, the whole v
+        /// aligned. Bytes beyond a shorter v are cleared to zero. With size 0, the whole v
         /// is written and start advances by v.Length. A null data or v writes nothing and leaves
         /// start unchanged.
         /// </summary>
@@ -447,9 +447,9 @@ namespace Handheld_Software_Tools
             {
                 len = size;
             }
-            for (int i = 0; i < len; i++)
+            for (int i = 0; i < (size > 0 ? size : len); i++)
             {
-                data[start + i] = v[i];
+                data[start + i] = i < len ? v[i] : (byte)0;
             }
             start = start + (size > 0 ? size : len);
 

@@ -1719,12 +1719,14 @@ namespace Handheld_Software_Tools
             
            
         }
-        /// <summary>
-        /// this method draws two strings tostring single plot
-        /// </summary>
-        /// <param name="o">Object's method has been called</param>
-        /// <param name="e">uses to transfer message</param>
         private void PlotDisplayingForm_Activated(object sender, System.EventArgs e)
+        {
+            UpdateMenuChecks();
+        }
+        /// <summary>
+        /// Tells the main window which markers and limits this plot shows, for its menu checks.
+        /// </summary>
+        private void UpdateMenuChecks()
         {
             int selectedindex = 0;
             float[] s = new float[2];
@@ -2524,7 +2526,7 @@ namespace Handheld_Software_Tools
                 cd.DrawOverLayPlots(ds, overplotds1, overplotds2, overplotds3, DisplayType, MarkerOnOff, Xcoordinate, Ycoordinate, mb, mlimit, ColorIndex, e.DMI, PlotInformations, WinType);
             }
             pictureBox1.Image = bmp;
-
+            UpdateMenuChecks();
             }
         }
         /// <summary>
@@ -2764,7 +2766,7 @@ namespace Handheld_Software_Tools
                 cd.DrawOverLayPlots(ds, overplotds1, overplotds2, overplotds3, DisplayType, MarkerOnOff, Xcoordinate, Ycoordinate, mb, mlimit, ColorIndex, DMI, PlotInformations, WinType);
             }
             pictureBox1.Image = bmp;
-
+            UpdateMenuChecks();
             }
         }
         /// <summary>
@@ -2817,6 +2819,7 @@ namespace Handheld_Software_Tools
                 cd.DrawOverLayPlots(ds, overplotds1, overplotds2, overplotds3, DisplayType, MarkerOnOff, Xcoordinate, Ycoordinate, mb, mlimit, ColorIndex, DMI, PlotInformations, WinType);
             }
             pictureBox1.Image = bmp;
+            UpdateMenuChecks();
         }
         }
         /// <summary>
@@ -3022,6 +3025,7 @@ namespace Handheld_Software_Tools
                     pictureBox1.Image = bmp;
                 }
             }
+            UpdateMenuChecks();
             }
         }
         /// <summary>
@@ -3682,6 +3686,7 @@ namespace Handheld_Software_Tools
                     return;
                 }
                 UpdatePlotInformation(ref infoStruct);
+                infoStruct.FileName = System.IO.Path.GetFileNameWithoutExtension(this.Text);
                 string upparameter = "";
                 int re = 0;
                 // Only FREQ-RL, FREQ-SWR, FREQ-CL, DTF-RL and DTF-SWR can be sent. Other modes are

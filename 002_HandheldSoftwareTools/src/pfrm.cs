@@ -92,9 +92,11 @@ namespace Handheld_Software_Tools
             Rectangle page = e.MarginBounds;
             // libgdiplus places text on a printer page in points whatever the page unit; drawing in
             // points, scaled to the hundredths of an inch used here, keeps text and lines together.
+            // Mono keeps one Graphics for all pages, so each page starts from a reset transform.
             if (Type.GetType("Mono.Runtime") != null && !printDocument1.PrintController.IsPreview)
             {
                 g.PageUnit = GraphicsUnit.Point;
+                g.ResetTransform();
                 g.ScaleTransform(0.72f, 0.72f);
             }
             int sht = 0;
