@@ -17,13 +17,13 @@ namespace VelsaRio.Tests
     /// </summary>
     public class FileViewTests
     {
-        static string Temp(string ext)
+        internal static string Temp(string ext)
         {
             return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ext);
         }
 
         /// <summary>Types the path into the next file dialog with this caption and confirms it.</summary>
-        static void FileDialog(string caption, string path)
+        internal static void FileDialog(string caption, string path)
         {
             Answer(caption, d =>
             {
@@ -32,7 +32,7 @@ namespace VelsaRio.Tests
             });
         }
 
-        static HYMonitor Connect(Mainfrm f)
+        internal static HYMonitor Connect(Mainfrm f)
         {
             Click("Connect", "Connect");
             Item(f, "toolStripMenuItem3", "connectToolStripMenuItem").PerformClick();
@@ -40,7 +40,7 @@ namespace VelsaRio.Tests
             return (HYMonitor)f.ActiveMdiChild;
         }
 
-        static string SaveAs(Mainfrm f, string ext)
+        internal static string SaveAs(Mainfrm f, string ext)
         {
             string path = Temp(ext);
             FileDialog("Save As", path);
@@ -48,7 +48,7 @@ namespace VelsaRio.Tests
             return path;
         }
 
-        static Form Open(Mainfrm f, string path)
+        internal static Form Open(Mainfrm f, string path)
         {
             FileDialog("Open File", path);
             Item(f, "toolStripMenuItem1", "exitToolStripMenuItem").PerformClick();
@@ -61,7 +61,7 @@ namespace VelsaRio.Tests
             return (Bitmap)Field<PictureBox>(m, "pictureBox1").Image;
         }
 
-        static int Count(Bitmap b, Color c)
+        internal static int Count(Bitmap b, Color c)
         {
             int n = 0;
             for (int x = 0; x < b.Width; x++)
@@ -70,7 +70,7 @@ namespace VelsaRio.Tests
             return n;
         }
 
-        static bool Differs(Bitmap a, Bitmap b)
+        internal static bool Differs(Bitmap a, Bitmap b)
         {
             for (int x = 0; x < a.Width; x++)
                 for (int y = 0; y < a.Height; y++)
@@ -78,7 +78,7 @@ namespace VelsaRio.Tests
             return false;
         }
 
-        static Module ModuleOf(HYMonitor m)
+        internal static Module ModuleOf(HYMonitor m)
         {
             return Field<Module>(m, "module");
         }
@@ -248,7 +248,7 @@ namespace VelsaRio.Tests
         }
 
         /// <summary>Normal: coloured on black; black-and-white: no colour, black ground; economic: no colour, white ground.</summary>
-        static void AssertStyle(Bitmap b, int type)
+        internal static void AssertStyle(Bitmap b, int type)
         {
             Assert.Equal(type == 0, Colored(b));
             Assert.Equal(type == 2 ? Color.White.ToArgb() : Color.Black.ToArgb(), b.GetPixel(b.Width - 3, b.Height - 3).ToArgb());

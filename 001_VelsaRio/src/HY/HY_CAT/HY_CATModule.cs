@@ -17,6 +17,10 @@ namespace VelsaRio.HY.HY_CAT
         /// Size of the last live picture: the mouse panel areas are found in it.
         /// </summary>
         Size picsize;
+        /// <summary>
+        /// The all-parameters block last received or read from a file; a state file holds it as it is.
+        /// </summary>
+        byte[] block;
         static readonly string[] disptypes = { "Return Loss", "VSWR", "Reflection Coefficient" };
         static readonly string[] units = { "dB", "", "" };
         // Value at the top and at the bottom of the grid for each display type.
@@ -27,6 +31,7 @@ namespace VelsaRio.HY.HY_CAT
 
         public HY_CATModule()
         {
+            formats = new string[] { "STA" };
         }
 
         /// <summary>
@@ -37,6 +42,7 @@ namespace VelsaRio.HY.HY_CAT
             info.Handle = 1;
             info.Modulenum = 5;
             CommFunctions.getinformation(info, handle);
+            formats = new string[] { "STA" };
         }
 
         /// <summary>
@@ -58,7 +64,7 @@ namespace VelsaRio.HY.HY_CAT
         }
 
         /// <summary>
-        /// Reads the reply to debug:pc:allpara? into a new parameter set: the serial number and
+        /// Reads the reply to debug:pc:allpara? (or a state file of it) into a new parameter set: the serial number and
         /// versions of the header (fixed-width strings from 34), then at 400 the CAT block:
         /// Int32 measurement, display type; f64 centre, start, stop frequency, start, stop distance;
         /// Int32 distance unit, limit beep; two limits {Int32 enable, type, line enable; f64 line
@@ -68,7 +74,12 @@ namespace VelsaRio.HY.HY_CAT
         /// </summary>
         public override Parameters GetParameters(string str)
         {
-            byte[] data = InstruLink.Bytes(str);
+            return Load(InstruLink.Bytes(str));
+        }
+
+        Parameters Load(byte[] data)
+        {
+            block = data;
             HY_CATPara p = new HY_CATPara { Handle = info.Handle, Modulenum = 5, Optionregister = info.Optionregister, FWversion = info.FWversion, Showoptions = info.Showoptions };
             int site = 34;
             string[] head = new string[13];
@@ -139,37 +150,73 @@ namespace VelsaRio.HY.HY_CAT
         }
 
         /// <summary>
-        /// Draws the settings, the grid in the display type's scale, the trace (yellow) and the
-        /// memory trace (cyan) as the trace display asks, the enabled limit lines and limit points
-        /// (red) with the limit test result, and the x axis start and stop.
+        /// A file view (handle 0) reads a state file of this mode (mode code 5, "CIDHY34\0\0STA").
         /// </summary>
+        public override bool ImportFile(string path, short index)
+        {
+            if (handle != 0)
+                return base.ImportFile(path, index);
+            byte[] data = System.IO.File.ReadAllBytes(path);
+            if (data.Length < 400 || BitConverter.ToInt32(data, 0) != 5 || System.Text.Encoding.ASCII.GetString(data, 4, 12) != "CIDHY34\0\0STA")
+                return false;
+            Load(data);
+            return true;
+        }
+
+        /// <summary>
+        /// Writes the block as a state file (the only kind of this mode).
+        /// </summary>
+        public override void SaveFiles(string path)
+        {
+            System.IO.File.WriteAllBytes(path, block);
+        }
+
         public override Bitmap CreateMonitorPic(int width, int height)
         {
             picsize = new Size(width, height);
+            return CopyImage(width, height, 0);
+        }
+
+        public override Bitmap CreateFilePic(int width, int height, int mode)
+        {
+            return CopyImage(width, height, 0);
+        }
+
+        /// <summary>
+        /// Draws the settings, the grid in the display type's scale, the trace (yellow) and the
+        /// memory trace (cyan) as the trace display asks, the enabled limit lines and limit points
+        /// (red) with the limit test result, and the x axis start and stop; in the style type (0 normal,
+        /// 1 black-and-white, 2 economic) of HySpectrumPlot.Style.
+        /// </summary>
+        public override Bitmap CopyImage(int width, int height, short type)
+        {
             Bitmap bit = new Bitmap(width, height);
+            Color[] c = HySpectrumPlot.Style(type);
             HY_CATPara p = hy_catpara;
             int t = Math.Max(0, Math.Min(2, p.Disptype));
             string du = p.Distunit == 1 ? " ft" : " m";
             using (Graphics g = Graphics.FromImage(bit))
             using (Font font = new Font(FontFamily.GenericSansSerif, 9))
+            using (Pen grid = new Pen(c[1]), data = new Pen(c[3]), memory = new Pen(c[4]), limit = new Pen(c[7]))
+            using (Brush text = new SolidBrush(c[2]), limitText = new SolidBrush(c[7]))
             {
-                g.Clear(Color.Black);
+                g.Clear(c[0]);
                 Rectangle r = new Rectangle(50, 66, Math.Max(10, width - 60), Math.Max(10, height - 96));
                 g.DrawString("CAT   " + (p.Measurementtype == 2 ? "Distance to Fault" + (p.FreqViewEn == 1 ? " (frequency view)" : "") : "Frequency Domain")
-                    + "   " + disptypes[t] + "   Cable " + cables[Math.Max(0, Math.Min(3, p.Cabletype))] + "   Window " + windows[Math.Max(0, Math.Min(4, p.Window))], font, Brushes.White, 10, 4);
+                    + "   " + disptypes[t] + "   Cable " + cables[Math.Max(0, Math.Min(3, p.Cabletype))] + "   Window " + windows[Math.Max(0, Math.Min(4, p.Window))], font, text, 10, 4);
                 g.DrawString("Center " + Freq(p.Centerfreq) + "   Start " + Freq(p.Startfreq) + "   Stop " + Freq(p.Stopfreq)
-                    + "   Distance " + p.Startdist.ToString("0.00") + du + " - " + p.Stopdist.ToString("0.00") + du, font, Brushes.White, 10, 22);
+                    + "   Distance " + p.Startdist.ToString("0.00") + du + " - " + p.Stopdist.ToString("0.00") + du, font, text, 10, 22);
                 g.DrawString("Average " + (p.Avgflag == 1 ? "On " : "Off ") + p.Avgnum + "   Math " + maths[Math.Max(0, Math.Min(3, p.Tracemathtype))]
-                    + "   Display " + (p.Tracedisptype == 0 ? "Data" : p.Tracedisptype == 1 ? "Memory" : "Data & Memory") + "   Limit beep " + (p.Limitbeepen == 1 ? "On" : "Off"), font, Brushes.White, 10, 40);
+                    + "   Display " + (p.Tracedisptype == 0 ? "Data" : p.Tracedisptype == 1 ? "Memory" : "Data & Memory") + "   Limit beep " + (p.Limitbeepen == 1 ? "On" : "Off"), font, text, 10, 40);
                 for (int i = 0; i <= 10; i++)
-                    g.DrawLine(Pens.DarkGreen, r.Left + r.Width * i / 10, r.Top, r.Left + r.Width * i / 10, r.Bottom);
+                    g.DrawLine(grid, r.Left + r.Width * i / 10, r.Top, r.Left + r.Width * i / 10, r.Bottom);
                 for (int i = 0; i <= 6; i++)
                 {
-                    g.DrawLine(Pens.DarkGreen, r.Left, r.Top + r.Height * i / 6, r.Right, r.Top + r.Height * i / 6);
+                    g.DrawLine(grid, r.Left, r.Top + r.Height * i / 6, r.Right, r.Top + r.Height * i / 6);
                     g.DrawString((scale[t, 0] + (scale[t, 1] - scale[t, 0]) * i / 6).ToString("0.##"), font, Brushes.Gray, 4, r.Top + r.Height * i / 6 - 7);
                 }
-                if (p.Tracedisptype != 1) DrawTrace(g, r, p.Data, t, Pens.Yellow);
-                if (p.Tracedisptype != 0) DrawTrace(g, r, p.Memory, t, Pens.Cyan);
+                if (p.Tracedisptype != 1) DrawTrace(g, r, p.Data, t, data);
+                if (p.Tracedisptype != 0) DrawTrace(g, r, p.Memory, t, memory);
                 string result = "";
                 for (int n = 0; n < 2; n++)
                 {
@@ -177,8 +224,8 @@ namespace VelsaRio.HY.HY_CAT
                     if (l.limitlineEn == 1)
                     {
                         float y = Y(r, t, l.limitlineval);
-                        g.DrawLine(Pens.Red, r.Left, y, r.Right, y);
-                        g.DrawString("L" + (n + 1) + " " + l.limitlineval.ToString("0.###") + " " + units[t], font, Brushes.Red, r.Left + 2, y - 15);
+                        g.DrawLine(limit, r.Left, y, r.Right, y);
+                        g.DrawString("L" + (n + 1) + " " + l.limitlineval.ToString("0.###") + " " + units[t], font, limitText, r.Left + 2, y - 15);
                     }
                     if (l.limitEn == 1 && l.pointn > 1 && !DistanceAxis)
                     {
@@ -186,17 +233,17 @@ namespace VelsaRio.HY.HY_CAT
                         for (int j = 0; j < l.pointn; j++)
                             line[j] = new PointF(r.Left + (float)(r.Width * (l.point[j].freq - p.Startfreq) / (p.Stopfreq - p.Startfreq)), Y(r, t, l.point[j].amp));
                         g.SetClip(r);
-                        g.DrawLines(Pens.Red, line);
+                        g.DrawLines(limit, line);
                         g.ResetClip();
                     }
                     if (l.limitEn == 1 || l.limitlineEn == 1)
                         result += "   Limit " + (n + 1) + (l.limitTypeMode == 0 ? " upper " : " lower ") + (Fails(p, l) ? "FAIL" : "PASS");
                 }
-                g.DrawString(result, font, Brushes.Red, r.Right - g.MeasureString(result, font).Width, 40);
+                g.DrawString(result, font, limitText, r.Right - g.MeasureString(result, font).Width, 40);
                 string start = DistanceAxis ? "Start " + p.Startdist.ToString("0.00") + du : "Start " + Freq(p.Startfreq);
                 string stop = DistanceAxis ? "Stop " + p.Stopdist.ToString("0.00") + du : "Stop " + Freq(p.Stopfreq);
-                g.DrawString(start, font, Brushes.White, r.Left, r.Bottom + 6);
-                g.DrawString(stop, font, Brushes.White, r.Right - g.MeasureString(stop, font).Width, r.Bottom + 6);
+                g.DrawString(start, font, text, r.Left, r.Bottom + 6);
+                g.DrawString(stop, font, text, r.Right - g.MeasureString(stop, font).Width, r.Bottom + 6);
             }
             return bit;
         }
