@@ -7,9 +7,9 @@ namespace VelsaRio
 {
     /// <summary>
     /// Opens a binary HY file in a file view (an HYMonitor with handle 0). State and trace files
-    /// start with the Int32 mode code and "CIDHY34"; a limit file starts with "CIDHY34\0\0LIM" and
-    /// belongs to the spectrum analyser (mode code 1). The module of the mode (device.xml
-    /// //hymodule) reads the file; a file no module can read is refused.
+    /// start with the Int32 mode code and "CIDHY34"; the module of the mode (device.xml //hymodule)
+    /// reads the file; a file no module can read is refused. A limit file starts with
+    /// "CIDHY34\0\0LIM" and opens in the HY limit editor.
     /// </summary>
     public class HyFileParser : FileParser
     {
@@ -20,7 +20,13 @@ namespace VelsaRio
                 s.Read(head, 0, head.Length);
             int code = -1;
             if (Encoding.ASCII.GetString(head, 0, 12) == "CIDHY34\0\0LIM")
-                code = 1;
+            {
+                HyMaskEditor mask = new HyMaskEditor(language, 0);
+                mask.LoadFile(path);
+                mask.MdiParent = owner;
+                mask.Show();
+                return;
+            }
             else if (Encoding.ASCII.GetString(head, 4, 7) == "CIDHY34")
                 code = BitConverter.ToInt32(head, 0);
             ModuleFactory factory = code < 0 ? null : HYMonitor.Factory(code);

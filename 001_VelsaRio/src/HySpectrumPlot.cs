@@ -82,6 +82,7 @@ namespace VelsaRio
             using (Brush text = new SolidBrush(c[2]))
             using (Pen grid = new Pen(c[1]) { DashStyle = type == 0 ? DashStyle.Solid : DashStyle.Dot })
             using (Pen limit = new Pen(c[7], thick))
+            using (Pen margin = new Pen(c[7], 1) { DashStyle = DashStyle.Dash })
             {
                 g.Clear(c[0]);
                 g.DrawString(title + "   " + sys.mainsn + "   " + sys.sysdate.year + "-" + sys.sysdate.month + "-" + sys.sysdate.date + " "
@@ -103,11 +104,17 @@ namespace VelsaRio
                 for (int n = 0; n < p.Limit.Length; n++)
                 {
                     HY_Limitstruct l = p.Limit[n];
-                    if ((l.limitEn != 1 && traces) || l.point == null || l.pointNumber < 2) continue;
-                    PointF[] line = new PointF[l.pointNumber];
-                    for (int i = 0; i < line.Length; i++)
-                        line[i] = new PointF(X((l.point[i].freq - lo) * (Points - 1) / (hi - lo)), Y(p, l.point[i].amp));
-                    g.DrawLines(limit, line);
+                    if (l.limitEn != 1 && traces) continue;
+                    // The point list and the flat line; the margin line lies margin dB inside them:
+                    // below an upper limit (type 0), above a lower one.
+                    for (int k = 0; k < (l.marginLimitEn == 1 ? 2 : 1); k++)
+                    {
+                        double shift = k * (l.limitTypeMode == 1 ? 1 : -1) * l.marginLimitValue;
+                        if (l.point != null && l.pointNumber >= 2)
+                            g.DrawLines(k == 0 ? limit : margin, l.point.Take(l.pointNumber).Select(q => new PointF(X((q.freq - lo) * (Points - 1) / (hi - lo)), Y(p, q.amp + shift))).ToArray());
+                        if (l.limitlineEn == 1)
+                            g.DrawLine(k == 0 ? limit : margin, area.Left, Y(p, l.limitlineval + shift), area.Right, Y(p, l.limitlineval + shift));
+                    }
                 }
                 for (int t = 0; t < 4 && traces; t++)
                 {
@@ -120,6 +127,14 @@ namespace VelsaRio
                         g.DrawLines(pen, line);
                 }
                 g.ResetClip();
+                // The peak table: frequency and amplitude of each peak of the list, as far as the grid holds them.
+                if (p.PeakTableEn == 1 && traces)
+                {
+                    g.DrawString("Peak Table", font, text, area.Left + 4, area.Top + 4);
+                    for (int i = 0; i < p.PeakList.Count && 14 * (i + 3) < area.Height; i++)
+                        g.DrawString((i + 1) + "  " + Freq(PointFreq(p.PeakList[i])) + "  " + data[p.Mark[p.Markn].markertotrace, p.PeakList[i]].ToString("0.00") + " dBm",
+                            font, text, area.Left + 4, area.Top + 18 + 14 * i);
+                }
                 if (markers && traces)
                     DrawMarkers(g, type, p, data, -1);
             }

@@ -279,16 +279,15 @@ namespace VelsaRio
         }
 
         /// <summary>
-        /// Only TRACE, MARKER, MODE and Preset have work in this mode.
+        /// Only TRACE, MARKER, MODE and Preset have work in this mode, and none in a file view.
         /// </summary>
         public override void UpdateKeyPad(ControlPanel keypad)
         {
-            if (sapara.Handle != 1) return;
             HY_keypad k = (HY_keypad)keypad;
             foreach (Button b in new[] { k.btnhy3amp, k.btnhy3bw, k.btnhy3display, k.btnhy3file, k.btnhy3freq, k.btnhy3limit, k.btnhy3meas,
                 k.btnhy3peak, k.btnhy3QSave, k.btnhy3span, k.btnhy3swp, k.btnhy3sys })
                 b.Enabled = false;
-            k.btnhy3trace.Enabled = k.btnhy3marker.Enabled = k.btnhy3MODE.Enabled = k.btnPreset.Enabled = true;
+            k.btnhy3trace.Enabled = k.btnhy3marker.Enabled = k.btnhy3MODE.Enabled = k.btnPreset.Enabled = handle != 0;
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace VelsaRio.Tests
     public class EditorJobTests
     {
         /// <summary>Clicks a File ▸ New item (answering the format question with radioButton n).</summary>
-        static Form New(Mainfrm f, ToolStripItem item, int format = 0)
+        internal static Form New(Mainfrm f, ToolStripItem item, int format = 0)
         {
             if (format > 0)
                 Answer("New", d => { Field<RadioButton>(d, "radioButton" + format).Checked = true; Field<Button>(d, "btnOK").PerformClick(); });
@@ -20,14 +20,14 @@ namespace VelsaRio.Tests
             return f.ActiveMdiChild;
         }
 
-        static void Set(Form ed, params string[] fieldsAndTexts)
+        internal static void Set(Form ed, params string[] fieldsAndTexts)
         {
             for (int i = 0; i < fieldsAndTexts.Length; i += 2)
                 Field<TextBox>(ed, fieldsAndTexts[i]).Text = fieldsAndTexts[i + 1];
             Field<Button>(ed, "btnAdd").PerformClick();
         }
 
-        static string SaveAs(Form ed, string name)
+        internal static string SaveAs(Form ed, string name)
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + name);
             Answer("Save As", d =>
@@ -39,7 +39,7 @@ namespace VelsaRio.Tests
             return path;
         }
 
-        static string[] Rows(Form ed)
+        internal static string[] Rows(Form ed)
         {
             return Field<ListView>(ed, "listView1").Items.Cast<ListViewItem>()
                 .Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();

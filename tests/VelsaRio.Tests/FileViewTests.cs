@@ -32,7 +32,7 @@ namespace VelsaRio.Tests
             });
         }
 
-        static HYMonitor Connect(Mainfrm f)
+        internal static HYMonitor Connect(Mainfrm f)
         {
             Click("Connect", "Connect");
             Item(f, "toolStripMenuItem3", "connectToolStripMenuItem").PerformClick();
@@ -40,7 +40,7 @@ namespace VelsaRio.Tests
             return (HYMonitor)f.ActiveMdiChild;
         }
 
-        static string SaveAs(Mainfrm f, string ext)
+        internal static string SaveAs(Mainfrm f, string ext)
         {
             string path = Temp(ext);
             FileDialog("Save As", path);
@@ -48,7 +48,7 @@ namespace VelsaRio.Tests
             return path;
         }
 
-        static Form Open(Mainfrm f, string path)
+        internal static Form Open(Mainfrm f, string path)
         {
             FileDialog("Open File", path);
             Item(f, "toolStripMenuItem1", "exitToolStripMenuItem").PerformClick();
@@ -56,7 +56,7 @@ namespace VelsaRio.Tests
             return f.ActiveMdiChild;
         }
 
-        static Bitmap Picture(HYMonitor m)
+        internal static Bitmap Picture(HYMonitor m)
         {
             return (Bitmap)Field<PictureBox>(m, "pictureBox1").Image;
         }
@@ -78,7 +78,7 @@ namespace VelsaRio.Tests
             return false;
         }
 
-        static Module ModuleOf(HYMonitor m)
+        internal static Module ModuleOf(HYMonitor m)
         {
             return Field<Module>(m, "module");
         }
@@ -103,17 +103,17 @@ namespace VelsaRio.Tests
         }
 
         [Fact]
-        public void StateTraceAndLimitFilesShowTheirTracesLimitsAndHeader()
+        public void StateAndTraceFilesShowTheirTracesLimitsAndHeader()
         {
             Mainfrm f = new Mainfrm();
             f.Show();
-            HYMonitor[] views = SavedAndOpened(f, 1, ".STA", ".LIM", ".TRC");
+            HYMonitor[] views = SavedAndOpened(f, 1, ".STA", ".TRC");
             Assert.All(views, v => Assert.Equal(0, v.InstruHandle));
-            Assert.Equal(new[] { 0, 0, 1200 }, views.Select(v => Math.Min(1200, Count(Picture(v), Color.Yellow))));
+            Assert.Equal(new[] { 0, 1200 }, views.Select(v => Math.Min(1200, Count(Picture(v), Color.Yellow))));
             Assert.All(views, v => Assert.InRange(Count(Picture(v), Color.Red), 300, 100000));
             Assert.Equal(900e6, Para(views[0]).StartFreqValue);
-            Assert.Equal(3, Para(views[1]).Limit[0].pointNumber);
-            Assert.Equal(-20, Para(views[2]).Mark[0].MkValY, 0);
+            Assert.Equal(3, Para(views[0]).Limit[0].pointNumber);
+            Assert.Equal(-20, Para(views[1]).Mark[0].MkValY, 0);
             List<string> seen = Click("Instrument Information", "OK");
             Item(f, "toolStripMenuItem2", "toolStripMenuItem8").PerformClick();
             Assert.Contains("Serial number: SN000123", seen.Single());
@@ -134,7 +134,7 @@ namespace VelsaRio.Tests
             f.Close();
         }
 
-        static HY_keypad Keypad(Mainfrm f, HYMonitor m)
+        internal static HY_keypad Keypad(Mainfrm f, HYMonitor m)
         {
             Item(f, "toolStripMenuItem2", "toolStripMenuItem7").PerformClick();
             return Field<HY_keypad>(m, "keypad");
