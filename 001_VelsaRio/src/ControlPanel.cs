@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 
 namespace VelsaRio
 {
@@ -14,6 +15,16 @@ namespace VelsaRio
         /// Level of the panel: CloseControlPanelEvent closes the panels of its level and above.
         /// </summary>
         protected short level;
+        /// <summary>
+        /// Set by a change of the user's in a number or text field, cleared by a click on a button of
+        /// the panel after the button's own handler: meanwhile the poll leaves the panel as it is,
+        /// so that the value being typed in reaches Apply or OK.
+        /// </summary>
+        bool edited;
+        /// <summary>
+        /// Set while the panel refreshes from the instrument: those changes are not the user's.
+        /// </summary>
+        bool loading;
 
         public ControlPanel(short language, string sn) : base(language)
         {
@@ -30,9 +41,29 @@ namespace VelsaRio
         void OnUpdateParameter(object sender, MessageArgs.UpdateParaArgs e)
         {
             if (InvokeRequired)
-                BeginInvoke(new Action<Parameters>(ParaUpdate), e.Pm);
+                BeginInvoke(new Action<Parameters>(Reload), e.Pm);
             else
-                ParaUpdate(e.Pm);
+                Reload(e.Pm);
+        }
+
+        void Reload(Parameters pm)
+        {
+            if (edited) return;
+            loading = true;
+            ParaUpdate(pm);
+            // Queued after the refreshes that some panels put off with BeginInvoke.
+            BeginInvoke(new Action(delegate { loading = false; }));
+        }
+
+        void Watch(Control c)
+        {
+            foreach (Control k in c.Controls)
+                if (k is UpDownBase || k is TextBoxBase)
+                    k.TextChanged += delegate { edited |= !loading; };
+                else if (k is Button)
+                    k.Click += delegate { edited = false; };
+                else
+                    Watch(k);
         }
 
         void OnCloseControlPanel(object sender, MessageArgs.CloseControlPanelArgs e)
@@ -46,6 +77,7 @@ namespace VelsaRio
             MessageEvent.UpdateParameterEvent.Instance().OnUpdateParameter += OnUpdateParameter;
             MessageEvent.CloseControlPanelEvent.Instance().OnCloseControlPanel += OnCloseControlPanel;
             base.OnLoad(e);
+            Watch(this);
         }
 
         protected override void OnClosed(EventArgs e)

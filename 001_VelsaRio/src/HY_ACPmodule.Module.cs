@@ -256,6 +256,7 @@ namespace VelsaRio
             foreach (Button b in new[] { k.btnhy3freq, k.btnhy3span, k.btnhy3bw, k.btnhy3swp, k.btnhy3trace, k.btnhy3display, k.btnhy3marker, k.btnhy3meas, k.btnhy3file, k.btnhy3QSave })
                 b.Enabled = false;
             // A file view keeps only the peak search, which works on the file's traces.
+            k.btnhy3peak.Enabled = true;
             k.btnhy3amp.Enabled = k.btnhy3limit.Enabled = k.btnhy3MODE.Enabled = k.btnhy3sys.Enabled = k.btnPreset.Enabled = handle != 0;
         }
 

@@ -141,11 +141,7 @@ namespace VelsaRio
             get { return this.bklOffTimeMode; }
             set { this.bklOffTimeMode = value; }
         }
-        /// <summary>
-        /// The polarity is inverted: 0 turns the beeper on and 1 turns it off, unlike most of the
-        /// other En fields.
-        /// </summary>
-        public short BeeperEn         // 蜂鸣声选择  0/1:On/Off
+        public short BeeperEn         // 蜂鸣声选择  0/1:Off/On
         {
             get { return this.beeperEn; }
             set { this.beeperEn = value; }

@@ -125,6 +125,7 @@ namespace VelsaRio
             foreach (Button b in new[] { k.btnhy3freq, k.btnhy3span, k.btnhy3amp, k.btnhy3bw, k.btnhy3swp, k.btnhy3display, k.btnhy3marker, k.btnhy3meas, k.btnhy3file, k.btnhy3QSave })
                 b.Enabled = false;
             // A file view keeps the trace view and the peak search, which work on the file.
+            k.btnhy3trace.Enabled = k.btnhy3peak.Enabled = true;
             k.btnhy3limit.Enabled = k.btnhy3MODE.Enabled = k.btnhy3sys.Enabled = k.btnPreset.Enabled = handle != 0;
         }
 

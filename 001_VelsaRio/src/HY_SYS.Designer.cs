@@ -48,8 +48,8 @@ namespace VelsaRio
 			// 
 			this.cboBeeper.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cboBeeper.Items.AddRange(new object[] {
-			"On",
-			"Off"});
+			"Off",
+			"On"});
 			this.cboBeeper.Location = new System.Drawing.Point(110, 12);
 			this.cboBeeper.Name = "cboBeeper";
 			this.cboBeeper.Size = new System.Drawing.Size(110, 21);
