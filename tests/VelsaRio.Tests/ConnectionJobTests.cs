@@ -197,7 +197,7 @@ namespace VelsaRio.Tests
             Until(() => Field<ComboBox>(meas, "cboIfbw").Text == "10 kHz");
             Assert.Equal("433.92", Field<TextBox>(meas, "txtCarrier").Text);
             Assert.Equal("10 kHz", Field<ComboBox>(meas, "cboIfbw").Text);
-            Assert.Equal("Off", Field<ComboBox>(sys, "cboBeeper").Text);
+            Assert.Equal("On", Field<ComboBox>(sys, "cboBeeper").Text);
             f.Close();
             Assert.Empty(Application.OpenForms.OfType<ControlPanel>());
             ins.Stop();

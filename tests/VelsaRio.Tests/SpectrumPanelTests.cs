@@ -144,7 +144,7 @@ namespace VelsaRio.Tests
             Assert.InRange(t[0, 100], -25, -23);
             Field<NumericUpDown>(p, "numudAmptd").Value = -80;
             Field<Button>(p, "btnApply").PerformClick();
-            Pump(100);
+            Until(() => Field<NumericUpDown>(p, "numudAmptd").Value == -20);
             Assert.Equal(-25, Para(m).Hytgampval);
             Assert.Equal(-20, Field<NumericUpDown>(p, "numudAmptd").Value);
             Field<Button>(p, "btnStoreRef").PerformClick();
