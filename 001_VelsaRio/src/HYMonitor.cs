@@ -218,6 +218,21 @@ namespace VelsaRio
                 Text = Path.GetFileName(filepath);
         }
 
+        /// <summary>
+        /// The instrument's present state as the module writes a .STA file (Save As); empty when
+        /// the module writes none.
+        /// </summary>
+        internal byte[] State()
+        {
+            string tmp = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".STA");
+            Poll();
+            module.SaveFiles(tmp);
+            if (!File.Exists(tmp)) return new byte[0];
+            byte[] b = File.ReadAllBytes(tmp);
+            File.Delete(tmp);
+            return b;
+        }
+
         private Bitmap Picture(short type)
         {
             return module.CopyImage(Math.Max(1, pictureBox1.Width), Math.Max(1, pictureBox1.Height), type);

@@ -89,6 +89,7 @@ namespace VelsaRio
             sysinfor = ReadSysInfor(data);
 
             HY_ACPPara p = hy_sapara;
+            p.Modulenum = mode;
             r.BaseStream.Position = 400;
             p.InputZ = r.ReadInt32();
             p.AmpLogUnit = r.ReadInt32();

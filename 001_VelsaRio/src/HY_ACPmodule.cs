@@ -329,7 +329,7 @@ namespace VelsaRio
                 // Together with the 28-byte prefix, this gives the same 32 bytes ahead of the body
                 // as the limit file. The offsets 400 and 1280 used in the body depend on this
                 // length.
-                sm.Write(BitConverter.GetBytes(19), 0, 4);
+                sm.Write(BitConverter.GetBytes(hy_sapara.Modulenum), 0, 4);
                 sm.Write(preBuffer, 0, preBuffer.Length);
                 SaveState(sm);
                 // The closing two bytes are written only after the body is complete. If the body

@@ -23,6 +23,20 @@ namespace VelsaRio
             t.Text = value.ToString();
         }
 
+        /// <summary>
+        /// True when every limit field holds a number; otherwise says "Invalid value!".
+        /// </summary>
+        public bool CheckValues()
+        {
+            foreach (Control c in Controls)
+                if (c is TextBox && !InputCheck.IsMatch(c.Text))
+                {
+                    MessageBox.Show("Invalid value!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return false;
+                }
+            return true;
+        }
+
         public bool Marker1Flag { get { return chkMarker1.Checked; } set { chkMarker1.Checked = value; } }
         public bool Marker2Flag { get { return chkMarker2.Checked; } set { chkMarker2.Checked = value; } }
         public int AmpUnit { get { return cboAmpUnit.SelectedIndex; } set { cboAmpUnit.SelectedIndex = value; } }

@@ -35,11 +35,13 @@ namespace VelsaRio
         }
 
         /// <summary>
-        /// Takes the edited values of the shown step into its TpbInfor.
+        /// Takes the edited values of the shown step into its TpbInfor; false, with the step kept
+        /// selected, while a limit value is invalid.
         /// </summary>
-        private void StoreStep()
+        private bool StoreStep()
         {
-            if (current < 0) return;
+            if (current < 0) return true;
+            if (!((SaLimitsPanel)panel).CheckValues()) { Fill(); return false; }
             TpbInfor t = steps[current].infor;
             t.Title = txtTitle.Text;
             t.FileName = txtFileName.Text;
@@ -49,6 +51,7 @@ namespace VelsaRio
             t.StartMsg = txtStartMsg.Text;
             t.StopMsg = txtStopMsg.Text;
             t.Store(panel);
+            return true;
         }
 
         private void ShowStep(int i)
@@ -101,13 +104,12 @@ namespace VelsaRio
         private void lstSteps_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (filling || lstSteps.SelectedIndex == current) return;
-            StoreStep();
-            ShowStep(lstSteps.SelectedIndex);
+            if (StoreStep()) ShowStep(lstSteps.SelectedIndex);
         }
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            StoreStep();
+            if (!StoreStep()) return;
             TPB s;
             s.infor = factories[cboKind.SelectedIndex].GetTpbInfor();
             s.mode = s.infor.Mode;
@@ -127,8 +129,7 @@ namespace VelsaRio
         private void MoveStep(int by)
         {
             int to = current + by;
-            if (current < 0 || to < 0 || to >= steps.Count) return;
-            StoreStep();
+            if (current < 0 || to < 0 || to >= steps.Count || !StoreStep()) return;
             TPB s = steps[current];
             steps[current] = steps[to];
             steps[to] = s;
@@ -169,11 +170,11 @@ namespace VelsaRio
         }
 
         /// <summary>
-        /// The instrument's present state: the all-parameters block has the .STA layout.
+        /// The instrument's present state, as Save As writes it to a .STA file.
         /// </summary>
         private void btnStateInstr_Click(object sender, EventArgs e)
         {
-            SetState(InstruLink.Bytes(InstruLink.Query(monitor.InstruHandle, "debug:pc:allpara?")));
+            SetState(monitor.State());
         }
 
         private byte[] Plan()
@@ -222,6 +223,7 @@ namespace VelsaRio
 
         private bool Save(bool ask)
         {
+            if (!StoreStep()) return false;
             if (ask || path == "")
             {
                 SaveFileDialog dlg = new SaveFileDialog { Title = "Save Task Plan", Filter = "Task plan(*.TPB)|*.TPB" };
@@ -235,11 +237,12 @@ namespace VelsaRio
         }
 
         /// <summary>
-        /// Asks whether to save an edited plan; false when the user cancels.
+        /// Asks whether to save an edited plan; false when the user cancels or a limit value is
+        /// invalid.
         /// </summary>
         private bool Keep()
         {
-            StoreStep();
+            if (!StoreStep()) return false;
             if (!changed && steps.TrueForAll(s => s.infor.CheckChange())) return true;
             DialogResult r = MessageBox.Show(this, "Save the changes to the task plan?", "Task Plan", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             return r == DialogResult.No || (r == DialogResult.Yes && Save(false));
@@ -279,7 +282,7 @@ namespace VelsaRio
         private void btnSend_Click(object sender, EventArgs e)
         {
             string name = path == "" ? "TASKPLAN.TPB" : Path.GetFileName(path);
-            InstruLink.Write(monitor.InstruHandle, "mmemory:load 0," + name + "," + Convert.ToBase64String(Plan()));
+            if (StoreStep()) InstruLink.Write(monitor.InstruHandle, "mmemory:load 0," + name + "," + Convert.ToBase64String(Plan()));
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)

@@ -353,7 +353,7 @@ namespace Analyser
                 SaLimit(r, Math.Max(0, index - 1));
                 return true;
             }
-            int mode = data.Length > 1280 ? BitConverter.ToInt32(data, 0) : 0;
+            int mode = data.Length > 1280 && Encoding.ASCII.GetString(data, 4, 7) == "CIDHY34" ? BitConverter.ToInt32(data, 0) : 0;
             if (mode != 1 && mode != 19 && mode != 21) return false;
             Mode = mode;
             SaRef = BitConverter.ToDouble(data, 459); SaRefOffset = BitConverter.ToDouble(data, 467);

@@ -44,6 +44,27 @@ namespace VelsaRio.Tests
             Field<TextBox>(e, "txtTitle").Text = title;
         }
 
+        /// <summary>Saves the plan as plan, clears the editor and opens the plan again.</summary>
+        static void SaveAndReopen(TaskPlanEditor e, string plan)
+        {
+            FileDialog("Save Task Plan", plan);
+            Press(e, "btnSaveAs");
+            Press(e, "btnNew");
+            FileDialog("Open Task Plan", plan);
+            Press(e, "btnOpen");
+        }
+
+        /// <summary>The main window connected to the stand-in (Instruments ▸ Connect).</summary>
+        static Mainfrm Connected()
+        {
+            Mainfrm f = new Mainfrm();
+            f.Show();
+            Click("Connect", "Connect");
+            Item(f, "toolStripMenuItem3", "connectToolStripMenuItem").PerformClick();
+            Pump(300);
+            return f;
+        }
+
         /// <summary>Opens the editor from the menu and runs act in it.</summary>
         static void Edit(Mainfrm f, Action<TaskPlanEditor> act)
         {
@@ -96,11 +117,7 @@ namespace VelsaRio.Tests
                 }
                 Press(e, "btnUp");
                 before = Shown(e);
-                FileDialog("Save Task Plan", plan);
-                Press(e, "btnSaveAs");
-                Press(e, "btnNew");
-                FileDialog("Open Task Plan", plan);
-                Press(e, "btnOpen");
+                SaveAndReopen(e, plan);
                 after = Shown(e);
                 FileDialog("Save Task Plan", again);
                 Press(e, "btnSaveAs");
@@ -143,11 +160,7 @@ namespace VelsaRio.Tests
         public void PlanGoesToTheConnectedInstrument()
         {
             Instrument ins = Start();
-            Mainfrm f = new Mainfrm();
-            f.Show();
-            Click("Connect", "Connect");
-            Item(f, "toolStripMenuItem3", "connectToolStripMenuItem").PerformClick();
-            Pump(300);
+            Mainfrm f = Connected();
             Edit(f, e =>
             {
                 Add(e, 1, "Channel");
@@ -167,6 +180,70 @@ namespace VelsaRio.Tests
             sa.Read(r.BaseStream);
             Assert.Equal("Channel Sweep", chp.Title + " " + sa.Title);
             Assert.Equal(r.BaseStream.Length, r.BaseStream.Position);
+            f.Close();
+            ins.Stop();
+        }
+
+        [Fact]
+        public void BadLimitValueIsRefusedUntilMended()
+        {
+            Folder();
+            string plan = Path.Combine(Path.GetTempPath(), "v11plan.TPB"), kept = null;
+            File.Delete(plan);
+            System.Collections.Generic.List<string> onAdd = null, onClose = null;
+            Mainfrm f = new Mainfrm();
+            f.Show();
+            Edit(f, e =>
+            {
+                Add(e, 0, "Spectrum");
+                SaLimitsPanel p = (SaLimitsPanel)Field<Panel>(e, "pnlLimits").Controls[0];
+                p.Marker1Flag = true;
+                TextBox lower = Field<TextBox>(p, "txtLowerMarker1");
+                lower.Text = "abc";
+                onAdd = Click("Error!", "OK");
+                Press(e, "btnAdd");
+                onClose = Click("Error!", "OK");
+                Press(e, "btnClose");
+                Assert.True(e.Visible);
+                Assert.Single(Field<ListBox>(e, "lstSteps").Items);
+                lower.Text = "12.5";
+                SaveAndReopen(e, plan);
+                kept = Field<TextBox>(Field<Panel>(e, "pnlLimits").Controls[0], "txtLowerMarker1").Text;
+                Press(e, "btnClose");
+            });
+            Assert.Equal("Error!: Invalid value!", onAdd.Single());
+            Assert.Equal("Error!: Invalid value!", onClose.Single());
+            Assert.Equal("12.5", kept);
+            f.Close();
+        }
+
+        [Fact]
+        public void StateFromInstrumentIsKeptAndSent()
+        {
+            Instrument ins = Start();
+            ins.Mode = 1;
+            string plan = Path.Combine(Path.GetTempPath(), "v11state.TPB"), taken = null, kept = null;
+            File.Delete(plan);
+            Mainfrm f = Connected();
+            Edit(f, e =>
+            {
+                Add(e, 0, "Sweep");
+                Press(e, "btnStateInstr");
+                taken = Field<Label>(e, "lblStateFile").Text;
+                SaveAndReopen(e, plan);
+                kept = Field<Label>(e, "lblStateFile").Text;
+                Press(e, "btnSend");
+                Press(e, "btnClose");
+            });
+            Until(() => ins.Files.ContainsKey("v11state.TPB"));
+            BinaryReader r = new BinaryReader(new MemoryStream(ins.Files["v11state.TPB"]));
+            r.ReadBytes(8);
+            SaTpbInfor sa = new SaTpbInfor();
+            sa.Read(r.BaseStream);
+            Assert.NotEqual("none", taken);
+            Assert.Equal(taken, kept);
+            Assert.Equal(taken, sa.Data.Length + " bytes");
+            Assert.Equal("CIDHY34\0\0STA", Encoding.ASCII.GetString(sa.Data, 4, 12));
             f.Close();
             ins.Stop();
         }
