@@ -14,22 +14,11 @@ namespace VelsaRio.Tests
     /// </summary>
     public class PanelEditJobTests
     {
-        static HYMonitor Connect(Mainfrm f, Instrument ins, int mode)
-        {
-            ins.Mode = mode;
-            f.Show();
-            Click("Connect", "Connect");
-            Item(f, "toolStripMenuItem3", "connectToolStripMenuItem").PerformClick();
-            Pump(300);
-            return (HYMonitor)f.ActiveMdiChild;
-        }
-
         static T Key<T>(Mainfrm f, HYMonitor m, string key) where T : Form
         {
-            Item(f, "toolStripMenuItem2", "toolStripMenuItem7").PerformClick();
-            Field<Button>(Field<HY_keypad>(m, "keypad"), key).PerformClick();
+            T p = SpectrumPanelTests.Key<T>(f, m, key);
             Pump(300);
-            return Application.OpenForms.OfType<T>().Single();
+            return p;
         }
 
         /// <summary>
@@ -58,7 +47,7 @@ namespace VelsaRio.Tests
         {
             Instrument ins = Start();
             Mainfrm f = new Mainfrm();
-            HYMonitor m = Connect(f, ins, 5);
+            HYMonitor m = SpectrumPanelTests.Connect(f, ins, 5);
             HY_CAT_freq p = Key<HY_CAT_freq>(f, m, "btnhy3freq");
             Type(p, "numudStartFreq", "200");
             Type(p, "numudStopFreq", "0.9");
@@ -80,7 +69,7 @@ namespace VelsaRio.Tests
         {
             Instrument ins = Start();
             Mainfrm f = new Mainfrm();
-            HYMonitor m = Connect(f, ins, 6);
+            HYMonitor m = SpectrumPanelTests.Connect(f, ins, 6);
             HY_MA_meas p = Key<HY_MA_meas>(f, m, "btnhy3meas");
             Field<NumericUpDown>(p, "nudAverage").Value = 8;
             Pump(1200);
@@ -98,7 +87,7 @@ namespace VelsaRio.Tests
         {
             Instrument ins = Start();
             Mainfrm f = new Mainfrm();
-            HYMonitor m = Connect(f, ins, 6);
+            HYMonitor m = SpectrumPanelTests.Connect(f, ins, 6);
             HY_Mode mode = Key<HY_Mode>(f, m, "btnhy3MODE");
             Field<ComboBox>(mode, "comboBox1").SelectedIndex = 0;
             Field<Button>(mode, "button1").PerformClick();
@@ -115,7 +104,7 @@ namespace VelsaRio.Tests
         {
             Instrument ins = Start();
             Mainfrm f = new Mainfrm();
-            HYMonitor m = Connect(f, ins, 6);
+            HYMonitor m = SpectrumPanelTests.Connect(f, ins, 6);
             HY_SYS p = Key<HY_SYS>(f, m, "btnhy3sys");
             Field<ComboBox>(p, "cboBeeper").SelectedItem = "On";
             Assert.Contains(":SYSTem:BEEPer 1", ins.Log);

@@ -10,7 +10,7 @@ namespace VelsaRio.Tests
 {
     public class SpectrumPanelTests
     {
-        static HYMonitor Connect(Mainfrm f, Instrument ins, int mode)
+        internal static HYMonitor Connect(Mainfrm f, Instrument ins, int mode)
         {
             ins.Mode = mode;
             f.Show();
@@ -25,7 +25,7 @@ namespace VelsaRio.Tests
             return Field<HY_Para>(m, "pm");
         }
 
-        static T Key<T>(Mainfrm f, HYMonitor m, string key) where T : Form
+        internal static T Key<T>(Mainfrm f, HYMonitor m, string key) where T : Form
         {
             Item(f, "toolStripMenuItem2", "toolStripMenuItem7").PerformClick();
             Field<Button>(Field<HY_keypad>(m, "keypad"), key).PerformClick();

@@ -59,9 +59,7 @@ namespace VelsaRio.Tests
         {
             Mainfrm f = new Mainfrm();
             f.Show();
-            Click("Connect", "Connect");
-            Item(f, "toolStripMenuItem3", "connectToolStripMenuItem").PerformClick();
-            Pump(300);
+            FileViewTests.Connect(f);
             return f;
         }
 
