@@ -104,18 +104,15 @@ namespace HandheldSoftwareTools.Tests
                 Bench.Capture(f);
                 Bench.Capture(f);
                 Printer printer = new Printer();
-                Dialogs.Answer(2, d =>
+                Dialogs.Answer<pfrm>(d =>
                 {
-                    if (d is pfrm)
-                    {
-                        CheckedListBox plots = Dialogs.Controls(d).OfType<CheckedListBox>().Single();
-                        for (int i = 0; i < plots.Items.Count; i++)
-                            plots.SetItemChecked(i, f.MdiChildren.Any(c => c.Text == (string)plots.Items[i]));
-                        Bench.Field<PrintDocument>(d, "printDocument1").PrintController = printer;
-                        d.BeginInvoke((Action)Dialogs.Controls(d).OfType<Button>().First(b => b.Text == "Print").PerformClick);
-                    }
-                    else
-                        Dialogs.Controls(d).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                    CheckedListBox plots = Dialogs.Controls(d).OfType<CheckedListBox>().Single();
+                    for (int i = 0; i < plots.Items.Count; i++)
+                        plots.SetItemChecked(i, f.MdiChildren.Any(c => c.Text == (string)plots.Items[i]));
+                    PrintDocument document = Bench.Field<PrintDocument>(d, "printDocument1");
+                    document.PrintController = printer;
+                    document.Print();
+                    d.Close();
                 });
                 Bench.Item(f, "fileToolStripMenuItem", "printToolStripMenuItem").PerformClick();
                 Assert.Equal(2, printer.Transforms.Count);
