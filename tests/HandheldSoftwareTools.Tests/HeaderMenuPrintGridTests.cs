@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -17,12 +16,6 @@ namespace HandheldSoftwareTools.Tests
     /// </summary>
     public class HeaderMenuPrintGridTests
     {
-        static void Properties(Mainform f, string page, Action<Plot_properties_frm> act)
-        {
-            Dialogs.Answer<Plot_properties_frm>(d => { act(d); Bench.Field<Button>(d, "btnOK").PerformClick(); });
-            Bench.Item(f, "viewToolStripMenuItem", "propertiesToolStripMenuItem", page).PerformClick();
-        }
-
         [Fact]
         public void ShorterSubtitleIsSavedAndTheUploadedNameFieldHoldsOnlyTheName()
         {
@@ -32,12 +25,12 @@ namespace HandheldSoftwareTools.Tests
             {
                 f.Show();
                 Bench.Capture(f);
-                Properties(f, "headerToolStripMenuItem", d => Bench.Field<TextBox>(d, "txtSubtitle").Text = "West");
+                PlotEditTests.Properties(f, "headerToolStripMenuItem", d => Bench.Field<TextBox>(d, "txtSubtitle").Text = "West");
                 Dialogs.File(path);
                 Bench.Item(f, "fileToolStripMenuItem", "saveAsToolStripMenuItem").PerformClick();
                 Dialogs.File(path);
                 Bench.Item(f, "fileToolStripMenuItem", "openToolStripMenuItem").PerformClick();
-                Properties(f, "headerToolStripMenuItem", d => Bench.Field<TextBox>(d, "txtSubtitle").Text = "N");
+                PlotEditTests.Properties(f, "headerToolStripMenuItem", d => Bench.Field<TextBox>(d, "txtSubtitle").Text = "N");
                 Bench.Item(f, "fileToolStripMenuItem", "saveToolStripMenuItem").PerformClick();
                 Dialogs.File(path);
                 Bench.Item(f, "fileToolStripMenuItem", "openToolStripMenuItem").PerformClick();
@@ -63,11 +56,11 @@ namespace HandheldSoftwareTools.Tests
             {
                 f.Show();
                 PlotDisplayingForm p = Bench.Capture(f);
-                Properties(f, "limitScaleUnitToolStripMenuItem", d =>
+                PlotEditTests.Properties(f, "limitScaleUnitToolStripMenuItem", d =>
                 {
                     Bench.Field<RadioButton>(d, "rbSingleLimit").Checked = true; Bench.Field<CheckBox>(d, "chkLimit2").Checked = true; Bench.Field<TextBox>(d, "txtLimit2").Text = "-20";
                 });
-                Properties(f, "markersPageToolStripMenuItem", d => Bench.Field<DataGridView>(d, "dgvMarkers").Rows[2].Cells[1].Value = true);
+                PlotEditTests.Properties(f, "markersPageToolStripMenuItem", d => Bench.Field<DataGridView>(d, "dgvMarkers").Rows[2].Cells[1].Value = true);
                 ToolStripMenuItem limit2 = Bench.Item(f, "traceToolStripMenuItem", "limit2ToolStripMenuItem");
                 Assert.True(limit2.Checked);
                 Assert.True(Bench.Item(f, "traceToolStripMenuItem", "markerToolStripMenuItem", "marker3ToolStripMenuItem").Checked);

@@ -13,7 +13,7 @@ namespace HandheldSoftwareTools.Tests
         /// <summary>
         /// Opens View ▸ Properties ▸ page on the active plot, lets act fill the dialog, and clicks OK.
         /// </summary>
-        static void Properties(Mainform f, string page, Action<Plot_properties_frm> act)
+        internal static void Properties(Mainform f, string page, Action<Plot_properties_frm> act)
         {
             Dialogs.Answer<Plot_properties_frm>(d => { act(d); Bench.Field<Button>(d, "btnOK").PerformClick(); });
             Bench.Item(f, "viewToolStripMenuItem", "propertiesToolStripMenuItem", page).PerformClick();
