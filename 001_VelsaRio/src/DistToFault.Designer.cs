@@ -34,9 +34,9 @@ namespace VelsaRio
             this.cboWindows = new System.Windows.Forms.ComboBox();
             this.label5 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
-            this.numudVelFactor = new System.Windows.Forms.NumericUpDown();
+            this.numudVelFactor = new VelsaRio.NumericUpDownEx();
             this.lblRef = new System.Windows.Forms.Label();
-            this.numudCableAtt = new System.Windows.Forms.NumericUpDown();
+            this.numudCableAtt = new VelsaRio.NumericUpDownEx();
             this.label3 = new System.Windows.Forms.Label();
             this.cboCableType = new System.Windows.Forms.ComboBox();
             this.chkFreqViewEn = new System.Windows.Forms.CheckBox();

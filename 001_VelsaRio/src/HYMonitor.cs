@@ -9,8 +9,8 @@ namespace VelsaRio
 {
     /// <summary>
     /// Monitor window of the HY instruments: polls the instrument through its Module, hands the
-    /// parameters to the control panels (UpdateParameterEvent) and draws them; forwards the
-    /// panels' commands to the instrument while it is the active window. With handle 0 it shows a
+    /// parameters to the control panels (UpdateParameterEvent) and forwards the panels' commands
+    /// to the instrument while it is the active window, and draws them. With handle 0 it shows a
     /// file: the module read it, and the window draws it without polling.
     /// </summary>
     public partial class HYMonitor : InstrumentMonitor
@@ -102,7 +102,7 @@ namespace VelsaRio
         private void Poll()
         {
             pm = module.GetParameters(InstruLink.Query(InstruHandle, module.GetSysCmd(0)));
-            if (pm != null)
+            if (pm != null && IsActive())
                 MessageEvent.UpdateParameterEvent.Instance().SendMessage(pm);
             if (zoomBase == null && !markerDrag)
                 Redraw();

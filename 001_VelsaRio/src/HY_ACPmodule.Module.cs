@@ -49,10 +49,7 @@ namespace VelsaRio
         public override bool ImportFile(string path, short index)
         {
             if (handle != 0)
-            {
-                InstruLink.Write(handle, "mmemory:load " + index + "," + Path.GetFileName(path) + "," + Convert.ToBase64String(File.ReadAllBytes(path)));
-                return true;
-            }
+                return base.ImportFile(path, index);
             return LoadState(File.ReadAllBytes(path));
         }
 

@@ -393,7 +393,7 @@ namespace VelsaRio
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.lblL1dB = new System.Windows.Forms.Label();
             this.chkLimit1En = new System.Windows.Forms.CheckBox();
-            this.numudL1Line = new System.Windows.Forms.NumericUpDown();
+            this.numudL1Line = new VelsaRio.NumericUpDownEx();
             this.chkL1LineEn = new System.Windows.Forms.CheckBox();
             this.btnLimit1Edit = new System.Windows.Forms.Button();
             this.btnLimit1Delete = new System.Windows.Forms.Button();
@@ -401,7 +401,7 @@ namespace VelsaRio
             this.label8 = new System.Windows.Forms.Label();
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.lblL2dB = new System.Windows.Forms.Label();
-            this.numudL2Line = new System.Windows.Forms.NumericUpDown();
+            this.numudL2Line = new VelsaRio.NumericUpDownEx();
             this.chkL2LineEn = new System.Windows.Forms.CheckBox();
             this.btnLimit2Delete = new System.Windows.Forms.Button();
             this.btnLimit2Edit = new System.Windows.Forms.Button();

@@ -292,7 +292,7 @@ namespace VelsaRio
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnApply = new System.Windows.Forms.Button();
             this.btnDatamemory = new System.Windows.Forms.Button();
-            this.numudAverNum = new System.Windows.Forms.NumericUpDown();
+            this.numudAverNum = new VelsaRio.NumericUpDownEx();
             this.chkAverNum = new System.Windows.Forms.CheckBox();
             this.cboTraceMath = new System.Windows.Forms.ComboBox();
             this.label1 = new System.Windows.Forms.Label();

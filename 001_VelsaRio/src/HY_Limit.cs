@@ -89,9 +89,9 @@ namespace VelsaRio
 			this.chkLimit1En = new System.Windows.Forms.CheckBox();
 			this.chkLimit1MarginEn = new System.Windows.Forms.CheckBox();
 			this.label10 = new System.Windows.Forms.Label();
-			this.numudMarginValue = new System.Windows.Forms.NumericUpDown();
+			this.numudMarginValue = new VelsaRio.NumericUpDownEx();
 			this.cboL1Line = new System.Windows.Forms.ComboBox();
-			this.numudL1Line = new System.Windows.Forms.NumericUpDown();
+			this.numudL1Line = new VelsaRio.NumericUpDownEx();
 			this.chkL1LineEn = new System.Windows.Forms.CheckBox();
 			this.btnLimit1Edit = new System.Windows.Forms.Button();
 			this.btnLimit1Delete = new System.Windows.Forms.Button();
@@ -105,9 +105,9 @@ namespace VelsaRio
 			this.chkLimit2MarginEn = new System.Windows.Forms.CheckBox();
 			this.cboLimit2Type = new System.Windows.Forms.ComboBox();
 			this.label7 = new System.Windows.Forms.Label();
-			this.numudLimit2Margin2Value = new System.Windows.Forms.NumericUpDown();
+			this.numudLimit2Margin2Value = new VelsaRio.NumericUpDownEx();
 			this.cboL2Line = new System.Windows.Forms.ComboBox();
-			this.numudL2Line = new System.Windows.Forms.NumericUpDown();
+			this.numudL2Line = new VelsaRio.NumericUpDownEx();
 			this.chkL2LineEn = new System.Windows.Forms.CheckBox();
 			this.label3 = new System.Windows.Forms.Label();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -122,10 +122,10 @@ namespace VelsaRio
 			this.timer1 = new System.Windows.Forms.Timer(this.components);
 			this.chkL1StatThre = new System.Windows.Forms.CheckBox();
 			this.label1 = new System.Windows.Forms.Label();
-			this.numudL1StatThre = new System.Windows.Forms.NumericUpDown();
+			this.numudL1StatThre = new VelsaRio.NumericUpDownEx();
 			this.chkl2StatThre = new System.Windows.Forms.CheckBox();
 			this.label2 = new System.Windows.Forms.Label();
-			this.numudL2StatThre = new System.Windows.Forms.NumericUpDown();
+			this.numudL2StatThre = new VelsaRio.NumericUpDownEx();
 			this.groupBox2.SuspendLayout();
 			this.tabControl1.SuspendLayout();
 			this.tabPage1.SuspendLayout();

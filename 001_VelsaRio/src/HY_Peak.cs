@@ -600,9 +600,9 @@ namespace VelsaRio
             this.txtpeakthreshold = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();
-            this.numudPeakExcursion = new System.Windows.Forms.NumericUpDown();
+            this.numudPeakExcursion = new VelsaRio.NumericUpDownEx();
             this.label11 = new System.Windows.Forms.Label();
-            this.numudPeakThreshold = new System.Windows.Forms.NumericUpDown();
+            this.numudPeakThreshold = new VelsaRio.NumericUpDownEx();
             this.label10 = new System.Windows.Forms.Label();
             this.cboPeakThresholdUnit = new System.Windows.Forms.ComboBox();
             this.btnExpTabToCSV = new System.Windows.Forms.Button();

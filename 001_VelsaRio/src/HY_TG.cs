@@ -70,19 +70,19 @@ namespace VelsaRio
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HY_TG));
             this.lblRef = new System.Windows.Forms.Label();
-            this.numudAmptd = new System.Windows.Forms.NumericUpDown();
+            this.numudAmptd = new VelsaRio.NumericUpDownEx();
             this.cboAmptd = new System.Windows.Forms.ComboBox();
             this.label5 = new System.Windows.Forms.Label();
-            this.numudAmpStep = new System.Windows.Forms.NumericUpDown();
+            this.numudAmpStep = new VelsaRio.NumericUpDownEx();
             this.label9 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.numudAmpOffset = new System.Windows.Forms.NumericUpDown();
+            this.numudAmpOffset = new VelsaRio.NumericUpDownEx();
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
-            this.numudNormRefLvl = new System.Windows.Forms.NumericUpDown();
+            this.numudNormRefLvl = new VelsaRio.NumericUpDownEx();
             this.label4 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
-            this.numudNormRefPosn = new System.Windows.Forms.NumericUpDown();
+            this.numudNormRefPosn = new VelsaRio.NumericUpDownEx();
             this.chkNormEn = new System.Windows.Forms.CheckBox();
             this.chkAmptd = new System.Windows.Forms.CheckBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();

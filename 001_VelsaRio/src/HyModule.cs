@@ -84,9 +84,14 @@ namespace VelsaRio
             return false;
         }
 
+        /// <summary>
+        /// Sends a file to the instrument in one command: the index (the limit number of a limit,
+        /// else 0), the file name, whose extension tells the instrument the kind, and the bytes
+        /// in base64.
+        /// </summary>
         public override bool ImportFile(string path ,short index)
         {
-            // Always reports success without reading the file.
+            InstruLink.Write(handle, "mmemory:load " + index + "," + System.IO.Path.GetFileName(path) + "," + Convert.ToBase64String(System.IO.File.ReadAllBytes(path)));
             return true;
         }
 

@@ -30,8 +30,8 @@ namespace VelsaRio
 		{
 			this.label1 = new System.Windows.Forms.Label();
 			this.label2 = new System.Windows.Forms.Label();
-			this.nudSelectAreaMode = new System.Windows.Forms.NumericUpDown();
-			this.nudFontSize = new System.Windows.Forms.NumericUpDown();
+			this.nudSelectAreaMode = new VelsaRio.NumericUpDownEx();
+			this.nudFontSize = new VelsaRio.NumericUpDownEx();
 			this.btnOK = new System.Windows.Forms.Button();
 			this.btnCancel = new System.Windows.Forms.Button();
 			((System.ComponentModel.ISupportInitialize)(this.nudSelectAreaMode)).BeginInit();

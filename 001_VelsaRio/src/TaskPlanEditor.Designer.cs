@@ -42,7 +42,7 @@ namespace VelsaRio
 			this.lblEndType = new System.Windows.Forms.Label();
 			this.cboEndType = new System.Windows.Forms.ComboBox();
 			this.lblEndValue = new System.Windows.Forms.Label();
-			this.numEndValue = new System.Windows.Forms.NumericUpDown();
+			this.numEndValue = new VelsaRio.NumericUpDownEx();
 			this.lblDescription = new System.Windows.Forms.Label();
 			this.txtDescription = new System.Windows.Forms.TextBox();
 			this.lblStartMsg = new System.Windows.Forms.Label();

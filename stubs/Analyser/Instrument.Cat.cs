@@ -93,6 +93,27 @@ namespace Analyser
             return true;
         }
 
+        /// <summary>Applies a CAT state file (mode 5, the layout of CatBlock); false for any other file.</summary>
+        bool CatLoad(byte[] data)
+        {
+            if (data.Length < 400 || BitConverter.ToInt32(data, 0) != 5 || System.Text.Encoding.ASCII.GetString(data, 4, 7) != "CIDHY34") return false;
+            if (!catReady) CatPreset();
+            Mode = 5;
+            BinaryReader r = new BinaryReader(new MemoryStream(data, 400, data.Length - 400));
+            CatMeas = r.ReadInt32(); CatDispType = r.ReadInt32();
+            r.ReadDouble(); CatStart = r.ReadDouble(); CatStop = r.ReadDouble(); CatStartDist = r.ReadDouble(); CatStopDist = r.ReadDouble();
+            CatDistUnit = r.ReadInt32(); CatBeep = r.ReadInt32();
+            for (int i = 0; i < 2; i++)
+            {
+                CatLimitOn[i] = r.ReadInt32(); CatLimitType[i] = r.ReadInt32(); CatLineOn[i] = r.ReadInt32(); CatLineValue[i] = r.ReadDouble();
+                CatLimitPoints[i] = Enumerable.Range(0, r.ReadInt16() * 2).Select(k => r.ReadDouble()).ToArray();
+            }
+            CatAvgOn = r.ReadInt32(); CatAvgCount = r.ReadInt32(); r.ReadInt32(); CatTraceDisp = r.ReadInt32();
+            CatMath = r.ReadInt32(); CatCable = r.ReadInt32(); CatWindow = r.ReadInt32(); CatFreqView = r.ReadInt32();
+            Beeper = r.ReadInt16(); TimeBase = r.ReadInt16(); PowerOn = r.ReadInt16();
+            return true;
+        }
+
         /// <summary>An instrument keeps 0 &lt; start &lt; stop: other spans are not taken.</summary>
         void CatSpan(double start, double stop)
         {

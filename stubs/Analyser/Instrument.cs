@@ -154,14 +154,14 @@ namespace Analyser
         /// <summary>
         /// Keeps an imported file ("index,name,base64 bytes") and applies a state (mode and the
         /// AM/FM settings at 400, as in the parameter block), a limit or spectrum state file
-        /// (SpectrumLoad) or a text corrections file.
+        /// (SpectrumLoad), a CAT state file (CatLoad) or a text corrections file.
         /// </summary>
         void Load(string arg)
         {
             string[] a = arg.Split(',');
             byte[] data = Convert.FromBase64String(a[2]);
             Files[a[1]] = data;
-            if (SpectrumLoad(int.Parse(a[0]), data)) return;
+            if (SpectrumLoad(int.Parse(a[0]), data) || CatLoad(data)) return;
             string ext = Path.GetExtension(a[1]).ToUpperInvariant();
             if (ext == ".STA")
             {

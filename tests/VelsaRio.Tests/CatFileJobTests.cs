@@ -12,7 +12,7 @@ namespace VelsaRio.Tests
 {
     /// <summary>
     /// [V8]: a live CAT window saves a state that opens in a file view, copies, prints and reports
-    /// its picture.
+    /// its picture. [V12]: it imports a state; a file view's keypad leaves the live keys off.
     /// </summary>
     public class CatFileJobTests
     {
@@ -56,6 +56,34 @@ namespace VelsaRio.Tests
             Assert.False(Differs(saved, ModuleOf(view).CopyImage(600, 400, 0)));
             Assert.Equal(300e6, Para((HYMonitor)Open(f, second)).Startfreq);
             f.Close();
+        }
+
+        [Fact]
+        public void ImportedStateReachesTheInstrumentAndTheWindowFollowsIt()
+        {
+            Mainfrm f = new Mainfrm();
+            HYMonitor live = Live(f, out Instrument ins);
+            string sta = SaveAs(f, ".STA");
+            ins.CatStart = 200e6;
+            Until(() => Para(live).Startfreq == 200e6);
+            EditorJobTests.Import(f, "toolStripMenuItem9", sta);
+            Until(() => Para(live).Startfreq == 100e6);
+            Assert.Contains(ins.Log, c => c.StartsWith("mmemory:load 0," + Path.GetFileName(sta) + ","));
+            Assert.Equal(new[] { 100e6, 100e6 }, new[] { ins.CatStart, Para(live).Startfreq });
+            f.Close();
+            ins.Stop();
+        }
+
+        [Fact]
+        public void FileViewKeypadHasOnlyTheKeysOfALiveWindowOff()
+        {
+            Mainfrm f = new Mainfrm();
+            HYMonitor live = Live(f, out Instrument ins);
+            Assert.True(Keypad(f, live).btnhy3freq.Enabled);
+            HY_keypad k = Keypad(f, (HYMonitor)Open(f, SaveAs(f, ".STA")));
+            Assert.DoesNotContain(true, new[] { k.btnhy3freq, k.btnhy3trace, k.btnhy3meas, k.btnhy3limit, k.btnhy3MODE, k.btnhy3sys, k.btnPreset }.Select(b => b.Enabled));
+            f.Close();
+            ins.Stop();
         }
 
         [Fact]

@@ -140,7 +140,7 @@ namespace VelsaRio.Tests
             f.Close();
         }
 
-        static void Import(Mainfrm f, string item, string path)
+        internal static void Import(Mainfrm f, string item, string path)
         {
             Answer("Open File", d =>
             {

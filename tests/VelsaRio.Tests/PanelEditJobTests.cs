@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Analyser;
 using VelsaRio.HY.HY_AM;
@@ -22,15 +21,14 @@ namespace VelsaRio.Tests
         }
 
         /// <summary>
-        /// Clicks into a number field and types, without Enter: the field holds the typed text
-        /// (UserEdit) until it loses the focus. The window polls meanwhile.
+        /// Clicks into a number field and types over its text in one keystroke, without Enter. The
+        /// window polls meanwhile.
         /// </summary>
         static void Type(Form p, string field, string text)
         {
             NumericUpDown n = Field<NumericUpDown>(p, field);
             n.Focus();
             n.Controls.OfType<TextBox>().Single().Text = text;
-            typeof(UpDownBase).GetProperty("UserEdit", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(n, true);
             Pump(1200);
         }
 
@@ -65,14 +63,13 @@ namespace VelsaRio.Tests
         }
 
         [Fact]
-        public void AverageSetAndAppliedReachesTheInstrumentAndShowsOnReopening()
+        public void AverageTypedAsOneKeyAndAppliedReachesTheInstrumentAndShowsOnReopening()
         {
             Instrument ins = Start();
             Mainfrm f = new Mainfrm();
             HYMonitor m = SpectrumPanelTests.Connect(f, ins, 6);
             HY_MA_meas p = Key<HY_MA_meas>(f, m, "btnhy3meas");
-            Field<NumericUpDown>(p, "nudAverage").Value = 8;
-            Pump(1200);
+            Type(p, "nudAverage", "8");
             Press(p, "btnApply");
             Assert.Equal(8, ins.AverageCount);
             Press(p, "btnClose");

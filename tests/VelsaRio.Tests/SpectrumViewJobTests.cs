@@ -10,7 +10,7 @@ namespace VelsaRio.Tests
     /// <summary>
     /// [V10]: the spectrum view draws the peak table and the limit's flat and margin lines its
     /// panels switch on; an HY limit file opens in its editor; a first-family file view disables
-    /// the keypad's keys.
+    /// the keypad's keys; [V12] the panels follow the window in front.
     /// </summary>
     public class SpectrumViewJobTests
     {
@@ -71,6 +71,30 @@ namespace VelsaRio.Tests
             Assert.Equal(3, Field<HY_Para>(FileViewTests.ModuleOf(view), "hy_sapara").PeakList.Count);
             Assert.InRange(TableText(view), off + 100, 100000);
             f.Close();
+        }
+
+        [Fact]
+        public void FileViewInFrontKeepsItsPeakTableWhileTheLiveWindowPolls()
+        {
+            Instrument ins = Start();
+            ins.Mode = 1;
+            Mainfrm f = new Mainfrm();
+            f.Show();
+            FileViewTests.Connect(f);
+            HYMonitor view = (HYMonitor)FileViewTests.Open(f, FileViewTests.SaveAs(f, ".TRC"));
+            int off = TableText(view);
+            FileViewTests.Keypad(f, view).btnhy3peak.PerformClick();
+            CheckBox table = Field<CheckBox>(Application.OpenForms.OfType<HY_Peak>().Single(), "chkPeakTableEn");
+            table.Checked = true;
+            Pump(1200);
+            Assert.True(table.Checked);
+            Assert.InRange(TableText(view), off + 100, 100000);
+            table.Checked = false;
+            Pump(1200);
+            Assert.False(table.Checked);
+            Assert.Equal(off, TableText(view));
+            f.Close();
+            ins.Stop();
         }
 
         [Fact]

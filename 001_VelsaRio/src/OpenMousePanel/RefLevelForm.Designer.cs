@@ -33,7 +33,7 @@ namespace VelsaRio.OpenMousePanel
 			this.cboRef = new System.Windows.Forms.ComboBox();
 			this.btnCancel = new System.Windows.Forms.Button();
 			this.btnOK = new System.Windows.Forms.Button();
-			this.numudRefLvl = new System.Windows.Forms.NumericUpDown();
+			this.numudRefLvl = new VelsaRio.NumericUpDownEx();
 			this.txtref = new System.Windows.Forms.TextBox();
 			((System.ComponentModel.ISupportInitialize)(this.numudRefLvl)).BeginInit();
 			this.SuspendLayout();

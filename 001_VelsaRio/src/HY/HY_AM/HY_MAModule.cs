@@ -177,9 +177,8 @@ namespace VelsaRio.HY.HY_AM
         }
 
         /// <summary>
-        /// Sends a file to the instrument in one command: the index (the limit number of a limit,
-        /// else 0), the file name, whose extension tells the instrument the kind, and the bytes
-        /// in base64.
+        /// Connected: sends the file to the instrument (HyModule). File view (handle 0): reads a
+        /// state file of the AM or FM mode.
         /// </summary>
         public override bool ImportFile(string path, short index)
         {
@@ -195,8 +194,7 @@ namespace VelsaRio.HY.HY_AM
                 Load(data);
                 return true;
             }
-            InstruLink.Write(handle, "mmemory:load " + index + "," + System.IO.Path.GetFileName(path) + "," + Convert.ToBase64String(System.IO.File.ReadAllBytes(path)));
-            return true;
+            return base.ImportFile(path, index);
         }
 
         /// <summary>

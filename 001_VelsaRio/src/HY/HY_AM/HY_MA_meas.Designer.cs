@@ -35,7 +35,7 @@ namespace VelsaRio.HY.HY_AM
 			this.label3 = new System.Windows.Forms.Label();
 			this.cboDetector = new System.Windows.Forms.ComboBox();
 			this.label4 = new System.Windows.Forms.Label();
-			this.nudAverage = new System.Windows.Forms.NumericUpDown();
+			this.nudAverage = new VelsaRio.NumericUpDownEx();
 			this.btnApply = new System.Windows.Forms.Button();
 			this.btnClose = new System.Windows.Forms.Button();
 			this.SuspendLayout();

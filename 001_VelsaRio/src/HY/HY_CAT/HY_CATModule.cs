@@ -150,7 +150,8 @@ namespace VelsaRio.HY.HY_CAT
         }
 
         /// <summary>
-        /// A file view (handle 0) reads a state file of this mode (mode code 5, "CIDHY34\0\0STA").
+        /// Connected: sends the file to the instrument (HyModule). A file view (handle 0) reads a
+        /// state file of this mode (mode code 5, "CIDHY34\0\0STA").
         /// </summary>
         public override bool ImportFile(string path, short index)
         {
@@ -291,8 +292,8 @@ namespace VelsaRio.HY.HY_CAT
         }
 
         /// <summary>
-        /// FREQ, TRACE, MEAS (distance to fault), LIMIT, MODE, SYS and Preset have CAT panels;
-        /// the other keys are off.
+        /// FREQ, TRACE, MEAS (distance to fault), LIMIT, MODE, SYS and Preset have CAT panels, which
+        /// only send to the instrument: on in a live window; the other keys are off.
         /// </summary>
         public override void UpdateKeyPad(ControlPanel keypad)
         {
@@ -300,7 +301,7 @@ namespace VelsaRio.HY.HY_CAT
             foreach (Button b in new Button[] { k.btnhy3amp, k.btnhy3bw, k.btnhy3display, k.btnhy3file, k.btnhy3marker, k.btnhy3peak, k.btnhy3QSave, k.btnhy3span, k.btnhy3swp })
                 b.Enabled = false;
             foreach (Button b in new Button[] { k.btnhy3freq, k.btnhy3trace, k.btnhy3meas, k.btnhy3limit, k.btnhy3MODE, k.btnhy3sys, k.btnPreset })
-                b.Enabled = true;
+                b.Enabled = handle != 0;
         }
 
         /// <summary>

@@ -131,7 +131,7 @@ namespace VelsaRio.HY.HY_CAT.ScreenSet
             this.Cancel = new System.Windows.Forms.Button();
             this.OK = new System.Windows.Forms.Button();
             this.label2 = new System.Windows.Forms.Label();
-            this.numudStopDist = new System.Windows.Forms.NumericUpDown();
+            this.numudStopDist = new VelsaRio.NumericUpDownEx();
             this.lbldispunit = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.numudStopDist)).BeginInit();
             this.SuspendLayout();

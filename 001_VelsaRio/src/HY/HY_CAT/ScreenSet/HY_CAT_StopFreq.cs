@@ -126,7 +126,7 @@ namespace VelsaRio.HY.HY_CAT.ScreenSet
 			this.OK = new System.Windows.Forms.Button();
 			this.label2 = new System.Windows.Forms.Label();
 			this.cboStopFreqUnit = new System.Windows.Forms.ComboBox();
-			this.numudStopFreq = new System.Windows.Forms.NumericUpDown();
+			this.numudStopFreq = new VelsaRio.NumericUpDownEx();
 			((System.ComponentModel.ISupportInitialize)(this.numudStopFreq)).BeginInit();
 			this.SuspendLayout();
 			// 
