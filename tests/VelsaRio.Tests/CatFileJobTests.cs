@@ -16,6 +16,11 @@ namespace VelsaRio.Tests
     /// </summary>
     public class CatFileJobTests
     {
+        static CatFileJobTests()
+        {
+            Bench.Folder();
+        }
+
         /// <summary>A live window of a stand-in in CAT mode, frequency domain, limit 1 with points and a line.</summary>
         static HYMonitor Live(Mainfrm f, out Instrument ins)
         {

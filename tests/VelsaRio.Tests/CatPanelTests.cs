@@ -11,6 +11,11 @@ namespace VelsaRio.Tests
 {
     public class CatPanelTests
     {
+        static CatPanelTests()
+        {
+            Bench.Folder();
+        }
+
         /// <summary>Connects to a stand-in in CAT mode and opens the panel of a keypad key.</summary>
         static T Open<T>(Mainfrm f, out HYMonitor m, out Instrument ins, string key) where T : Form
         {

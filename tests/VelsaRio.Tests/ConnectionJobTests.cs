@@ -10,6 +10,11 @@ namespace VelsaRio.Tests
 {
     public class ConnectionJobTests
     {
+        static ConnectionJobTests()
+        {
+            Bench.Folder();
+        }
+
         static HYMonitor Connect(Mainfrm f)
         {
             Click("Connect", "Connect");

@@ -13,6 +13,11 @@ namespace VelsaRio.Tests
 {
     public class DataTransferTests
     {
+        static DataTransferTests()
+        {
+            Bench.Folder();
+        }
+
         static HYMonitor Connect(Mainfrm f)
         {
             Click("Connect", "Connect");

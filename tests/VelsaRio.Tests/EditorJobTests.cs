@@ -11,6 +11,11 @@ namespace VelsaRio.Tests
 {
     public class EditorJobTests
     {
+        static EditorJobTests()
+        {
+            Bench.Folder();
+        }
+
         /// <summary>Clicks a File ▸ New item (answering the format question with radioButton n).</summary>
         internal static Form New(Mainfrm f, ToolStripItem item, int format = 0)
         {

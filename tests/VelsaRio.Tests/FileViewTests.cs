@@ -17,6 +17,11 @@ namespace VelsaRio.Tests
     /// </summary>
     public class FileViewTests
     {
+        static FileViewTests()
+        {
+            Bench.Folder();
+        }
+
         internal static string Temp(string ext)
         {
             return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ext);

@@ -11,6 +11,11 @@ namespace VelsaRio.Tests
 {
     public class LegacyPanelTests
     {
+        static LegacyPanelTests()
+        {
+            Bench.Folder();
+        }
+
         static HYMonitor Connect(Mainfrm f, Instrument ins)
         {
             ins.Mode = 3;

@@ -13,6 +13,11 @@ namespace VelsaRio.Tests
     /// </summary>
     public class PanelEditJobTests
     {
+        static PanelEditJobTests()
+        {
+            Bench.Folder();
+        }
+
         static T Key<T>(Mainfrm f, HYMonitor m, string key) where T : Form
         {
             T p = SpectrumPanelTests.Key<T>(f, m, key);

@@ -10,6 +10,11 @@ namespace VelsaRio.Tests
 {
     public class SpectrumPanelTests
     {
+        static SpectrumPanelTests()
+        {
+            Bench.Folder();
+        }
+
         internal static HYMonitor Connect(Mainfrm f, Instrument ins, int mode)
         {
             ins.Mode = mode;

@@ -14,6 +14,11 @@ namespace VelsaRio.Tests
     /// </summary>
     public class SpectrumViewJobTests
     {
+        static SpectrumViewJobTests()
+        {
+            Bench.Folder();
+        }
+
         static Rectangle Area(HYMonitor m)
         {
             return Field<Rectangle>(Field<HySpectrumPlot>(FileViewTests.ModuleOf(m), "plot"), "area");

@@ -11,6 +11,11 @@ namespace VelsaRio.Tests
 {
     public class TaskPlanTests
     {
+        static TaskPlanTests()
+        {
+            Bench.Folder();
+        }
+
         /// <summary>A state file: Int32 mode code, "CIDHY34\0\0STA", a body.</summary>
         static string State(string name, int mode)
         {
