@@ -68,6 +68,24 @@ namespace VelsaRio.Tests
         }
 
         [Fact]
+        public void CatStartTypedOverTextSelectedBeforeThePollsReachesTheInstrument()
+        {
+            Instrument ins = Start();
+            Mainfrm f = new Mainfrm();
+            HYMonitor m = SpectrumPanelTests.Connect(f, ins, 5);
+            HY_CAT_freq p = Key<HY_CAT_freq>(f, m, "btnhy3freq");
+            TextBox box = Field<NumericUpDown>(p, "numudStartFreq").Controls.OfType<TextBox>().Single();
+            box.Focus();
+            box.SelectAll();
+            Pump(1200);
+            box.SelectedText = "200";
+            Press(p, "btnApply");
+            Assert.Contains(":CAT:FREQuency:STARt 200000000", ins.Log);
+            f.Close();
+            ins.Stop();
+        }
+
+        [Fact]
         public void AverageTypedAsOneKeyAndAppliedReachesTheInstrumentAndShowsOnReopening()
         {
             Instrument ins = Start();
