@@ -52,7 +52,12 @@ namespace VelsaRio.Tests
             Mainfrm f = new Mainfrm();
             HYMonitor m = SpectrumPanelTests.Connect(f, ins, 5);
             HY_CAT_freq p = Key<HY_CAT_freq>(f, m, "btnhy3freq");
-            Type(p, "numudStartFreq", "200");
+            // The start's text is selected, left through the polls, then typed over.
+            TextBox box = Field<NumericUpDown>(p, "numudStartFreq").Controls.OfType<TextBox>().Single();
+            box.Focus();
+            box.SelectAll();
+            Pump(1200);
+            box.SelectedText = "200";
             Type(p, "numudStopFreq", "0.9");
             Press(p, "btnApply");
             HY_CAT_limit l = Key<HY_CAT_limit>(f, m, "btnhy3limit");
@@ -63,24 +68,6 @@ namespace VelsaRio.Tests
             Assert.Contains(":CALCulate:LLINe1:Y -7.5", ins.Log);
             HY_CATPara para = Field<HY_CATPara>(m, "pm");
             Assert.Equal(new[] { 200e6, 900e6, 550e6, -7.5 }, new[] { para.Startfreq, para.Stopfreq, para.Centerfreq, para.Limit[0].limitlineval });
-            f.Close();
-            ins.Stop();
-        }
-
-        [Fact]
-        public void CatStartTypedOverTextSelectedBeforeThePollsReachesTheInstrument()
-        {
-            Instrument ins = Start();
-            Mainfrm f = new Mainfrm();
-            HYMonitor m = SpectrumPanelTests.Connect(f, ins, 5);
-            HY_CAT_freq p = Key<HY_CAT_freq>(f, m, "btnhy3freq");
-            TextBox box = Field<NumericUpDown>(p, "numudStartFreq").Controls.OfType<TextBox>().Single();
-            box.Focus();
-            box.SelectAll();
-            Pump(1200);
-            box.SelectedText = "200";
-            Press(p, "btnApply");
-            Assert.Contains(":CAT:FREQuency:STARt 200000000", ins.Log);
             f.Close();
             ins.Stop();
         }
