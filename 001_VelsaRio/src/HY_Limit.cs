@@ -994,8 +994,8 @@ namespace VelsaRio
 			if (line1txtflag == 1)
 			{
 				value = txtL1line.Text.Replace("/", "");
-				// The text box content is sent as typed, including the unit suffix shown by Init.
-				MessageEvent.SettingEvent.Instance().SendMessage(":CALCulate:LLINe1:Y  " + txtL1line.Text);
+				// The text box content is sent without its slashes, with the unit suffix shown by Init.
+				MessageEvent.SettingEvent.Instance().SendMessage(":CALCulate:LLINe1:Y  " + value);
 			}
 			if (line2flag == 1)
 			{
@@ -1005,7 +1005,7 @@ namespace VelsaRio
 			if (line2txtflag == 1)
 			{
 				value = txtL2line.Text.Replace("/", "");
-				MessageEvent.SettingEvent.Instance().SendMessage(":CALCulate:LLINe2:Y  " + txtL2line.Text);
+				MessageEvent.SettingEvent.Instance().SendMessage(":CALCulate:LLINe2:Y  " + value);
 			}
 			if (L1statthre == 1)
 			{

@@ -569,9 +569,10 @@ namespace VelsaRio
             /// </summary>
             public void SendMessage(int rate)
             {
-                if (OnUpdateProgress != null)
+                UpdateProgressHandler handler = OnUpdateProgress;
+                if (handler != null)
                 {
-                    OnUpdateProgress(this, new MessageArgs.UpdateProgressArgs(rate));
+                    handler(this, new MessageArgs.UpdateProgressArgs(rate));
                 }
             }
 

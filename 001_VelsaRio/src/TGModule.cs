@@ -13,10 +13,11 @@ namespace VelsaRio
         /// </summary>
         private void SaveCorrections(string path)
         {
+            StreamWriter sw = null;
             try
             {
                 int j = 0;
-                StreamWriter sw = new StreamWriter(path);
+                sw = new StreamWriter(path);
                 sw.WriteLine("AGILENT-N9320B0000,");
                 sw.WriteLine("[HEADER],");
                 sw.WriteLine("@Agilent N9320B Ampcor List,");
@@ -78,6 +79,7 @@ namespace VelsaRio
             }
             catch (Exception e)
             {
+                if (sw != null) sw.Close();
                 MessageBox.Show(e.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }

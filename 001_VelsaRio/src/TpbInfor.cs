@@ -252,12 +252,10 @@ namespace VelsaRio
                 return false;
             if (!(savescreen == isavescreen))
                 return false;
-            // The data lengths are compared in full, but only the first 400 bytes are compared.
-            // Two 500-byte arrays that differ only at byte 450 count as unchanged.
             if (!(data.Length == idata.Length))
                 return false;
 
-            int len = data.Length < 400 ? data.Length : 400;
+            int len = data.Length;
             for (int i = 0; i < len; i++)
             {
                 if (!(data[i] == idata[i]))

@@ -269,12 +269,14 @@ namespace VelsaRio
         {
             if (flag == 1)
             {
+                initflag = 0;
                 int cur = cobSelectTrace.SelectedIndex;
                 if (mysapara.TraceModeFlag[cur] == 0) rbtnBlank.Checked = true;
                 else if (mysapara.TraceModeFlag[cur] == 1) rbtnClear.Checked = true;
                 else if (mysapara.TraceModeFlag[cur] == 2) rbtnMaxHold.Checked = true;
                 else if (mysapara.TraceModeFlag[cur] == 3 ) rbtnMinHold.Checked = true;
                 else rbtnView.Checked = true;
+                initflag = 1;
 
                 Execute();
                 
