@@ -942,10 +942,17 @@ namespace Handheld_Software_Tools
 
                         UpdatePlotInformation(ref PlotInfro);
                         // A file that does not exist, or one that is not a .trc file, goes through
-                        // Save As instead of being overwritten.
+                        // Save As instead of being overwritten. Cancelling Save As keeps the form
+                        // open, as Cancel does.
                         if (!File.Exists(this.Text) || !Path.GetExtension(this.Text).Equals(".trc"))
                         {
                             g.SaveFileAs(ds, infoStruct, DeviceFile);
+                            if (!GraphicsController.FileSaveFlag)
+                            {
+                                e.Cancel = true;
+                                Mainform.Cancel += 1;
+                                return;
+                            }
                         }
                         else
                         {
@@ -1048,10 +1055,15 @@ namespace Handheld_Software_Tools
                         for (int i = 0; i < ds.Length; i++)
                         {
                             // Math.Abs keeps the log argument positive. VSWR at exactly 1 gives
-                            // log10(0) = -infinity dB.
+                            // log10(0) = -infinity dB, so the value is held at the -60 dB floor.
                             ds[i].Magitude = (float)(20 * Math.Log10(Math.Abs((ds[i].Magitude - 1) / (1 + ds[i].Magitude))));
+                            if (ds[i].Magitude < -60)
+                            {
+                                ds[i].Magitude = -60f;
+                            }
                         }
                         PlotInfro.zMagitudeRange1 = (float)(20 * Math.Log10(Math.Abs((PlotInfro.zMagitudeRange1 - 1) / (1 + PlotInfro.zMagitudeRange1))));
+                        PlotInfro.zMagitudeRange1 = PlotInfro.zMagitudeRange1 < -60 ? -60 : PlotInfro.zMagitudeRange1;
                         PlotInfro.zMagitudeRange2 = (float)(20 * Math.Log10(Math.Abs((PlotInfro.zMagitudeRange2 - 1) / (1 + PlotInfro.zMagitudeRange2))));
                     }
                     else if (index == 2)
@@ -1083,8 +1095,13 @@ namespace Handheld_Software_Tools
                             // VSWR to cable loss uses 10·log10(rho), which is half the return loss
                             // in dB.
                             ds[i].Magitude = (float)(10 * Math.Log10(Math.Abs((ds[i].Magitude - 1) / (1 + ds[i].Magitude))));
+                            if (ds[i].Magitude < -30)
+                            {
+                                ds[i].Magitude = -30f;
+                            }
                         }
                         PlotInfro.zMagitudeRange1 = (float)(10 * Math.Log10(Math.Abs((PlotInfro.zMagitudeRange1 - 1) / (1 + PlotInfro.zMagitudeRange1))));
+                        PlotInfro.zMagitudeRange1 = PlotInfro.zMagitudeRange1 < -30 ? -30 : PlotInfro.zMagitudeRange1;
                         PlotInfro.zMagitudeRange2 = (float)(10 * Math.Log10(Math.Abs((PlotInfro.zMagitudeRange2 - 1) / (1 + PlotInfro.zMagitudeRange2))));
                     }
                     break;
@@ -1254,9 +1271,14 @@ namespace Handheld_Software_Tools
                         for (int i = 0; i < ds.Length; i++)
                         {
                             ds[i].Magitude = (float)(20 * Math.Log10(Math.Abs((ds[i].Magitude - 1) / (1 + ds[i].Magitude))));
+                            if (ds[i].Magitude < -60)
+                            {
+                                ds[i].Magitude = -60f;
+                            }
                         }
                         DisplayType = 5;
                         PlotInfro.zMagitudeRange1 = (float)(20 * Math.Log10(Math.Abs((PlotInfro.zMagitudeRange1 - 1) / (1 + PlotInfro.zMagitudeRange1))));
+                        PlotInfro.zMagitudeRange1 = PlotInfro.zMagitudeRange1 < -60 ? -60 : PlotInfro.zMagitudeRange1;
                         PlotInfro.zMagitudeRange2 = (float)(20 * Math.Log10(Math.Abs((PlotInfro.zMagitudeRange2 - 1) / (1 + PlotInfro.zMagitudeRange2))));
                     }
                     else if (index == 2)
@@ -1311,6 +1333,10 @@ namespace Handheld_Software_Tools
                         for (int i = 0; i < ds.Length; i++)
                         {
                             ds[i].Magitude = (float)(20 * Math.Log10(Math.Abs((ds[i].Magitude - 1) / (1 + ds[i].Magitude))));
+                            if (ds[i].Magitude < -60)
+                            {
+                                ds[i].Magitude = -60f;
+                            }
                         }
                     }
                     if (index == 2)
@@ -1389,6 +1415,10 @@ namespace Handheld_Software_Tools
                         for (int i = 0; i < ds.Length; i++)
                         {
                             ds[i].Magitude = (float)(10 * Math.Log10(Math.Abs((ds[i].Magitude - 1) / (1 + ds[i].Magitude))));
+                            if (ds[i].Magitude < -30)
+                            {
+                                ds[i].Magitude = -30f;
+                            }
                         }
                     }
                     if (index == 2)
@@ -1414,6 +1444,10 @@ namespace Handheld_Software_Tools
                         for (int i = 0; i < ds.Length; i++)
                         {
                             ds[i].Magitude = (float)(20 * Math.Log10(Math.Abs((ds[i].Magitude - 1) / (1 + ds[i].Magitude))));
+                            if (ds[i].Magitude < -60)
+                            {
+                                ds[i].Magitude = -60f;
+                            }
                         }
                     }
                     if (index == 2)
@@ -2544,12 +2578,14 @@ namespace Handheld_Software_Tools
             if (ZoomFlag && PlotZoomFlag)
             {
                 float value = 0;
+                // The fractions are taken on the bounds returned to: tmb for overlays, else cmb.
+                MBound ub = ColorIndex > 1 ? tmb : cmb;
                 for (int i = 0; i < Xcoordinate.Length; i++)
                 {
                     if (MarkerOnOff[i])
                     {
                         value = Xcoordinate[i] * (mb.last - mb.first) + mb.first;
-                        Xcoordinate[i] = (value - cmb.first) / (cmb.last - cmb.first);
+                        Xcoordinate[i] = (value - ub.first) / (ub.last - ub.first);
                         cXcoordinate[i] = Xcoordinate[i];
                     }
                 }
@@ -2558,7 +2594,7 @@ namespace Handheld_Software_Tools
                     if (MarkerOnOff[6 + i])
                     {
                         value = Ycoordinate[i] * (mb.max - mb.min) + mb.min;
-                        Ycoordinate[i] = (value - cmb.min) / (cmb.max - cmb.min);
+                        Ycoordinate[i] = (value - ub.min) / (ub.max - ub.min);
                         cYcoordinate[i] = Ycoordinate[i];
                     }
                 }
@@ -2856,6 +2892,11 @@ namespace Handheld_Software_Tools
                         mb.max = minvalue * 1.5f;
                     else
                         mb.max = minvalue * 0.5f;
+                    // A trace all at 0 would give a zero-height axis, as in Initial.
+                    if (mb.min == mb.max)
+                    {
+                        mb.max++; mb.min--;
+                    }
                 }
                 else if (ColorIndex > 1)
                 {
@@ -2894,6 +2935,10 @@ namespace Handheld_Software_Tools
                         mb.max = minvalue*1.5f;
                     else
                         mb.max = minvalue*0.5f;
+                    if (mb.min == mb.max)
+                    {
+                        mb.max++; mb.min--;
+                    }
                     // With overlays, limit fractions are converted from the old backup axis to the
                     // new one. The backup then takes the new Y range.
                     Ycoordinate[0] = Ycoordinate[0] * (cmb.max - cmb.min) + cmb.min;

@@ -47,6 +47,29 @@ namespace HandheldSoftwareTools.Tests
             return (PlotDisplayingForm)f.ActiveMdiChild;
         }
 
+        /// <summary>
+        /// Writes the stand-in's trace for these settings, with the magnitudes from index first on
+        /// set to value.
+        /// </summary>
+        static string Trace(string name, CableTester.Settings s, int first = 517, float value = 0)
+        {
+            byte[] buffer = TraceBuilder.Build(s, DateTime.Now);
+            for (int i = first; i < s.Points; i++)
+                BitConverter.GetBytes(value).CopyTo(buffer, 1443 + 8 * s.Points + 4 * i);
+            string path = Bench.Temp(name);
+            File.WriteAllBytes(path, buffer);
+            return path;
+        }
+
+        static void Zoom(PlotDisplayingForm p)
+        {
+            PictureBox pb = Bench.Field<PictureBox>(p, "pictureBox1");
+            int x0 = pb.Width / 12, w = pb.Width * 7 / 8, top = pb.Height / 6, h = pb.Height / 2;
+            Bench.Mouse(pb, "Down", x0 + w / 8, top + h * 3 / 8);
+            Bench.Mouse(pb, "Move", x0 + w / 2, top + h / 2);
+            Bench.Mouse(pb, "Up", x0 + w * 5 / 8, top + h * 7 / 8);
+        }
+
         static float[] Levels(PlotDisplayingForm p)
         {
             MBound mb = Bench.Field<MBound>(p, "mb");
@@ -90,6 +113,14 @@ namespace HandheldSoftwareTools.Tests
                     Assert.Equal(expected[i], Bench.Field<_DataSource[]>(p, "ds")[100].Magitude, 3);
                 }
                 Assert.Equal("FREQ-CL", Bench.Field<string[]>(p, "PlotInformations")[9]);
+
+                // A VSWR trace with matched samples (clamped to 1) shown as return loss.
+                Dialogs.File(Trace("matched.trc", new CableTester.Settings { Mode = 1 }, 500, 0.99f));
+                Bench.Item(f, "fileToolStripMenuItem", "openToolStripMenuItem").PerformClick();
+                PlotDisplayingForm v = (PlotDisplayingForm)f.ActiveMdiChild;
+                Properties(f, "displayModeToolStripMenuItem", d => Set(d, "rbReturnLoss", true));
+                Assert.Equal(-60f, Bench.Field<_DataSource[]>(v, "ds")[510].Magitude);
+                Assert.Equal(-60f, Bench.Field<MBound>(v, "mb").min);
             }
             instrument.Stop();
         }
@@ -190,6 +221,16 @@ namespace HandheldSoftwareTools.Tests
                 Properties(f, "limitScaleUnitToolStripMenuItem", d => Set(d, "rbFeet", true));
                 Assert.Equal(metres / 0.3048f, Bench.Field<_DataSource[]>(d2, "ds").Last().Frequency, 2);
                 Assert.Equal(" ft", Bench.Field<string[]>(d2, "PlotInformations")[10]);
+
+                // A trace all at 0 dB keeps an axis to zoom into.
+                Dialogs.File(Trace("flat.trc", new CableTester.Settings(), 0, 0f));
+                Bench.Item(f, "fileToolStripMenuItem", "openToolStripMenuItem").PerformClick();
+                PlotDisplayingForm flat = (PlotDisplayingForm)f.ActiveMdiChild;
+                Properties(f, "limitScaleUnitToolStripMenuItem", d => Set(d, "chkAutoScale", true));
+                mb = Bench.Field<MBound>(flat, "mb");
+                Assert.True(mb.max > mb.min);
+                Zoom(flat);
+                Assert.True(Bench.Field<bool>(flat, "PlotZoomFlag"));
             }
             instrument.Stop();
         }
@@ -251,6 +292,35 @@ namespace HandheldSoftwareTools.Tests
                 Assert.Equal(new[] { before.first, before.last, before.min, before.max }, new[] { undone.first, undone.last, undone.min, undone.max });
             }
             instrument.Stop();
+        }
+
+        [Fact]
+        public void UndoZoomOfAWidenedOverlayKeepsMarkersAndLimits()
+        {
+            Bench.Folder();
+            string wide = Trace("wide.trc", new CableTester.Settings { StopHz = 1000e6, LossDbPerMetre = 1 });
+            using (Mainform f = new Mainform(Trace("base.trc", new CableTester.Settings())))
+            {
+                f.Show();
+                PlotDisplayingForm target = (PlotDisplayingForm)f.ActiveMdiChild;
+                Dialogs.File(wide);
+                Bench.Item(f, "fileToolStripMenuItem", "openToolStripMenuItem").PerformClick();
+                Bench.Item(f, "traceToolStripMenuItem", "plotOverlayingToolStripMenuItem").PerformClick();
+                Bench.Mouse(Bench.Field<PictureBox>(f.ActiveMdiChild, "pictureBox1"), "Up", -5, -5);
+                typeof(Control).GetMethod("OnMouseEnter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(Bench.Field<PictureBox>(target, "pictureBox1"), new object[] { EventArgs.Empty });
+                Bench.Item(f, "traceToolStripMenuItem", "plotOverlayingToolStripMenuItem").PerformClick();
+                Properties(f, "limitScaleUnitToolStripMenuItem", d => { Set(d, "rbSingleLimit", true); Set(d, "chkLimit1", true); Set(d, "txtLimit1", "-10"); });
+                MBound mb = Bench.Field<MBound>(target, "mb");
+                Assert.Equal(1000f, mb.last);
+                float marker = Bench.Field<float[]>(target, "Xcoordinate")[0] * (mb.last - mb.first) + mb.first;
+
+                Zoom(target);
+                Bench.Item(f, "traceToolStripMenuItem", "undoZoomToolStripMenuItem").PerformClick();
+                mb = Bench.Field<MBound>(target, "mb");
+                Assert.Equal(marker, Bench.Field<float[]>(target, "Xcoordinate")[0] * (mb.last - mb.first) + mb.first, 1);
+                Assert.Equal(-10f, Levels(target)[0], 2);
+            }
         }
 
         [Fact]

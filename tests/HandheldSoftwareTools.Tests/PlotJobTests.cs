@@ -70,6 +70,12 @@ namespace HandheldSoftwareTools.Tests
             {
                 f.Show();
                 PlotDisplayingForm p = Bench.Capture(f);
+                // Yes to the question, then Cancel in Save As: the plot stays open.
+                int n = 0;
+                Dialogs.Answer(2, d => { string b = n++ == 0 ? "Yes" : "Cancel"; Dialogs.Controls(d).OfType<Button>().First(c => c.Text == b).PerformClick(); });
+                p.Close();
+                Assert.False(p.IsDisposed);
+
                 Dialogs.File(path);
                 Bench.Item(f, "fileToolStripMenuItem", "saveAsToolStripMenuItem").PerformClick();
                 Assert.Equal(path, p.Text);
