@@ -28,6 +28,7 @@ namespace Handheld_Software_Tools
             Plot_properties_frm plotip = new Plot_properties_frm(plotinfro, first, last);
             plotip.GetTabPageNo = PageNo;
             plotip.ShowDialog(frm);
+            plotip.Dispose();
         }
 
         public void ShowTraceInformation()

@@ -40,6 +40,7 @@ namespace Handheld_Software_Tools
         private Bitmap bmp;
         private Bitmap Tmpbmp;
         private Bitmap Dragbmp;
+        private static Cursor MagnifyCursor;  //the zoom cursor, read from its file once
         private System.Drawing.Rectangle r, r1;   //the rectangle used to mark the movement scope
         private int sx = 0;   //the current X coordidate position
         private int sy = 0;   //the current Y coordinate position
@@ -1911,17 +1912,19 @@ namespace Handheld_Software_Tools
                 {
                     Bitmap bmp = new Bitmap(Mainform.FullInstallPath + "Logo.bmp");
                     g.DrawImage(bmp, new System.Drawing.Rectangle(x, y, width / 4, Convert.ToInt32(font_h)));
+                    bmp.Dispose();
                 }
 
-                g.DrawString("Operator: " + GetRightStr(g, font, width * 0.4f, "Operator: ", PlotInfro.Operator), font, Brushes.Black, x, font_h + y);
+                g.DrawString("Operator: " + GetRightStr(g, font, width * 0.4f, "Operator: ", infoStruct.Operator), font, Brushes.Black, x, font_h + y);
                 g.DrawString("CompanyName: " + GetRightStr(g, font, width * 0.4f, "CompanyName: ", pfrm.Headlines[2].ToString()), font, Brushes.Black, x + width * 0.6f, font_h + y);
                 g.DrawString("Telephone: " + GetRightStr(g, font, width * 0.4f, "Telephone: ", pfrm.Headlines[3].ToString()), font, Brushes.Black, x, 2 * font_h + y);
                 g.DrawString("E-mail: " + GetRightStr(g, font, width * 0.4f, "E-mail: ", pfrm.Headlines[4].ToString()), font, Brushes.Black, x + width * 0.6f, 2 * font_h + y);
                 g.DrawString("File Name: " + GetRightStr(g, font, width * 0.4f, "File Name: ", Path.GetFileName(PlotInfro.FileName)), font, Brushes.Black, x, 3 * font_h + y);
-                g.DrawString("Cable Name: " + GetRightStr(g, font, width * 0.4f, "Cable Name: ", PlotInfro.CableName), font, Brushes.Black, x + width * 0.6f, 3 * font_h + y);
+                g.DrawString("Cable Name: " + GetRightStr(g, font, width * 0.4f, "Cable Name: ", infoStruct.CableName), font, Brushes.Black, x + width * 0.6f, 3 * font_h + y);
 
                 g.DrawString("Cable Parameters: " + GetRightStr(g, font, width * 0.4f, "Cable Parameters: ", PlotInfro.CableType), font, Brushes.Black, x, 4 * font_h + y);
                 g.DrawString("Date/Time: " + GetRightStr(g, font, width * 0.4f, "Date/Time: ", pfrm.Headlines[8].ToString()), font, Brushes.Black, x + width * 0.6f, 4 * font_h + y);
+                font.Dispose();
                 return height1;
             }
         }
@@ -2192,7 +2195,7 @@ namespace Handheld_Software_Tools
                     {
                         return;
                     }
-                    bmp = new Bitmap(pictureBox1.Width, pictureBox1.Height);
+                    Bitmap bmp = new Bitmap(pictureBox1.Width, pictureBox1.Height);
                     System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp);
                     // The image starts from a white fill, so the exported image does not keep a
                     // transparent background.
@@ -2234,6 +2237,7 @@ namespace Handheld_Software_Tools
                         }
                         FileIO.WritePath(Path.GetDirectoryName(f.FileName), "//ExpImagePath/HistoryItem");
                     }
+                    bmp.Dispose();
                 }
             }
         }
@@ -3789,7 +3793,7 @@ namespace Handheld_Software_Tools
             if (this.Equals(this.MdiParent.ActiveMdiChild))
             {
 
-                bmp = new Bitmap(pictureBox1.Width, pictureBox1.Height);
+                Bitmap bmp = new Bitmap(pictureBox1.Width, pictureBox1.Height);
                 System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp);
                 g.FillRectangle(System.Drawing.Brushes.White, 0, 0, bmp.Width, bmp.Height);
                 g.Dispose();
@@ -4146,6 +4150,8 @@ namespace Handheld_Software_Tools
                                             Ycoordinate[i] = (Max - mb.min) / (mb.max - mb.min);
                                     }
                                 }
+                                if (Tmpbmp != null)
+                                    Tmpbmp.Dispose();
                                 Tmpbmp = (Bitmap)Dragbmp.Clone();
                                 ChartDrawing cd = new ChartDrawing(pictureBox1);
                                 cd.CurrentLimit = YC;
@@ -4176,7 +4182,9 @@ namespace Handheld_Software_Tools
                     // and height, the same minimum MouseUp needs to zoom.
                     if (Math.Abs(sx - e.X) > pictureBox1.Width / 24 && Math.Abs(sy - e.Y) > pictureBox1.Height / 24)
                     {
-                        this.Cursor = new Cursor(Mainform.FullInstallPath + "magnify.cur");
+                        if (MagnifyCursor == null)
+                            MagnifyCursor = new Cursor(Mainform.FullInstallPath + "magnify.cur");
+                        this.Cursor = MagnifyCursor;
                     }
                     else
                     {
