@@ -51,7 +51,7 @@ namespace HandheldSoftwareTools.Tests
         /// Writes the stand-in's trace for these settings, with the magnitudes from index first on
         /// set to value.
         /// </summary>
-        static string Trace(string name, CableTester.Settings s, int first = 517, float value = 0)
+        static string Trace(string name, CableTester.Settings s, int first = int.MaxValue, float value = 0)
         {
             byte[] buffer = TraceBuilder.Build(s, DateTime.Now);
             for (int i = first; i < s.Points; i++)
