@@ -304,8 +304,8 @@ namespace Handheld_Software_Tools
                     DeviceFile[1305 + i] = result[i];
                 }
 
-                // Byte 1323 stores the inverse of zUnit.
-                DeviceFile[1323] = BitConverter.GetBytes(!infoStruct.zUnit)[0];
+                // Byte 1313 stores the inverse of zUnit.
+                DeviceFile[1313] = BitConverter.GetBytes(!infoStruct.zUnit)[0];
 
                 // Window codes here run from 0 to 4, starting with Rectangular at 0. SetPlot uses
                 // a different numbering that starts at 1.

@@ -31,10 +31,17 @@ namespace Handheld_Software_Tools
                     if (process.Id != current.Id)
                     {
                         // Matching by process name alone could hit an unrelated program with the
-                        // same name, so the full executable path is compared too.
-                        if (process.MainModule.FileName == current.MainModule.FileName)
+                        // same name, so the full executable path is compared too. Another user's
+                        // process denies reading its module, and is not this user's instance.
+                        try
                         {
-                            return;
+                            if (process.MainModule.FileName == current.MainModule.FileName)
+                            {
+                                return;
+                            }
+                        }
+                        catch (System.ComponentModel.Win32Exception)
+                        {
                         }
                     }
                 }

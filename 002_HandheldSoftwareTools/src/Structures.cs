@@ -258,8 +258,8 @@ namespace Handheld_Software_Tools
                     // The ratio test covers the remaining cases. 1000 and 999.95 give 0.99995,
                     // which matches; 1000 and 999.8 give 0.9998, which does not. If the signs
                     // differ, the ratio is negative and never matches. If both values are
-                    // negative, the ratio is above 1 and always passes this test.
-                    if (n / m > 0.9999) return true;
+                    // negative, m / n is the ratio of the smaller size to the larger.
+                    if (Math.Min(n / m, m / n) > 0.9999) return true;
                     else return false;
                 }
             }

@@ -97,5 +97,37 @@ namespace HandheldSoftwareTools.Tests
             Assert.Equal(info.TestTime, again.TestTime);
             Assert.Equal(ds.Select(d => d.Magitude), back.Select(d => d.Magitude));
         }
+
+        [Fact]
+        public void RecordsWithFarApartNegativeValuesDiffer()
+        {
+            _DataSource[] ds;
+            InfoStruct info = Parse(TraceBuilder.Build(new CableTester.Settings { Mode = 0 }, DateTime.Now), out ds);
+            info.MultLimit1StartY = -10f;
+            InfoStruct other = info;
+            other.MultLimit1StartY = -10.0005f;
+            Assert.True(info.Equals(other));
+            other.MultLimit1StartY = -50f;
+            Assert.False(info.Equals(other));
+            Assert.False(other.Equals(info));
+        }
+
+        [Fact]
+        public void UpdateDeviceInfroWritesTheDistanceUnitWhereGetPlot0ReadsIt()
+        {
+            _DataSource[] ds = new _DataSource[3], back = new _DataSource[3];
+            for (int i = 0; i < ds.Length; i++)
+                ds[i].Frequency = 100 + 100 * i;
+            byte[] buffer = new byte[3332 + 16 * ds.Length];
+            InfoStruct info = new InfoStruct();
+            foreach (bool unit in new[] { false, true })
+            {
+                info.zUnit = unit;
+                ComFunction.UpdateDeviceInfro(ref buffer, info, ds, 5);
+                InfoStruct again = new InfoStruct();
+                ComFunction.GetPlot0(buffer, ref back, ref again);
+                Assert.Equal(unit, again.zUnit);
+            }
+        }
     }
 }
