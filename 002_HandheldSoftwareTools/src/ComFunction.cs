@@ -1359,9 +1359,7 @@ namespace Handheld_Software_Tools
                 {
                     break;
                 }
-                // The bytes at 112 are appended to Fversion, not assigned, so text from an earlier
-                // value stays in front. LinkPort is cleared instead.
-                plotinfor.Fversion += (char)result[112 + i];
+                plotinfor.LinkPort += (char)result[112 + i];
             }
 
             plotinfor.Pre = GetStrDev(result, 51, 1998);

@@ -83,6 +83,7 @@ namespace Handheld_Software_Tools
             {
                 try
                 {
+                    myAccessConn.Close();
                     if (System.IO.File.Exists(saveDBName))
                         System.IO.File.Delete(saveDBName);
                 }

@@ -551,6 +551,7 @@ namespace Handheld_Software_Tools
 		private void MeasurementCaculator_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
 		{
 			Sflag = false;
+			MessageEvent.ShowAClEvent.Instance().OnShowACl -= this.OnShowACl;
 		}
 
         private void txtVSWR_KeyDown(object sender, KeyEventArgs e)
