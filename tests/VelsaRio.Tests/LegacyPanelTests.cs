@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Analyser;
 using VelsaRio.OpenMousePanel;
@@ -108,8 +109,13 @@ namespace VelsaRio.Tests
             Assert.Equal(-25, Field<NumericUpDown>(r, "numudRefLvl").Value);
             Field<NumericUpDown>(r, "numudRefLvl").Value = 50;
             Field<Button>(r, "btnOK").PerformClick();
-            Assert.Equal(new[] { "-25dBm", "50dBm" }.Select(c => ":DISPlay:WINDow:TRACe:Y:SCALe:RLEVel " + c), ins.Log.Where(c => c.StartsWith(":DISP")));
             Assert.Equal(-25, Para(m).RefLevelValue);
+            r = open();
+            Field<NumericUpDown>(r, "numudRefLvl").Value = 30;
+            Field<ComboBox>(r, "cboRef").SelectedIndex = 1;
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field<ComboBox>(r, "cboRef"), new object[] { new KeyPressEventArgs('\r') });
+            Assert.Equal(new[] { "-25dBm", "50dBm", "-30dBm" }.Select(c => ":DISPlay:WINDow:TRACe:Y:SCALe:RLEVel " + c), ins.Log.Where(c => c.StartsWith(":DISP")));
+            Assert.Equal(-30, Para(m).RefLevelValue);
             Assert.False(module.ShowMousePanel(200, 200));
             f.Close();
             ins.Stop();

@@ -299,8 +299,12 @@ namespace VelsaRio.OpenMousePanel
 		{
 			if (e.KeyChar == '\r')
 			{
-				// Enter in the combo sends only the text box value, and only if that text was
-				// edited.
+				// Enter in the combo sends what was edited: the value with the chosen item, or the
+				// text box value.
+				if (reflvlvalueflag == 1)
+				{
+					MessageEvent.SettingEvent.Instance().SendMessage(VelsaRio.Mainfrm.Commands[614] + CommFunctions.getampcmdstring(AmpUnit, (double)numudRefLvl.Value, cboRef.SelectedItem.ToString()));
+				}
 				if (reflvlvaluetxtflag == 1)
 				{
 					MessageEvent.SettingEvent.Instance().SendMessage(VelsaRio.Mainfrm.Commands[614] + " " + txtref.Text);
