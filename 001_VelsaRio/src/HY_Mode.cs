@@ -209,7 +209,7 @@ namespace VelsaRio
                 MessageBox.Show("The option DMA is invalid.", "Warning!", MessageBoxButtons.OK);
             }
             //解调模式要求固件版本高于A.03.15
-            else if ((comboBox1.SelectedIndex > 2) & (Fwversion.CompareTo("A.03.15") <= 0))
+            else if ((comboBox1.SelectedIndex > 2) & (string.Compare(Fwversion, "A.03.15") <= 0))
             {
                 MessageBox.Show("Firmware version is too old to support demodulation mode,please upgrade firmware", "Warning!", MessageBoxButtons.OK);
             }

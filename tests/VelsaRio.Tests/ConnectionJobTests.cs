@@ -178,6 +178,20 @@ namespace VelsaRio.Tests
         }
 
         [Fact]
+        public void ModeWindowWithoutFirmwareSendsTheChosenMode()
+        {
+            List<int> sent = new List<int>();
+            MessageEvent.ChangeModuleEvent.ChangeModuleHandler h = (s, e) => sent.Add(e.Module);
+            MessageEvent.ChangeModuleEvent.Instance().OnChangeModule += h;
+            Mainfrm.SysPath = Application.StartupPath;
+            HY_Mode mode = HY_Mode.Instance(0, 0, "SN000123");
+            mode.Show();
+            Field<Button>(mode, "button1").PerformClick();
+            MessageEvent.ChangeModuleEvent.Instance().OnChangeModule -= h;
+            Assert.Equal(new[] { 1 }, sent);
+        }
+
+        [Fact]
         public void MeasureAndSystemPanelsSetTheInstrument()
         {
             Instrument ins = Start();
