@@ -124,14 +124,17 @@ namespace VelsaRio
             else
             {
                 // Input in the selected unit is converted to dBm before clamping, so min and max
-                // are in dBm, and the returned text is in dBm too.
+                // are in dBm; the returned text is in the selected unit, as on the invalid path.
                 amplitude = CommFunctions.OtherUnitToDbm(Convert.ToDouble(value), unit, inputz);
 
                 if (amplitude < min)
                     amplitude = min;
                 else if (amplitude > max)
                     amplitude = max;
-                value = amplitude.ToString();
+                if (0 == device)
+                    value = CommFunctions.DbmToOtherUnit(amplitude, unit, (short)inputz).ToString();
+                else
+                    value = CommFunctions.DbmToOtherUnitForHY(amplitude, unit, inputz).ToString();
             }
 
             return value;

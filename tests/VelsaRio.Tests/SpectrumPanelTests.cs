@@ -84,6 +84,16 @@ namespace VelsaRio.Tests
         }
 
         [Fact]
+        public void AmplitudeInAnotherUnitComesBackInThatUnit()
+        {
+            double dbm = 0;
+            Assert.Equal(10, double.Parse(InputCheck.AmplitudeCheck(ref dbm, "10", 1, 30, -150, 0, 0)), 9);
+            Assert.Equal(-36.99, dbm, 2);
+            Assert.Equal(76.99, double.Parse(InputCheck.AmplitudeCheck(ref dbm, "100", 1, 30, -150, 1, 0)), 2);
+            Assert.Equal(30, dbm);
+        }
+
+        [Fact]
         public void PeakSearchMovesTheMarkerAndBuildsThePeakTable()
         {
             Instrument ins = Start();
