@@ -152,6 +152,7 @@ namespace VelsaRio
             myKey = Registry.CurrentUser.OpenSubKey("Control Panel\\International");
             // No such key off Windows: the only name asked for is sDecimal.
             obj = myKey == null ? System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator : myKey.GetValue(name);
+            if (myKey != null) myKey.Close();
             return obj;
         }
 
