@@ -506,7 +506,7 @@ namespace VelsaRio
             numudStopDist.DecimalPlaces = 2;
 
             //初始化单位
-            if (rbtnFeet.Checked)
+            if (mysapara.Distunit == 1)
             {
                 lblStartM.Text = "ft";
                 lblStopM.Text = "ft";
@@ -570,11 +570,11 @@ namespace VelsaRio
             }
             if (startdistflag == 1)
             {
-                SettingEvent.Instance().SendMessage(":CAT:DISTance:STARt " + numudStartDist.Value.ToString());
+                SettingEvent.Instance().SendMessage(":CAT:DISTance:STARt " + numudStartDist.Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
             }
             if (stopdistflag == 1)
             {
-                SettingEvent.Instance().SendMessage(":CAT:DISTance:STOP " + numudStopDist.Value.ToString());
+                SettingEvent.Instance().SendMessage(":CAT:DISTance:STOP " + numudStopDist.Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
             }
             // The flags are cleared after sending, so Apply followed by OK sends nothing twice.
             centfreqflag = 0; //中心频率设置flag

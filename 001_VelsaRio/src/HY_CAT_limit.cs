@@ -190,11 +190,11 @@ namespace VelsaRio
 		{	
 			if (line1flag == 1)
 			{
-                SettingEvent.Instance().SendMessage(":CALCulate:LLINe1:Y "+ ((double)numudL1Line.Value).ToString());
+                SettingEvent.Instance().SendMessage(":CALCulate:LLINe1:Y "+ ((double)numudL1Line.Value).ToString(System.Globalization.CultureInfo.InvariantCulture));
 			}
 			if (line2flag == 1)
 			{
-                SettingEvent.Instance().SendMessage(":CALCulate:LLINe2:Y " + ((double)numudL2Line.Value).ToString());
+                SettingEvent.Instance().SendMessage(":CALCulate:LLINe2:Y " + ((double)numudL2Line.Value).ToString(System.Globalization.CultureInfo.InvariantCulture));
 			}
 			line1flag = 0;
 			line2flag = 0;

@@ -432,7 +432,7 @@ namespace VelsaRio
             {
                 if (mysapara.Handle != 0)
                 {
-                    MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[(int)CmdIdx.setPextr].ToString() + numudPeakExcursion.Value.ToString());
+                    MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[(int)CmdIdx.setPextr].ToString() + numudPeakExcursion.Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 }
                 else
                 {
@@ -469,6 +469,10 @@ namespace VelsaRio
                 {
                     tmpstr = txtpeakthreshold.Text.Replace("/", "");
                     MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[(int)CmdIdx.setPthre].ToString() + " " + txtpeakthreshold.Text);
+                }
+                else if (!InputCheck.IsMatch(txtpeakthreshold.Text.Replace(CommFunctions.AmpYAxisUnit[mysapara.AmpUnit], "")))
+                {
+                    MessageBox.Show("Invalid value!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 else
                 {

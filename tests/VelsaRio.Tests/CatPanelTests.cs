@@ -89,6 +89,43 @@ namespace VelsaRio.Tests
         }
 
         [Fact]
+        public void FrequencyPanelShowsADistanceUnitSetOnTheInstrument()
+        {
+            Mainfrm f = new Mainfrm();
+            HY_CAT_freq p = Open<HY_CAT_freq>(f, out HYMonitor m, out Instrument ins, "btnhy3freq");
+            ins.CatDistUnit = 1;
+            Until(() => Field<RadioButton>(p, "rbtnFeet").Checked);
+            Assert.Equal(new[] { "ft", "ft" }, new[] { Field<Label>(p, "lblStartM").Text, Field<Label>(p, "lblStopM").Text });
+            Assert.DoesNotContain(":CAT:DISTance:UNIT FEET", ins.Log);
+            Close(f, ins);
+        }
+
+        [Fact]
+        public void FractionalValuesGoOutWithAPointUnderACommaLocale()
+        {
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Mainfrm f = new Mainfrm();
+                HY_CAT_freq p = Open<HY_CAT_freq>(f, out HYMonitor m, out Instrument ins, "btnhy3freq");
+                Field<NumericUpDown>(p, "numudStopDist").Value = 40.5m;
+                Field<Button>(p, "btnOK").PerformClick();
+                Field<Button>(Field<HY_keypad>(m, "keypad"), "btnhy3limit").PerformClick();
+                HY_CAT_limit l = Application.OpenForms.OfType<HY_CAT_limit>().Single();
+                Field<NumericUpDown>(l, "numudL1Line").Value = -7.25m;
+                Field<Button>(l, "btnApply").PerformClick();
+                Assert.Contains(":CAT:DISTance:STOP 40.5", ins.Log);
+                Assert.Contains(":CALCulate:LLINe1:Y -7.25", ins.Log);
+                Close(f, ins);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void LimitPanelAndPointEditorSetTheLimits()
         {
             Mainfrm f = new Mainfrm();

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -226,6 +227,19 @@ namespace VelsaRio.Tests
             Field<CheckBox>(p, "chkPeakTableEn").Checked = true;
             Assert.Equal(new[] { 1e9, 1.05e9, 0.95e9 }, a.PeakList.Select(i => 0.9e9 + 200e6 * i / 460));
             Assert.Equal(6, edits);
+            // A threshold below the number field's range shows as text; text that is no number is refused.
+            p.Close();
+            a.AmpUnit = 4;
+            a.PeakThValue = -130;
+            file.ShowControlPanel(10, 0, "file", null);
+            p = Application.OpenForms.OfType<HY_Peak>().Single();
+            TextBox box = Field<TextBox>(p, "txtpeakthreshold");
+            Assert.True(box.Visible);
+            box.Text = "1x";
+            List<string> seen = Click("Error!", "OK");
+            Field<Button>(p, "btnApply").PerformClick();
+            Assert.Equal("Error!: Invalid value!", seen.Single());
+            Assert.Equal(-130, a.PeakThValue);
             p.Close();
         }
 
