@@ -131,7 +131,7 @@ namespace VelsaRio
 		}
 		/// <summary>
 		/// Reloads the dialog from the parameters. It also runs on parameter updates while no
-		/// line value waits to be applied.
+		/// line value or wheel-selected type waits to be sent.
 		/// </summary>
 		private void Init(HY_CATPara mysapara)
 		{
@@ -173,7 +173,7 @@ namespace VelsaRio
 		/// </summary>
 		protected override void ParaUpdate(Parameters pm)
 		{
-			if (line1flag + line2flag > 0)
+			if (line1flag + line2flag + flag1 + flag2 > 0)
 				return;
 			mypara = (HY_CATPara)pm;
 			this.Init(mypara);
@@ -183,8 +183,8 @@ namespace VelsaRio
 		#region Apply
 		/// <summary>
 		/// Sends only the line values changed since the last load or apply, then clears all pending
-		/// flags. This includes the wheel flags, so a pending wheel selection is not sent by the
-		/// timer.
+		/// flags. A type selected with the wheel and still waiting for the timer is sent here
+		/// through timer1_Tick, so OK does not lose it.
 		/// </summary>
 		private void Execute()
 		{	
@@ -198,8 +198,7 @@ namespace VelsaRio
 			}
 			line1flag = 0;
 			line2flag = 0;
-			flag1 = 0;
-			flag2 = 0;
+			timer1_Tick(this, EventArgs.Empty);
 		}
 
 		private void btnApply_Click(object sender, EventArgs e)

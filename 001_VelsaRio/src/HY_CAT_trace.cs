@@ -121,14 +121,14 @@ namespace VelsaRio
                 groupBox1.Enabled = true;
                 cboTraceMath.Enabled = true;
             }
-            // Clearing both flags here drops any pending wheel or count change, so values just
-            // loaded from the parameters are not sent back.
+            // Clearing both flags here keeps values just loaded from the parameters from being
+            // sent back.
             flag1 = 0;
             avgnumflag = 0;
         }
         protected override void ParaUpdate(Parameters pm)
         {
-            if (avgnumflag == 1)
+            if (avgnumflag == 1 || flag1 == 1)
                 return;
             mypara = (HY_CATPara)pm;
             Init(mypara);
@@ -136,12 +136,13 @@ namespace VelsaRio
         private void Execute()
         {
             // The count is sent only on Apply or OK, and only if the spin box changed since the
-            // last Init or Execute; every other setting is sent the moment it changes.
+            // last Init or Execute; a trace math picked with the wheel and still waiting for the
+            // timer is sent through timer1_Tick; every other setting is sent the moment it changes.
             if (avgnumflag == 1)
             {
                 MessageEvent.SettingEvent.Instance().SendMessage(":CAT:AVERage:COUNt " + numudAverNum.Value.ToString());
             }
-            flag1 = 0;
+            timer1_Tick(this, EventArgs.Empty);
             avgnumflag = 0;
         }
         private void btnApply_Click(object sender, EventArgs e)
