@@ -468,7 +468,7 @@ namespace VelsaRio
                 if (mysapara.Handle != 0)
                 {
                     tmpstr = txtpeakthreshold.Text.Replace("/", "");
-                    MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[(int)CmdIdx.setPthre].ToString() + " " + txtpeakthreshold.Text);
+                    MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[(int)CmdIdx.setPthre].ToString() + " " + tmpstr);
                 }
                 else if (!InputCheck.IsMatch(txtpeakthreshold.Text.Replace(CommFunctions.AmpYAxisUnit[mysapara.AmpUnit], "")))
                 {

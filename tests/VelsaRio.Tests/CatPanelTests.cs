@@ -81,8 +81,8 @@ namespace VelsaRio.Tests
             Until(() => Para(m).Measurementtype == 0);
             module.OpenMousePanel(pic.Width - 20, pic.Height - 10, 0, "SN000123", f);
             HY_CAT_StopFreq s = Application.OpenForms.OfType<HY_CAT_StopFreq>().Single();
-            Assert.Equal("1100.000000", Field<NumericUpDown>(s, "numudStopFreq").Text.Replace(",", ""));
-            Field<NumericUpDown>(s, "numudStopFreq").Value = 900;
+            Assert.Equal("1.100000000", Field<NumericUpDown>(s, "numudStopFreq").Text.Replace(",", ""));
+            Field<NumericUpDown>(s, "numudStopFreq").Value = 0.9m;
             Field<Button>(s, "OK").PerformClick();
             Assert.Equal(900e6, Para(m).Stopfreq);
             Close(f, ins);

@@ -55,12 +55,12 @@ namespace VelsaRio.HY.HY_CAT.ScreenSet
 		}
 
 		/// <summary>
-		/// The unit index i picks the scale 10^(3i) in Hz, kHz, MHz, GHz order. For example, i = 2
-		/// with a stop frequency of 1.5e9 shows 1500 MHz with 6 decimal places.
+		/// The unit index i picks the scale 10^(3i) in Hz, kHz, MHz, GHz order. For example, a stop
+		/// frequency of 1.5e9 gives i = 3 and shows 1.5 GHz with 9 decimal places.
 		/// </summary>
 		private void Init(HY_CATPara mypara)
 		{
-			int i = CommFunctions.GetUnit(mypara.Startfreq,0);
+			int i = CommFunctions.GetUnit(mypara.Stopfreq,0);
 			this.numudStopFreq.Value  = Convert.ToDecimal(mypara.Stopfreq/Math.Pow(10,i*3));
 			// The index must stay within 0..3, the four entries of the unit list.
 			this.cboStopFreqUnit.SelectedIndex = i;
