@@ -131,7 +131,7 @@ namespace VelsaRio
 		}
 		/// <summary>
 		/// Reloads the dialog from the parameters. It also runs on parameter updates while no
-		/// line value waits to be applied.
+		/// line value or wheel-selected type waits to be sent.
 		/// </summary>
 		private void Init(HY_CATPara mysapara)
 		{
@@ -173,7 +173,7 @@ namespace VelsaRio
 		/// </summary>
 		protected override void ParaUpdate(Parameters pm)
 		{
-			if (line1flag + line2flag > 0)
+			if (line1flag + line2flag + flag1 + flag2 > 0)
 				return;
 			mypara = (HY_CATPara)pm;
 			this.Init(mypara);
@@ -183,23 +183,22 @@ namespace VelsaRio
 		#region Apply
 		/// <summary>
 		/// Sends only the line values changed since the last load or apply, then clears all pending
-		/// flags. This includes the wheel flags, so a pending wheel selection is not sent by the
-		/// timer.
+		/// flags. A type selected with the wheel and still waiting for the timer is sent here
+		/// through timer1_Tick, so OK does not lose it.
 		/// </summary>
 		private void Execute()
 		{	
 			if (line1flag == 1)
 			{
-                SettingEvent.Instance().SendMessage(":CALCulate:LLINe1:Y "+ ((double)numudL1Line.Value).ToString());
+                SettingEvent.Instance().SendMessage(":CALCulate:LLINe1:Y "+ ((double)numudL1Line.Value).ToString(System.Globalization.CultureInfo.InvariantCulture));
 			}
 			if (line2flag == 1)
 			{
-                SettingEvent.Instance().SendMessage(":CALCulate:LLINe2:Y " + ((double)numudL2Line.Value).ToString());
+                SettingEvent.Instance().SendMessage(":CALCulate:LLINe2:Y " + ((double)numudL2Line.Value).ToString(System.Globalization.CultureInfo.InvariantCulture));
 			}
 			line1flag = 0;
 			line2flag = 0;
-			flag1 = 0;
-			flag2 = 0;
+			timer1_Tick(this, EventArgs.Empty);
 		}
 
 		private void btnApply_Click(object sender, EventArgs e)

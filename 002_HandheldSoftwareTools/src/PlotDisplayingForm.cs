@@ -40,6 +40,7 @@ namespace Handheld_Software_Tools
         private Bitmap bmp;
         private Bitmap Tmpbmp;
         private Bitmap Dragbmp;
+        private static Cursor MagnifyCursor;  //the zoom cursor, read from its file once
         private System.Drawing.Rectangle r, r1;   //the rectangle used to mark the movement scope
         private int sx = 0;   //the current X coordidate position
         private int sy = 0;   //the current Y coordinate position
@@ -942,10 +943,17 @@ namespace Handheld_Software_Tools
 
                         UpdatePlotInformation(ref PlotInfro);
                         // A file that does not exist, or one that is not a .trc file, goes through
-                        // Save As instead of being overwritten.
+                        // Save As instead of being overwritten. Cancelling Save As keeps the form
+                        // open, as Cancel does.
                         if (!File.Exists(this.Text) || !Path.GetExtension(this.Text).Equals(".trc"))
                         {
                             g.SaveFileAs(ds, infoStruct, DeviceFile);
+                            if (!GraphicsController.FileSaveFlag)
+                            {
+                                e.Cancel = true;
+                                Mainform.Cancel += 1;
+                                return;
+                            }
                         }
                         else
                         {
@@ -1048,10 +1056,15 @@ namespace Handheld_Software_Tools
                         for (int i = 0; i < ds.Length; i++)
                         {
                             // Math.Abs keeps the log argument positive. VSWR at exactly 1 gives
-                            // log10(0) = -infinity dB.
+                            // log10(0) = -infinity dB, so the value is held at the -60 dB floor.
                             ds[i].Magitude = (float)(20 * Math.Log10(Math.Abs((ds[i].Magitude - 1) / (1 + ds[i].Magitude))));
+                            if (ds[i].Magitude < -60)
+                            {
+                                ds[i].Magitude = -60f;
+                            }
                         }
                         PlotInfro.zMagitudeRange1 = (float)(20 * Math.Log10(Math.Abs((PlotInfro.zMagitudeRange1 - 1) / (1 + PlotInfro.zMagitudeRange1))));
+                        PlotInfro.zMagitudeRange1 = PlotInfro.zMagitudeRange1 < -60 ? -60 : PlotInfro.zMagitudeRange1;
                         PlotInfro.zMagitudeRange2 = (float)(20 * Math.Log10(Math.Abs((PlotInfro.zMagitudeRange2 - 1) / (1 + PlotInfro.zMagitudeRange2))));
                     }
                     else if (index == 2)
@@ -1083,8 +1096,13 @@ namespace Handheld_Software_Tools
                             // VSWR to cable loss uses 10·log10(rho), which is half the return loss
                             // in dB.
                             ds[i].Magitude = (float)(10 * Math.Log10(Math.Abs((ds[i].Magitude - 1) / (1 + ds[i].Magitude))));
+                            if (ds[i].Magitude < -30)
+                            {
+                                ds[i].Magitude = -30f;
+                            }
                         }
                         PlotInfro.zMagitudeRange1 = (float)(10 * Math.Log10(Math.Abs((PlotInfro.zMagitudeRange1 - 1) / (1 + PlotInfro.zMagitudeRange1))));
+                        PlotInfro.zMagitudeRange1 = PlotInfro.zMagitudeRange1 < -30 ? -30 : PlotInfro.zMagitudeRange1;
                         PlotInfro.zMagitudeRange2 = (float)(10 * Math.Log10(Math.Abs((PlotInfro.zMagitudeRange2 - 1) / (1 + PlotInfro.zMagitudeRange2))));
                     }
                     break;
@@ -1254,9 +1272,14 @@ namespace Handheld_Software_Tools
                         for (int i = 0; i < ds.Length; i++)
                         {
                             ds[i].Magitude = (float)(20 * Math.Log10(Math.Abs((ds[i].Magitude - 1) / (1 + ds[i].Magitude))));
+                            if (ds[i].Magitude < -60)
+                            {
+                                ds[i].Magitude = -60f;
+                            }
                         }
                         DisplayType = 5;
                         PlotInfro.zMagitudeRange1 = (float)(20 * Math.Log10(Math.Abs((PlotInfro.zMagitudeRange1 - 1) / (1 + PlotInfro.zMagitudeRange1))));
+                        PlotInfro.zMagitudeRange1 = PlotInfro.zMagitudeRange1 < -60 ? -60 : PlotInfro.zMagitudeRange1;
                         PlotInfro.zMagitudeRange2 = (float)(20 * Math.Log10(Math.Abs((PlotInfro.zMagitudeRange2 - 1) / (1 + PlotInfro.zMagitudeRange2))));
                     }
                     else if (index == 2)
@@ -1311,6 +1334,10 @@ namespace Handheld_Software_Tools
                         for (int i = 0; i < ds.Length; i++)
                         {
                             ds[i].Magitude = (float)(20 * Math.Log10(Math.Abs((ds[i].Magitude - 1) / (1 + ds[i].Magitude))));
+                            if (ds[i].Magitude < -60)
+                            {
+                                ds[i].Magitude = -60f;
+                            }
                         }
                     }
                     if (index == 2)
@@ -1389,6 +1416,10 @@ namespace Handheld_Software_Tools
                         for (int i = 0; i < ds.Length; i++)
                         {
                             ds[i].Magitude = (float)(10 * Math.Log10(Math.Abs((ds[i].Magitude - 1) / (1 + ds[i].Magitude))));
+                            if (ds[i].Magitude < -30)
+                            {
+                                ds[i].Magitude = -30f;
+                            }
                         }
                     }
                     if (index == 2)
@@ -1414,6 +1445,10 @@ namespace Handheld_Software_Tools
                         for (int i = 0; i < ds.Length; i++)
                         {
                             ds[i].Magitude = (float)(20 * Math.Log10(Math.Abs((ds[i].Magitude - 1) / (1 + ds[i].Magitude))));
+                            if (ds[i].Magitude < -60)
+                            {
+                                ds[i].Magitude = -60f;
+                            }
                         }
                     }
                     if (index == 2)
@@ -1877,17 +1912,19 @@ namespace Handheld_Software_Tools
                 {
                     Bitmap bmp = new Bitmap(Mainform.FullInstallPath + "Logo.bmp");
                     g.DrawImage(bmp, new System.Drawing.Rectangle(x, y, width / 4, Convert.ToInt32(font_h)));
+                    bmp.Dispose();
                 }
 
-                g.DrawString("Operator: " + GetRightStr(g, font, width * 0.4f, "Operator: ", PlotInfro.Operator), font, Brushes.Black, x, font_h + y);
+                g.DrawString("Operator: " + GetRightStr(g, font, width * 0.4f, "Operator: ", infoStruct.Operator), font, Brushes.Black, x, font_h + y);
                 g.DrawString("CompanyName: " + GetRightStr(g, font, width * 0.4f, "CompanyName: ", pfrm.Headlines[2].ToString()), font, Brushes.Black, x + width * 0.6f, font_h + y);
                 g.DrawString("Telephone: " + GetRightStr(g, font, width * 0.4f, "Telephone: ", pfrm.Headlines[3].ToString()), font, Brushes.Black, x, 2 * font_h + y);
                 g.DrawString("E-mail: " + GetRightStr(g, font, width * 0.4f, "E-mail: ", pfrm.Headlines[4].ToString()), font, Brushes.Black, x + width * 0.6f, 2 * font_h + y);
                 g.DrawString("File Name: " + GetRightStr(g, font, width * 0.4f, "File Name: ", Path.GetFileName(PlotInfro.FileName)), font, Brushes.Black, x, 3 * font_h + y);
-                g.DrawString("Cable Name: " + GetRightStr(g, font, width * 0.4f, "Cable Name: ", PlotInfro.CableName), font, Brushes.Black, x + width * 0.6f, 3 * font_h + y);
+                g.DrawString("Cable Name: " + GetRightStr(g, font, width * 0.4f, "Cable Name: ", infoStruct.CableName), font, Brushes.Black, x + width * 0.6f, 3 * font_h + y);
 
                 g.DrawString("Cable Parameters: " + GetRightStr(g, font, width * 0.4f, "Cable Parameters: ", PlotInfro.CableType), font, Brushes.Black, x, 4 * font_h + y);
                 g.DrawString("Date/Time: " + GetRightStr(g, font, width * 0.4f, "Date/Time: ", pfrm.Headlines[8].ToString()), font, Brushes.Black, x + width * 0.6f, 4 * font_h + y);
+                font.Dispose();
                 return height1;
             }
         }
@@ -2158,7 +2195,7 @@ namespace Handheld_Software_Tools
                     {
                         return;
                     }
-                    bmp = new Bitmap(pictureBox1.Width, pictureBox1.Height);
+                    Bitmap bmp = new Bitmap(pictureBox1.Width, pictureBox1.Height);
                     System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp);
                     // The image starts from a white fill, so the exported image does not keep a
                     // transparent background.
@@ -2200,6 +2237,7 @@ namespace Handheld_Software_Tools
                         }
                         FileIO.WritePath(Path.GetDirectoryName(f.FileName), "//ExpImagePath/HistoryItem");
                     }
+                    bmp.Dispose();
                 }
             }
         }
@@ -2544,12 +2582,14 @@ namespace Handheld_Software_Tools
             if (ZoomFlag && PlotZoomFlag)
             {
                 float value = 0;
+                // The fractions are taken on the bounds returned to: tmb for overlays, else cmb.
+                MBound ub = ColorIndex > 1 ? tmb : cmb;
                 for (int i = 0; i < Xcoordinate.Length; i++)
                 {
                     if (MarkerOnOff[i])
                     {
                         value = Xcoordinate[i] * (mb.last - mb.first) + mb.first;
-                        Xcoordinate[i] = (value - cmb.first) / (cmb.last - cmb.first);
+                        Xcoordinate[i] = (value - ub.first) / (ub.last - ub.first);
                         cXcoordinate[i] = Xcoordinate[i];
                     }
                 }
@@ -2558,7 +2598,7 @@ namespace Handheld_Software_Tools
                     if (MarkerOnOff[6 + i])
                     {
                         value = Ycoordinate[i] * (mb.max - mb.min) + mb.min;
-                        Ycoordinate[i] = (value - cmb.min) / (cmb.max - cmb.min);
+                        Ycoordinate[i] = (value - ub.min) / (ub.max - ub.min);
                         cYcoordinate[i] = Ycoordinate[i];
                     }
                 }
@@ -2856,6 +2896,11 @@ namespace Handheld_Software_Tools
                         mb.max = minvalue * 1.5f;
                     else
                         mb.max = minvalue * 0.5f;
+                    // A trace all at 0 would give a zero-height axis, as in Initial.
+                    if (mb.min == mb.max)
+                    {
+                        mb.max++; mb.min--;
+                    }
                 }
                 else if (ColorIndex > 1)
                 {
@@ -2894,6 +2939,10 @@ namespace Handheld_Software_Tools
                         mb.max = minvalue*1.5f;
                     else
                         mb.max = minvalue*0.5f;
+                    if (mb.min == mb.max)
+                    {
+                        mb.max++; mb.min--;
+                    }
                     // With overlays, limit fractions are converted from the old backup axis to the
                     // new one. The backup then takes the new Y range.
                     Ycoordinate[0] = Ycoordinate[0] * (cmb.max - cmb.min) + cmb.min;
@@ -3744,7 +3793,7 @@ namespace Handheld_Software_Tools
             if (this.Equals(this.MdiParent.ActiveMdiChild))
             {
 
-                bmp = new Bitmap(pictureBox1.Width, pictureBox1.Height);
+                Bitmap bmp = new Bitmap(pictureBox1.Width, pictureBox1.Height);
                 System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp);
                 g.FillRectangle(System.Drawing.Brushes.White, 0, 0, bmp.Width, bmp.Height);
                 g.Dispose();
@@ -4101,6 +4150,8 @@ namespace Handheld_Software_Tools
                                             Ycoordinate[i] = (Max - mb.min) / (mb.max - mb.min);
                                     }
                                 }
+                                if (Tmpbmp != null)
+                                    Tmpbmp.Dispose();
                                 Tmpbmp = (Bitmap)Dragbmp.Clone();
                                 ChartDrawing cd = new ChartDrawing(pictureBox1);
                                 cd.CurrentLimit = YC;
@@ -4131,7 +4182,9 @@ namespace Handheld_Software_Tools
                     // and height, the same minimum MouseUp needs to zoom.
                     if (Math.Abs(sx - e.X) > pictureBox1.Width / 24 && Math.Abs(sy - e.Y) > pictureBox1.Height / 24)
                     {
-                        this.Cursor = new Cursor(Mainform.FullInstallPath + "magnify.cur");
+                        if (MagnifyCursor == null)
+                            MagnifyCursor = new Cursor(Mainform.FullInstallPath + "magnify.cur");
+                        this.Cursor = MagnifyCursor;
                     }
                     else
                     {

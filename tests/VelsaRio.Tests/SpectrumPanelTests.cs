@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -81,6 +82,16 @@ namespace VelsaRio.Tests
             Assert.Equal(new[] { 800e6, -50, 1.2e9, -30 }, new[] { l.point[0].freq, l.point[0].amp, l.point[1].freq, l.point[1].amp });
             f.Close();
             ins.Stop();
+        }
+
+        [Fact]
+        public void AmplitudeInAnotherUnitComesBackInThatUnit()
+        {
+            double dbm = 0;
+            Assert.Equal(10, double.Parse(InputCheck.AmplitudeCheck(ref dbm, "10", 1, 30, -150, 0, 0)), 9);
+            Assert.Equal(-36.99, dbm, 2);
+            Assert.Equal(76.99, double.Parse(InputCheck.AmplitudeCheck(ref dbm, "100", 1, 30, -150, 1, 0)), 2);
+            Assert.Equal(30, dbm);
         }
 
         [Fact]
@@ -226,6 +237,19 @@ namespace VelsaRio.Tests
             Field<CheckBox>(p, "chkPeakTableEn").Checked = true;
             Assert.Equal(new[] { 1e9, 1.05e9, 0.95e9 }, a.PeakList.Select(i => 0.9e9 + 200e6 * i / 460));
             Assert.Equal(6, edits);
+            // A threshold below the number field's range shows as text; text that is no number is refused.
+            p.Close();
+            a.AmpUnit = 4;
+            a.PeakThValue = -130;
+            file.ShowControlPanel(10, 0, "file", null);
+            p = Application.OpenForms.OfType<HY_Peak>().Single();
+            TextBox box = Field<TextBox>(p, "txtpeakthreshold");
+            Assert.True(box.Visible);
+            box.Text = "1x";
+            List<string> seen = Click("Error!", "OK");
+            Field<Button>(p, "btnApply").PerformClick();
+            Assert.Equal("Error!: Invalid value!", seen.Single());
+            Assert.Equal(-130, a.PeakThValue);
             p.Close();
         }
 
