@@ -232,7 +232,7 @@ namespace Handheld_Software_Tools
                             {
                                 case 1:
                                     // Velocity factor: an unsigned decimal from 0 to 1 inclusive.
-                                    if (!Regex.IsMatch(dataGridView1.Rows[i].Cells[j].FormattedValue.ToString(), @"^\d+(\.\d+)?$") || CheckValue(dataGridView1.Rows[i].Cells[j].FormattedValue.ToString()))
+                                    if (!Regex.IsMatch(Convert.ToString(dataGridView1.Rows[i].Cells[j].FormattedValue), @"^\d+(\.\d+)?$") || CheckValue(Convert.ToString(dataGridView1.Rows[i].Cells[j].FormattedValue)))
                                     {
                                         MessageBox.Show("Invalid parameter(s)!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         lblMessage.Text = "Please enter a valid value";
@@ -247,7 +247,7 @@ namespace Handheld_Software_Tools
                                     break;
                                 case 2:
                                     // Loss: an unsigned decimal from 0 to 5 inclusive.
-                                    if (!Regex.IsMatch(dataGridView1.Rows[i].Cells[j].FormattedValue.ToString(), @"^\d+(\.\d+)?$") || CheckValue(dataGridView1.Rows[i].Cells[j].FormattedValue.ToString()))
+                                    if (!Regex.IsMatch(Convert.ToString(dataGridView1.Rows[i].Cells[j].FormattedValue), @"^\d+(\.\d+)?$") || CheckValue(Convert.ToString(dataGridView1.Rows[i].Cells[j].FormattedValue)))
                                     {
                                         MessageBox.Show("Invalid parameter(s)!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         lblMessage.Text = "Please enter a valid value";
@@ -263,7 +263,7 @@ namespace Handheld_Software_Tools
                                 case 3:
                                     // Frequency: an optionally negative decimal, with no range
                                     // limit.
-                                    if (!Regex.IsMatch(dataGridView1.Rows[i].Cells[j].FormattedValue.ToString(), @"^(-?\d+)(\.\d+)?$") || CheckValue(dataGridView1.Rows[i].Cells[j].FormattedValue.ToString()))
+                                    if (!Regex.IsMatch(Convert.ToString(dataGridView1.Rows[i].Cells[j].FormattedValue), @"^(-?\d+)(\.\d+)?$") || CheckValue(Convert.ToString(dataGridView1.Rows[i].Cells[j].FormattedValue)))
                                     {
                                         MessageBox.Show("Invalid parameter(s)!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         lblMessage.Text = "Please enter a valid value";
@@ -383,7 +383,7 @@ namespace Handheld_Software_Tools
                             // header, so it pastes as plain text.
                             if (dataGridView1.SelectedCells.Count == 1)
                             {
-                                copy_str = dataGridView1.SelectedCells[0].EditedFormattedValue.ToString();
+                                copy_str = Convert.ToString(dataGridView1.SelectedCells[0].EditedFormattedValue);
                                 dataGridView1.SelectedCells[0].Value = "";
                             }
                             else
@@ -402,18 +402,17 @@ namespace Handheld_Software_Tools
                                 temp [6]= max_j.ToString();
                                 temp [7]= "\t";
                                 copy_str = string.Concat(temp);
-                                temp_arr = new string[dataGridView1.SelectedCells.Count];
+                                temp_arr = new string[(max_i - min_i + 1) * (max_j - min_j + 1)];
                                 index = 0;
-                                for (int k = 0; k < temp_arr.Length; k++)
+                                for (int k = 0; k < dataGridView1.SelectedCells.Count; k++)
                                 {
                                     // Each selected cell goes to its row-major slot inside the
                                     // bounding box. For a box of rows 2-3 and columns 1-2, the
                                     // cell at (3,1) lands at (3-2)*2 + (1-1) = 2. SelectedCells
-                                    // comes in no fixed order, so this reorders it. The array is
-                                    // filled completely only when the selection is a full
-                                    // rectangle.
+                                    // comes in no fixed order, so this reorders it. The slots of
+                                    // cells left out of the selection stay empty.
                                     index = (dataGridView1.SelectedCells[k].RowIndex - min_i) * (max_j - min_j + 1) + dataGridView1.SelectedCells[k].ColumnIndex - min_j;
-                                    temp_arr[index] = dataGridView1.SelectedCells[k].FormattedValue.ToString();
+                                    temp_arr[index] = Convert.ToString(dataGridView1.SelectedCells[k].FormattedValue);
                                 }
                                 for (int k = 0; k < temp_arr.Length; k++)
                                 {
@@ -437,7 +436,7 @@ namespace Handheld_Software_Tools
                             copy_str = "";
                             if (dataGridView1.SelectedCells.Count == 1)
                             {
-                                copy_str = dataGridView1.SelectedCells[0].EditedFormattedValue.ToString();
+                                copy_str = Convert.ToString(dataGridView1.SelectedCells[0].EditedFormattedValue);
                             }
                             else
                             {
@@ -453,12 +452,12 @@ namespace Handheld_Software_Tools
                                 temp[6] = max_j.ToString();
                                 temp[7] = "\t";
                                 copy_str = string.Concat(temp);
-                                temp_arr = new string[dataGridView1.SelectedCells.Count];
+                                temp_arr = new string[(max_i - min_i + 1) * (max_j - min_j + 1)];
                                 index = 0;
-                                for (int k = 0; k < temp_arr.Length; k++)
+                                for (int k = 0; k < dataGridView1.SelectedCells.Count; k++)
                                 {
                                     index = (dataGridView1.SelectedCells[k].RowIndex - min_i) * (max_j - min_j + 1) + dataGridView1.SelectedCells[k].ColumnIndex - min_j; 
-                                    temp_arr[index] = dataGridView1.SelectedCells[k].FormattedValue.ToString();
+                                    temp_arr[index] = Convert.ToString(dataGridView1.SelectedCells[k].FormattedValue);
                                 }
                                 for (int k = 0; k < temp_arr.Length; k++)
                                 {
@@ -478,19 +477,19 @@ namespace Handheld_Software_Tools
                             {
                                 copy_str = paste_content.GetData(DataFormats.Text).ToString();
                                 temp_str_arr = copy_str.Split('\t');
-                                // Fewer than four tab fields means plain text, such as a
-                                // single-cell copy or text from another program. Only the first
-                                // field goes into the current cell at rPosition/cPosition.
-                                if (temp_str_arr.Length < 4)
+                                // Text that is not a box (fewer than four tab fields, or four
+                                // fields that are not a box holding the values after them) is
+                                // plain text, such as a single-cell copy or text from another
+                                // program. Only the first field goes into the current cell at
+                                // rPosition/cPosition.
+                                if (temp_str_arr.Length < 4 || !int.TryParse(temp_str_arr[0].Trim(), out min_i) || !int.TryParse(temp_str_arr[1].Trim(), out min_j)
+                                    || !int.TryParse(temp_str_arr[2].Trim(), out max_i) || !int.TryParse(temp_str_arr[3].Trim(), out max_j)
+                                    || max_i < min_i || max_j < min_j || (max_i - min_i + 1) * (max_j - min_j + 1) != temp_str_arr.Length - 4)
                                 {
                                     dataGridView1.Rows[rPosition].Cells[cPosition].Value = temp_str_arr[0];
                                 }
                                 else
                                 {
-                                    min_i = Convert.ToInt32(temp_str_arr[0].Trim());
-                                    min_j = Convert.ToInt32(temp_str_arr[1].Trim());
-                                    max_i = Convert.ToInt32(temp_str_arr[2].Trim());
-                                    max_j = Convert.ToInt32(temp_str_arr[3].Trim());
                                     value_str_arr = new string[temp_str_arr.Length - 4];
                                     for (int k = 0; k < value_str_arr.Length; k++)
                                     {
@@ -820,6 +819,9 @@ namespace Handheld_Software_Tools
                 DialogResult dialogResult = MessageBox.Show("Save changes?", "Information", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                 if (dialogResult == DialogResult.Yes)
                 {
+                    // OnWriteDataToFile acts on the active child only; closing the editor asks
+                    // each child in turn.
+                    this.Activate();
                     if (readFileName != null && readFileName.Length > 0)
                     {
                         // An empty name with saveAs false makes the save write back to
@@ -845,15 +847,18 @@ namespace Handheld_Software_Tools
                             e.Cancel = true;
                         }
                     }
+                    // A save that refused a cell or failed to write leaves editedFlag set: the
+                    // form stays open with the changes.
+                    if (editedFlag) e.Cancel = true;
                 }
                 else if (dialogResult == DialogResult.Cancel)
                 {
                     e.Cancel = true; 
                 }
             }
-            // From this point, OnUploadCableList ignores this editor even though it is still
+            // Once the form closes, OnUploadCableList ignores this editor even though it is still
             // subscribed.
-            disposeFlag = true;
+            disposeFlag = !e.Cancel;
         }
 
         private void CableEditorChild_Disposed(object sender, EventArgs e)
@@ -895,7 +900,7 @@ namespace Handheld_Software_Tools
                             switch (j)
                             {
                                 case 1:
-                                    if (!Regex.IsMatch(dataGridView1.Rows[i].Cells[j].FormattedValue.ToString().Trim(), @"^\d+(\.\d+)?$") || CheckValue(dataGridView1.Rows[i].Cells[j].FormattedValue.ToString().Trim()))
+                                    if (!Regex.IsMatch(Convert.ToString(dataGridView1.Rows[i].Cells[j].FormattedValue).Trim(), @"^\d+(\.\d+)?$") || CheckValue(Convert.ToString(dataGridView1.Rows[i].Cells[j].FormattedValue).Trim()))
                                     {
                                         MessageBox.Show("Invalid parameter(s)!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         lblMessage.Text = "Please enter a valid value!";
@@ -909,7 +914,7 @@ namespace Handheld_Software_Tools
                                     }
                                     break;
                                 case 2:
-                                    if (!Regex.IsMatch(dataGridView1.Rows[i].Cells[j].FormattedValue.ToString().Trim(), @"^\d+(\.\d+)?$") || CheckValue(dataGridView1.Rows[i].Cells[j].FormattedValue.ToString().Trim()))
+                                    if (!Regex.IsMatch(Convert.ToString(dataGridView1.Rows[i].Cells[j].FormattedValue).Trim(), @"^\d+(\.\d+)?$") || CheckValue(Convert.ToString(dataGridView1.Rows[i].Cells[j].FormattedValue).Trim()))
                                     {
                                         MessageBox.Show("Invalid parameter(s)!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         lblMessage.Text = "Please enter a valid value!";
@@ -923,7 +928,7 @@ namespace Handheld_Software_Tools
                                     }
                                     break;
                                 case 3:
-                                    if (!Regex.IsMatch(dataGridView1.Rows[i].Cells[j].FormattedValue.ToString().Trim(), @"^(-?\d+)(\.\d+)?$") || CheckValue(dataGridView1.Rows[i].Cells[j].FormattedValue.ToString().Trim()))
+                                    if (!Regex.IsMatch(Convert.ToString(dataGridView1.Rows[i].Cells[j].FormattedValue).Trim(), @"^(-?\d+)(\.\d+)?$") || CheckValue(Convert.ToString(dataGridView1.Rows[i].Cells[j].FormattedValue).Trim()))
                                     {
                                         MessageBox.Show("Invalid parameter(s)!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         lblMessage.Text = "Please enter a valid value!";

@@ -90,9 +90,13 @@ namespace HandheldSoftwareTools.Tests
                 Assert.Equal("LMR-400", g.Rows[1].Cells[0].Value);
 
 
-                // An out-of-range velocity factor is refused and the file stays as it was; the list
-                // closes once the cell is fixed.
+                // An out-of-range velocity factor is refused and the file stays as it was, also
+                // when the close's save refuses it; the list closes once the cell is fixed.
                 Fill(g, 1, "LMR-400", "1.5");
+                seen = Dialogs.Answer(2, d => Dialogs.Controls(d).OfType<Button>().First(b => b.Text == "Yes" || b.Text == "OK").PerformClick());
+                Bench.Item(ce, "fileToolStripMenuItem", "closeToolStripMenuItem").PerformClick();
+                Assert.Equal(new[] { "Information: Save changes?", "Error!: Invalid parameter(s)!" }, seen);
+                Assert.NotNull(ce.ActiveMdiChild);
                 seen = Dialogs.Click(1, "OK");
                 Bench.Item(ce, "fileToolStripMenuItem", "saveToolStripMenuItem").PerformClick();
                 Assert.Contains("PropagationVelocity=0.85", File.ReadAllText(path));
@@ -126,6 +130,87 @@ namespace HandheldSoftwareTools.Tests
                 ce.Close();
             }
             instrument.Stop();
+        }
+
+        [Fact]
+        public void CableListUploadsAfterACancelledClose()
+        {
+            Instrument instrument = Bench.Start();
+            using (Mainform f = new Mainform(""))
+            {
+                f.Show();
+                Bench.Item(f, "toolsToolStripMenuItem", "cableEditorToolStripMenuItem").PerformClick();
+                CableEditor ce = Application.OpenForms.OfType<CableEditor>().Single();
+                Bench.Item(ce, "fileToolStripMenuItem", "newToolStripMenuItem").PerformClick();
+                DataGridView g = Grid(ce);
+                Fill(g, 0, "RG-58", "0.66", "0.2", "100");
+                Dialogs.Click(1, "Cancel");
+                Bench.Item(ce, "fileToolStripMenuItem", "closeToolStripMenuItem").PerformClick();
+                var seen = Dialogs.Click(1, "OK");
+                Bench.Item(ce, "fileToolStripMenuItem", "uploadToolStripMenuItem").PerformClick();
+                Assert.Equal(new[] { "Congratulation!: Cable list transferred!" }, seen);
+                Dialogs.Click(1, "No");
+                ce.Close();
+            }
+            instrument.Stop();
+        }
+
+        [Fact]
+        public void CableEditorClosesSavingEachEditedList()
+        {
+            Bench.Folder();
+            string[] paths = { Bench.Temp("a.lst"), Bench.Temp("b.lst") };
+            using (Mainform f = new Mainform(""))
+            {
+                f.Show();
+                Bench.Item(f, "toolsToolStripMenuItem", "cableEditorToolStripMenuItem").PerformClick();
+                CableEditor ce = Application.OpenForms.OfType<CableEditor>().Single();
+                foreach (string path in paths)
+                {
+                    File.WriteAllText(path, "[Cable File]\nFileType=COAX\n[RG-58]\nPropagationVelocity=0.66\nInsertionLoss=0.2\nFrequency=100\n");
+                    Dialogs.File(path);
+                    Bench.Item(ce, "fileToolStripMenuItem", "openToolStripMenuItem").PerformClick();
+                    Fill(Grid(ce), 0, "RG-58", "0.7");
+                }
+                Dialogs.Answer(4, d => Dialogs.Controls(d).OfType<Button>().First(b => b.Text == "Yes" || b.Text == "OK").PerformClick());
+                ce.Close();
+                Assert.All(paths, path => Assert.Contains("PropagationVelocity=0.7", File.ReadAllText(path)));
+            }
+        }
+
+        /// <summary>
+        /// Copies two diagonal cells, and pastes text with tabs from another program (its first
+        /// field goes to the cell).
+        /// </summary>
+        [Fact]
+        public void CableListCopiesAnySelectionAndPastesOtherText()
+        {
+            using (Mainform f = new Mainform(""))
+            {
+                f.Show();
+                Bench.Item(f, "toolsToolStripMenuItem", "cableEditorToolStripMenuItem").PerformClick();
+                CableEditor ce = Application.OpenForms.OfType<CableEditor>().Single();
+                Bench.Item(ce, "fileToolStripMenuItem", "newToolStripMenuItem").PerformClick();
+                DataGridView g = Grid(ce);
+                Fill(g, 0, "RG-58", "0.66");
+                Fill(g, 1, "LMR-400", "0.85");
+                g.ClearSelection();
+                g.Rows[0].Cells[0].Selected = g.Rows[1].Cells[1].Selected = true;
+                Bench.Item(ce, "editToolStripMenuItem", "copyToolStripMenuItem").PerformClick();
+                Click(g, 3, 0);
+                Bench.Item(ce, "editToolStripMenuItem", "pasteToolStripMenuItem").PerformClick();
+                Assert.Equal(new object[] { "RG-58", "", "", "0.85" }, new[] { g[0, 3].Value, g[1, 3].Value, g[0, 4].Value, g[1, 4].Value });
+                string[] texts = { "RG-8\t0.66\t0.1\t50\tfoam", "1\t2\t3\t4\t5" };
+                for (int i = 0; i < texts.Length; i++)
+                {
+                    Clipboard.SetDataObject(texts[i]);
+                    Click(g, 6 + i, 0);
+                    Bench.Item(ce, "editToolStripMenuItem", "pasteToolStripMenuItem").PerformClick();
+                    Assert.Equal(texts[i].Split('\t')[0], g[0, 6 + i].Value);
+                }
+                Dialogs.Click(1, "No");
+                ce.Close();
+            }
         }
 
         [Fact]
