@@ -97,8 +97,10 @@ namespace Handheld_Software_Tools
             this.Disposed += new EventHandler(CableEditorChild_Disposed);
             //set numbers of rowheaders
             SetRowheaderNum();
-            // Rows.Count - 1 leaves out the grid's blank new-row line.
-            label1.Text += Convert.ToString(dataGridView1.Rows.Count - 1) + " cables";
+            // The rows with a name, as the grid is padded with blank rows.
+            int cables = 0;
+            foreach (DataGridViewRow row in dataGridView1.Rows) if (row.Cells[0].Value != null) cables++;
+            label1.Text += Convert.ToString(cables) + " cables";
             editedFlag = false;
         }
                 
@@ -126,18 +128,20 @@ namespace Handheld_Software_Tools
 
         private bool ReadDataFromFile()
         {
+            StreamReader sr = null;
             try
             {
                 DataGridViewRowCollection rows = dataGridView1.Rows;
                 String strText = "";
                 // Encoding.Default is the system ANSI code page. The writer uses the same encoding
                 // so that files round-trip.
-                StreamReader sr = new StreamReader(readFileName, System.Text.Encoding.Default);//保持文件读取的正确性
+                sr = new StreamReader(readFileName, System.Text.Encoding.Default);//保持文件读取的正确性
                 // The first line must be exactly "[Cable File]". An empty file passes this check
                 // and loads with no rows.
                 if (sr.Peek() != -1 && (!sr.ReadLine().Equals("[Cable File]")))
                 {
                     MessageBox.Show("This file isn't a valid cable file", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    sr.Close();
                     return false;
                 }
                 if (sr.Peek() != -1)//跳过FileType一行
@@ -196,6 +200,7 @@ namespace Handheld_Software_Tools
             }
             catch (Exception e)
             {
+                if (sr != null) sr.Close();
                 MessageBox.Show(e.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
@@ -342,11 +347,11 @@ namespace Handheld_Software_Tools
             if (this.CanFocus && (this.Handle == MdiParent.ActiveMdiChild.Handle))
             {//activechild
                 // The bounding box is taken from all selected cells: rows min_i..max_i and columns
-                // min_j..max_j.
-                int min_i = dataGridView1.SelectedCells[0].RowIndex;
-                int min_j = dataGridView1.SelectedCells[0].ColumnIndex;
-                int max_i = dataGridView1.SelectedCells[0].RowIndex;
-                int max_j = dataGridView1.SelectedCells[0].ColumnIndex;
+                // min_j..max_j. With no cell selected it stays at 0; cut and copy then do nothing.
+                int min_i = dataGridView1.SelectedCells.Count > 0 ? dataGridView1.SelectedCells[0].RowIndex : 0;
+                int min_j = dataGridView1.SelectedCells.Count > 0 ? dataGridView1.SelectedCells[0].ColumnIndex : 0;
+                int max_i = min_i;
+                int max_j = min_j;
                 for (int k = 1; k < dataGridView1.SelectedCells.Count; k++)
                 {
                     if (dataGridView1.SelectedCells[k].RowIndex < min_i)
@@ -544,15 +549,15 @@ namespace Handheld_Software_Tools
         private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             dataGridView1.ClearSelection();
-            // A click on the top-left corner header selects the whole grid. The bounds 59 and 4
-            // are RowsCount - 1 and ColumnCount - 1.
+            // A click on the top-left corner header selects the whole grid. The bounds are the
+            // last row and 4, ColumnCount - 1.
             if (e.RowIndex < 0 && e.ColumnIndex < 0)
             {
                 rPosition = 0;
                 cPosition = 0;
                 rStartCell = 0;
                 cStartCell = 0;
-                rEndCell = 59;
+                rEndCell = dataGridView1.RowCount - 1;
                 cEndCell = 4;
                 ChangeSelection();
             }
@@ -644,8 +649,8 @@ namespace Handheld_Software_Tools
                 {
                     cStartCell = e.ColumnIndex;
                 }
-                // A column header click selects every row of that column; 59 is RowsCount - 1.
-                rEndCell = 59;
+                // A column header click selects every row of that column.
+                rEndCell = dataGridView1.RowCount - 1;
                 cEndCell = Math.Max(e.ColumnIndex, 0);
                 if (shiftFlag)
                 {
@@ -655,7 +660,7 @@ namespace Handheld_Software_Tools
                 }
                 else
                 {
-                    for (int i = 0; i < RowsCount; i++)
+                    for (int i = 0; i < dataGridView1.RowCount; i++)
                     {
                         dataGridView1.Rows[i].Cells[e.ColumnIndex].Selected = true;
                     }
@@ -856,13 +861,16 @@ namespace Handheld_Software_Tools
                     e.Cancel = true; 
                 }
             }
-            // Once the form closes, OnUploadCableList ignores this editor even though it is still
-            // subscribed.
+            // Once the form closes, OnUploadCableList ignores this editor until it is disposed and
+            // unsubscribed.
             disposeFlag = !e.Cancel;
         }
 
         private void CableEditorChild_Disposed(object sender, EventArgs e)
         {
+            MessageEvent.WriteCableToFileEvent.Instance().OnWriteCableToFile -= new MessageEvent.WriteCableToFileEvent.WriteCableToFileHandler(OnWriteDataToFile);
+            MessageEvent.EditCmdToCableChildEvent.Instance().OnEditCmdToCableChild -= new MessageEvent.EditCmdToCableChildEvent.EditCmdToCableChildHandler(OnEditText);
+            MessageEvent.UploadCbFileEvent.Instance().OnUploadCbFile -= new MessageEvent.UploadCbFileEvent.UploadCbFileHandler(OnUploadCableList);
             MessageEvent.ClosedToCableEditorEvent.Instance().SendMessage();
         }
 
