@@ -97,8 +97,10 @@ namespace Handheld_Software_Tools
             this.Disposed += new EventHandler(CableEditorChild_Disposed);
             //set numbers of rowheaders
             SetRowheaderNum();
-            // Rows.Count - 1 leaves out the grid's blank new-row line.
-            label1.Text += Convert.ToString(dataGridView1.Rows.Count - 1) + " cables";
+            // The rows with a name, as the grid is padded with blank rows.
+            int cables = 0;
+            foreach (DataGridViewRow row in dataGridView1.Rows) if (row.Cells[0].Value != null) cables++;
+            label1.Text += Convert.ToString(cables) + " cables";
             editedFlag = false;
         }
                 
@@ -126,18 +128,20 @@ namespace Handheld_Software_Tools
 
         private bool ReadDataFromFile()
         {
+            StreamReader sr = null;
             try
             {
                 DataGridViewRowCollection rows = dataGridView1.Rows;
                 String strText = "";
                 // Encoding.Default is the system ANSI code page. The writer uses the same encoding
                 // so that files round-trip.
-                StreamReader sr = new StreamReader(readFileName, System.Text.Encoding.Default);//保持文件读取的正确性
+                sr = new StreamReader(readFileName, System.Text.Encoding.Default);//保持文件读取的正确性
                 // The first line must be exactly "[Cable File]". An empty file passes this check
                 // and loads with no rows.
                 if (sr.Peek() != -1 && (!sr.ReadLine().Equals("[Cable File]")))
                 {
                     MessageBox.Show("This file isn't a valid cable file", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    sr.Close();
                     return false;
                 }
                 if (sr.Peek() != -1)//跳过FileType一行
@@ -196,6 +200,7 @@ namespace Handheld_Software_Tools
             }
             catch (Exception e)
             {
+                if (sr != null) sr.Close();
                 MessageBox.Show(e.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
@@ -232,7 +237,7 @@ namespace Handheld_Software_Tools
                             {
                                 case 1:
                                     // Velocity factor: an unsigned decimal from 0 to 1 inclusive.
-                                    if (!Regex.IsMatch(dataGridView1.Rows[i].Cells[j].FormattedValue.ToString(), @"^\d+(\.\d+)?$") || CheckValue(dataGridView1.Rows[i].Cells[j].FormattedValue.ToString()))
+                                    if (!Regex.IsMatch(Convert.ToString(dataGridView1.Rows[i].Cells[j].FormattedValue), @"^\d+(\.\d+)?$") || CheckValue(Convert.ToString(dataGridView1.Rows[i].Cells[j].FormattedValue)))
                                     {
                                         MessageBox.Show("Invalid parameter(s)!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         lblMessage.Text = "Please enter a valid value";
@@ -247,7 +252,7 @@ namespace Handheld_Software_Tools
                                     break;
                                 case 2:
                                     // Loss: an unsigned decimal from 0 to 5 inclusive.
-                                    if (!Regex.IsMatch(dataGridView1.Rows[i].Cells[j].FormattedValue.ToString(), @"^\d+(\.\d+)?$") || CheckValue(dataGridView1.Rows[i].Cells[j].FormattedValue.ToString()))
+                                    if (!Regex.IsMatch(Convert.ToString(dataGridView1.Rows[i].Cells[j].FormattedValue), @"^\d+(\.\d+)?$") || CheckValue(Convert.ToString(dataGridView1.Rows[i].Cells[j].FormattedValue)))
                                     {
                                         MessageBox.Show("Invalid parameter(s)!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         lblMessage.Text = "Please enter a valid value";
@@ -263,7 +268,7 @@ namespace Handheld_Software_Tools
                                 case 3:
                                     // Frequency: an optionally negative decimal, with no range
                                     // limit.
-                                    if (!Regex.IsMatch(dataGridView1.Rows[i].Cells[j].FormattedValue.ToString(), @"^(-?\d+)(\.\d+)?$") || CheckValue(dataGridView1.Rows[i].Cells[j].FormattedValue.ToString()))
+                                    if (!Regex.IsMatch(Convert.ToString(dataGridView1.Rows[i].Cells[j].FormattedValue), @"^(-?\d+)(\.\d+)?$") || CheckValue(Convert.ToString(dataGridView1.Rows[i].Cells[j].FormattedValue)))
                                     {
                                         MessageBox.Show("Invalid parameter(s)!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         lblMessage.Text = "Please enter a valid value";
@@ -342,11 +347,11 @@ namespace Handheld_Software_Tools
             if (this.CanFocus && (this.Handle == MdiParent.ActiveMdiChild.Handle))
             {//activechild
                 // The bounding box is taken from all selected cells: rows min_i..max_i and columns
-                // min_j..max_j.
-                int min_i = dataGridView1.SelectedCells[0].RowIndex;
-                int min_j = dataGridView1.SelectedCells[0].ColumnIndex;
-                int max_i = dataGridView1.SelectedCells[0].RowIndex;
-                int max_j = dataGridView1.SelectedCells[0].ColumnIndex;
+                // min_j..max_j. With no cell selected it stays at 0; cut and copy then do nothing.
+                int min_i = dataGridView1.SelectedCells.Count > 0 ? dataGridView1.SelectedCells[0].RowIndex : 0;
+                int min_j = dataGridView1.SelectedCells.Count > 0 ? dataGridView1.SelectedCells[0].ColumnIndex : 0;
+                int max_i = min_i;
+                int max_j = min_j;
                 for (int k = 1; k < dataGridView1.SelectedCells.Count; k++)
                 {
                     if (dataGridView1.SelectedCells[k].RowIndex < min_i)
@@ -383,7 +388,7 @@ namespace Handheld_Software_Tools
                             // header, so it pastes as plain text.
                             if (dataGridView1.SelectedCells.Count == 1)
                             {
-                                copy_str = dataGridView1.SelectedCells[0].EditedFormattedValue.ToString();
+                                copy_str = Convert.ToString(dataGridView1.SelectedCells[0].EditedFormattedValue);
                                 dataGridView1.SelectedCells[0].Value = "";
                             }
                             else
@@ -402,18 +407,17 @@ namespace Handheld_Software_Tools
                                 temp [6]= max_j.ToString();
                                 temp [7]= "\t";
                                 copy_str = string.Concat(temp);
-                                temp_arr = new string[dataGridView1.SelectedCells.Count];
+                                temp_arr = new string[(max_i - min_i + 1) * (max_j - min_j + 1)];
                                 index = 0;
-                                for (int k = 0; k < temp_arr.Length; k++)
+                                for (int k = 0; k < dataGridView1.SelectedCells.Count; k++)
                                 {
                                     // Each selected cell goes to its row-major slot inside the
                                     // bounding box. For a box of rows 2-3 and columns 1-2, the
                                     // cell at (3,1) lands at (3-2)*2 + (1-1) = 2. SelectedCells
-                                    // comes in no fixed order, so this reorders it. The array is
-                                    // filled completely only when the selection is a full
-                                    // rectangle.
+                                    // comes in no fixed order, so this reorders it. The slots of
+                                    // cells left out of the selection stay empty.
                                     index = (dataGridView1.SelectedCells[k].RowIndex - min_i) * (max_j - min_j + 1) + dataGridView1.SelectedCells[k].ColumnIndex - min_j;
-                                    temp_arr[index] = dataGridView1.SelectedCells[k].FormattedValue.ToString();
+                                    temp_arr[index] = Convert.ToString(dataGridView1.SelectedCells[k].FormattedValue);
                                 }
                                 for (int k = 0; k < temp_arr.Length; k++)
                                 {
@@ -437,7 +441,7 @@ namespace Handheld_Software_Tools
                             copy_str = "";
                             if (dataGridView1.SelectedCells.Count == 1)
                             {
-                                copy_str = dataGridView1.SelectedCells[0].EditedFormattedValue.ToString();
+                                copy_str = Convert.ToString(dataGridView1.SelectedCells[0].EditedFormattedValue);
                             }
                             else
                             {
@@ -453,12 +457,12 @@ namespace Handheld_Software_Tools
                                 temp[6] = max_j.ToString();
                                 temp[7] = "\t";
                                 copy_str = string.Concat(temp);
-                                temp_arr = new string[dataGridView1.SelectedCells.Count];
+                                temp_arr = new string[(max_i - min_i + 1) * (max_j - min_j + 1)];
                                 index = 0;
-                                for (int k = 0; k < temp_arr.Length; k++)
+                                for (int k = 0; k < dataGridView1.SelectedCells.Count; k++)
                                 {
                                     index = (dataGridView1.SelectedCells[k].RowIndex - min_i) * (max_j - min_j + 1) + dataGridView1.SelectedCells[k].ColumnIndex - min_j; 
-                                    temp_arr[index] = dataGridView1.SelectedCells[k].FormattedValue.ToString();
+                                    temp_arr[index] = Convert.ToString(dataGridView1.SelectedCells[k].FormattedValue);
                                 }
                                 for (int k = 0; k < temp_arr.Length; k++)
                                 {
@@ -478,19 +482,19 @@ namespace Handheld_Software_Tools
                             {
                                 copy_str = paste_content.GetData(DataFormats.Text).ToString();
                                 temp_str_arr = copy_str.Split('\t');
-                                // Fewer than four tab fields means plain text, such as a
-                                // single-cell copy or text from another program. Only the first
-                                // field goes into the current cell at rPosition/cPosition.
-                                if (temp_str_arr.Length < 4)
+                                // Text that is not a box (fewer than four tab fields, or four
+                                // fields that are not a box holding the values after them) is
+                                // plain text, such as a single-cell copy or text from another
+                                // program. Only the first field goes into the current cell at
+                                // rPosition/cPosition.
+                                if (temp_str_arr.Length < 4 || !int.TryParse(temp_str_arr[0].Trim(), out min_i) || !int.TryParse(temp_str_arr[1].Trim(), out min_j)
+                                    || !int.TryParse(temp_str_arr[2].Trim(), out max_i) || !int.TryParse(temp_str_arr[3].Trim(), out max_j)
+                                    || max_i < min_i || max_j < min_j || (max_i - min_i + 1) * (max_j - min_j + 1) != temp_str_arr.Length - 4)
                                 {
                                     dataGridView1.Rows[rPosition].Cells[cPosition].Value = temp_str_arr[0];
                                 }
                                 else
                                 {
-                                    min_i = Convert.ToInt32(temp_str_arr[0].Trim());
-                                    min_j = Convert.ToInt32(temp_str_arr[1].Trim());
-                                    max_i = Convert.ToInt32(temp_str_arr[2].Trim());
-                                    max_j = Convert.ToInt32(temp_str_arr[3].Trim());
                                     value_str_arr = new string[temp_str_arr.Length - 4];
                                     for (int k = 0; k < value_str_arr.Length; k++)
                                     {
@@ -545,15 +549,15 @@ namespace Handheld_Software_Tools
         private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             dataGridView1.ClearSelection();
-            // A click on the top-left corner header selects the whole grid. The bounds 59 and 4
-            // are RowsCount - 1 and ColumnCount - 1.
+            // A click on the top-left corner header selects the whole grid. The bounds are the
+            // last row and 4, ColumnCount - 1.
             if (e.RowIndex < 0 && e.ColumnIndex < 0)
             {
                 rPosition = 0;
                 cPosition = 0;
                 rStartCell = 0;
                 cStartCell = 0;
-                rEndCell = 59;
+                rEndCell = dataGridView1.RowCount - 1;
                 cEndCell = 4;
                 ChangeSelection();
             }
@@ -645,8 +649,8 @@ namespace Handheld_Software_Tools
                 {
                     cStartCell = e.ColumnIndex;
                 }
-                // A column header click selects every row of that column; 59 is RowsCount - 1.
-                rEndCell = 59;
+                // A column header click selects every row of that column.
+                rEndCell = dataGridView1.RowCount - 1;
                 cEndCell = Math.Max(e.ColumnIndex, 0);
                 if (shiftFlag)
                 {
@@ -656,7 +660,7 @@ namespace Handheld_Software_Tools
                 }
                 else
                 {
-                    for (int i = 0; i < RowsCount; i++)
+                    for (int i = 0; i < dataGridView1.RowCount; i++)
                     {
                         dataGridView1.Rows[i].Cells[e.ColumnIndex].Selected = true;
                     }
@@ -820,6 +824,9 @@ namespace Handheld_Software_Tools
                 DialogResult dialogResult = MessageBox.Show("Save changes?", "Information", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                 if (dialogResult == DialogResult.Yes)
                 {
+                    // OnWriteDataToFile acts on the active child only; closing the editor asks
+                    // each child in turn.
+                    this.Activate();
                     if (readFileName != null && readFileName.Length > 0)
                     {
                         // An empty name with saveAs false makes the save write back to
@@ -845,19 +852,25 @@ namespace Handheld_Software_Tools
                             e.Cancel = true;
                         }
                     }
+                    // A save that refused a cell or failed to write leaves editedFlag set: the
+                    // form stays open with the changes.
+                    if (editedFlag) e.Cancel = true;
                 }
                 else if (dialogResult == DialogResult.Cancel)
                 {
                     e.Cancel = true; 
                 }
             }
-            // From this point, OnUploadCableList ignores this editor even though it is still
-            // subscribed.
-            disposeFlag = true;
+            // Once the form closes, OnUploadCableList ignores this editor until it is disposed and
+            // unsubscribed.
+            disposeFlag = !e.Cancel;
         }
 
         private void CableEditorChild_Disposed(object sender, EventArgs e)
         {
+            MessageEvent.WriteCableToFileEvent.Instance().OnWriteCableToFile -= new MessageEvent.WriteCableToFileEvent.WriteCableToFileHandler(OnWriteDataToFile);
+            MessageEvent.EditCmdToCableChildEvent.Instance().OnEditCmdToCableChild -= new MessageEvent.EditCmdToCableChildEvent.EditCmdToCableChildHandler(OnEditText);
+            MessageEvent.UploadCbFileEvent.Instance().OnUploadCbFile -= new MessageEvent.UploadCbFileEvent.UploadCbFileHandler(OnUploadCableList);
             MessageEvent.ClosedToCableEditorEvent.Instance().SendMessage();
         }
 
@@ -895,7 +908,7 @@ namespace Handheld_Software_Tools
                             switch (j)
                             {
                                 case 1:
-                                    if (!Regex.IsMatch(dataGridView1.Rows[i].Cells[j].FormattedValue.ToString().Trim(), @"^\d+(\.\d+)?$") || CheckValue(dataGridView1.Rows[i].Cells[j].FormattedValue.ToString().Trim()))
+                                    if (!Regex.IsMatch(Convert.ToString(dataGridView1.Rows[i].Cells[j].FormattedValue).Trim(), @"^\d+(\.\d+)?$") || CheckValue(Convert.ToString(dataGridView1.Rows[i].Cells[j].FormattedValue).Trim()))
                                     {
                                         MessageBox.Show("Invalid parameter(s)!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         lblMessage.Text = "Please enter a valid value!";
@@ -909,7 +922,7 @@ namespace Handheld_Software_Tools
                                     }
                                     break;
                                 case 2:
-                                    if (!Regex.IsMatch(dataGridView1.Rows[i].Cells[j].FormattedValue.ToString().Trim(), @"^\d+(\.\d+)?$") || CheckValue(dataGridView1.Rows[i].Cells[j].FormattedValue.ToString().Trim()))
+                                    if (!Regex.IsMatch(Convert.ToString(dataGridView1.Rows[i].Cells[j].FormattedValue).Trim(), @"^\d+(\.\d+)?$") || CheckValue(Convert.ToString(dataGridView1.Rows[i].Cells[j].FormattedValue).Trim()))
                                     {
                                         MessageBox.Show("Invalid parameter(s)!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         lblMessage.Text = "Please enter a valid value!";
@@ -923,7 +936,7 @@ namespace Handheld_Software_Tools
                                     }
                                     break;
                                 case 3:
-                                    if (!Regex.IsMatch(dataGridView1.Rows[i].Cells[j].FormattedValue.ToString().Trim(), @"^(-?\d+)(\.\d+)?$") || CheckValue(dataGridView1.Rows[i].Cells[j].FormattedValue.ToString().Trim()))
+                                    if (!Regex.IsMatch(Convert.ToString(dataGridView1.Rows[i].Cells[j].FormattedValue).Trim(), @"^(-?\d+)(\.\d+)?$") || CheckValue(Convert.ToString(dataGridView1.Rows[i].Cells[j].FormattedValue).Trim()))
                                     {
                                         MessageBox.Show("Invalid parameter(s)!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         lblMessage.Text = "Please enter a valid value!";
