@@ -216,14 +216,18 @@ namespace Handheld_Software_Tools
                 if (content == null || !content.GetDataPresent(DataFormats.Text))
                     return;
                 string[] f = content.GetData(DataFormats.Text).ToString().Split('\t');
-                if (f.Length < 4)
+                // Text that is not a copied block (its first four fields the box of the values
+                // after them), such as text from another program, goes in as its first field.
+                int r0, c0, r1, c1;
+                if (f.Length < 4 || !int.TryParse(f[0], out r0) || !int.TryParse(f[1], out c0) || !int.TryParse(f[2], out r1) || !int.TryParse(f[3], out c1)
+                    || r1 < r0 || c1 < c0 || (r1 - r0 + 1) * (c1 - c0 + 1) != f.Length - 4)
                 {
                     dataGridView1.Rows[min_i].Cells[min_j].Value = f[0];
                 }
                 else
                 {
-                    int rows = Convert.ToInt32(f[2]) - Convert.ToInt32(f[0]) + 1;
-                    int cols = Convert.ToInt32(f[3]) - Convert.ToInt32(f[1]) + 1;
+                    int rows = r1 - r0 + 1;
+                    int cols = c1 - c0 + 1;
                     for (int i = 0; i < rows && min_i + i < dataGridView1.RowCount; i++)
                         for (int j = 0; j < cols && min_j + j < dataGridView1.ColumnCount; j++)
                             dataGridView1.Rows[min_i + i].Cells[min_j + j].Value = f[4 + i * cols + j];
@@ -270,13 +274,18 @@ namespace Handheld_Software_Tools
                 if (readFileName != null)
                 {
                     WriteDataToFile("", false);
+                    // A save that refused a cell or failed to write keeps the window open.
+                    e.Cancel = editedFlag;
                     return;
                 }
                 SaveFileDialog f = new SaveFileDialog();
                 f.Filter = char.ToUpper(noun[0]) + noun.Substring(1) + " files(*.lst)|*.lst";
                 f.AddExtension = true;
                 if (f.ShowDialog() == DialogResult.OK)
+                {
                     WriteDataToFile(f.FileName, true);
+                    e.Cancel = editedFlag;
+                }
                 else
                     e.Cancel = true;
             }

@@ -250,6 +250,19 @@ namespace HandheldSoftwareTools.Tests
                     seen = Dialogs.Click(1, "OK");
                     Bench.Item(e, "fileToolStripMenuItem", "saveToolStripMenuItem").PerformClick();
                     Assert.StartsWith(c[6], File.ReadAllText(path).Replace("\r", ""));
+
+                    // Text with tabs from another program pastes as its first field; a close whose
+                    // save refuses a cell keeps the list open.
+                    Clipboard.SetDataObject("Yagi\t3\t12dBi\troof\tx");
+                    Click(g, 4, 0);
+                    Bench.Item(e, "editToolStripMenuItem", "pasteToolStripMenuItem").PerformClick();
+                    Assert.Equal("Yagi", g[0, 4].Value);
+                    Fill(g, 1, "B", c[5]);
+                    seen = Dialogs.Answer(2, d => Dialogs.Controls(d).OfType<Button>().First(b => b.Text == "Yes" || b.Text == "OK").PerformClick());
+                    Bench.Item(e, "fileToolStripMenuItem", "closeToolStripMenuItem").PerformClick();
+                    Assert.Equal(new[] { "Information: Save changes?", "Error!: Invalid parameter(s)!" }, seen);
+                    Assert.NotNull(e.ActiveMdiChild);
+                    Dialogs.Click(1, "No");
                     e.Close();
                 }
             }
