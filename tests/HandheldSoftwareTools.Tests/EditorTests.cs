@@ -127,26 +127,12 @@ namespace HandheldSoftwareTools.Tests
                 Assert.Equal(new[] { "Congratulation!: Cable list transferred!" }, seen);
                 Assert.Contains("SendFILE 3,114, CABLCUST", instrument.Log);
                 Assert.Equal("cables                   Velo  Loss \r\nRG-58                    0.660 0.200\r\nLMR-400                  0.850 0.050\r\n", Encoding.ASCII.GetString(instrument.Store["CABLCUST"]));
-                ce.Close();
-            }
-            instrument.Stop();
-        }
 
-        [Fact]
-        public void CableListUploadsAfterACancelledClose()
-        {
-            Instrument instrument = Bench.Start();
-            using (Mainform f = new Mainform(""))
-            {
-                f.Show();
-                Bench.Item(f, "toolsToolStripMenuItem", "cableEditorToolStripMenuItem").PerformClick();
-                CableEditor ce = Application.OpenForms.OfType<CableEditor>().Single();
-                Bench.Item(ce, "fileToolStripMenuItem", "newToolStripMenuItem").PerformClick();
-                DataGridView g = Grid(ce);
-                Fill(g, 0, "RG-58", "0.66", "0.2", "100");
+                // A list whose close was cancelled at its question still uploads.
+                Fill(Grid(ce), 0, "RG-6");
                 Dialogs.Click(1, "Cancel");
                 Bench.Item(ce, "fileToolStripMenuItem", "closeToolStripMenuItem").PerformClick();
-                var seen = Dialogs.Click(1, "OK");
+                seen = Dialogs.Click(1, "OK");
                 Bench.Item(ce, "fileToolStripMenuItem", "uploadToolStripMenuItem").PerformClick();
                 Assert.Equal(new[] { "Congratulation!: Cable list transferred!" }, seen);
                 Dialogs.Click(1, "No");
