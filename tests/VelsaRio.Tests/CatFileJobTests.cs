@@ -11,8 +11,8 @@ using static VelsaRio.Tests.FileViewTests;
 namespace VelsaRio.Tests
 {
     /// <summary>
-    /// [V8]: a live CAT window saves a state that opens in a file view, copies, prints and reports
-    /// its picture. [V12]: it imports a state; a file view's keypad leaves the live keys off.
+    /// A live CAT window saves a state that opens in a file view, copies, prints and reports
+    /// its picture. It imports a state; a file view's keypad leaves the live keys off.
     /// </summary>
     public class CatFileJobTests
     {

@@ -12,7 +12,7 @@ using static VelsaRio.Tests.Bench;
 namespace VelsaRio.Tests
 {
     /// <summary>
-    /// [V3]: files saved from a live window open in a file view (HYMonitor with handle 0), are saved
+    /// Files saved from a live window open in a file view (HYMonitor with handle 0), are saved
     /// again, printed, copied, reported; the keypad and the mouse act on the file view.
     /// </summary>
     public class FileViewTests

@@ -8,9 +8,9 @@ using static VelsaRio.Tests.Bench;
 namespace VelsaRio.Tests
 {
     /// <summary>
-    /// [V10]: the spectrum view draws the peak table and the limit's flat and margin lines its
+    /// The spectrum view draws the peak table and the limit's flat and margin lines its
     /// panels switch on; an HY limit file opens in its editor; a first-family file view disables
-    /// the keypad's keys; [V12] the panels follow the window in front.
+    /// the keypad's keys; the panels follow the window in front.
     /// </summary>
     public class SpectrumViewJobTests
     {
