@@ -222,9 +222,9 @@ namespace VelsaRio
             }
             else if (x > zoomX + 2 && Point(x) - Point(zoomX) >= 2)
             {
-                int a = Point(zoomX);
+                int start = Point(zoomX);
                 last = Point(x);
-                first = a;
+                first = start;
             }
         }
 

@@ -16,11 +16,11 @@ namespace VelsaRio
         protected override void UpdateEditText()
         {
             TextBox box = Controls.OfType<TextBox>().First();
-            string text = Text;
+            string oldText = Text;
             int start = box.SelectionStart, length = box.SelectionLength;
             base.UpdateEditText();
             ChangingText = false;
-            if (Text == text)
+            if (Text == oldText)
                 box.Select(start, length);
         }
     }
