@@ -94,8 +94,8 @@ namespace VelsaRio
         {
             int i=0;
             FileHead head;
-            ArrayList lists1 = new ArrayList();   //store folders
-            ArrayList lists2 = new ArrayList();   //store files.
+            ArrayList folders = new ArrayList();   //store folders
+            ArrayList files = new ArrayList();   //store files.
             switch (fop.COMBOBOX3.SelectedIndex)  //refreshs fih based on the index...
             {
                 case 0: fop.HEADER.Sort(new TimeCompare());
@@ -117,19 +117,19 @@ namespace VelsaRio
                 head = (FileHead)fop.HEADER[i];
                 if (head.TYPE.Equals("FOLDER"))
                 {
-                    lists1.Add(head);
+                    folders.Add(head);
                 }
                 else 
                 {
-                    lists2.Add(head);
+                    files.Add(head);
                 }
             }
             // Rebuilds the list with folders first. Both groups keep the order from the sort
             // above; for example, sorted [a.txt, Docs(FOLDER), c.txt] becomes [Docs, a.txt,
             // c.txt].
             fop.HEADER.Clear();
-            for (i = 0; i < lists1.Count; i++) fop.HEADER.Add(lists1[i]);
-            for (i = 0; i < lists2.Count; i++) fop.HEADER.Add(lists2[i]);
+            for (i = 0; i < folders.Count; i++) fop.HEADER.Add(folders[i]);
+            for (i = 0; i < files.Count; i++) fop.HEADER.Add(files[i]);
             // The reversal comes after folders are grouped first, so with the second order folders
             // end up last and each group is reversed. For example, [F1, F2, a, b] becomes [b, a,
             // F2, F1].
