@@ -265,20 +265,20 @@ namespace VelsaRio
          {
              string strGps = "";
 
-             double int1, int2, int3;
+             double degrees, minutes, seconds;
              // Splits a value such as 120.3045 into 120, 30 and (0.0045 * 6000) = 27, giving
              // "120.30.27E"; the rounding keeps 120.30 from coming out as 120.29.59.
-             int1 = Math.Floor(sysinfor.gpslongitude);
-             int2 = Math.Floor(Math.Round((sysinfor.gpslongitude - int1) * 100, 6));
-             int3 = Math.Round((sysinfor.gpslongitude - int1 - int2 / 100) * 6000, 6);
+             degrees = Math.Floor(sysinfor.gpslongitude);
+             minutes = Math.Floor(Math.Round((sysinfor.gpslongitude - degrees) * 100, 6));
+             seconds = Math.Round((sysinfor.gpslongitude - degrees - minutes / 100) * 6000, 6);
              // 0x45 is ASCII 'E'; any other byte is shown as west.
-             strGps = int1 + "." + int2 + "." + (int)int3 + ((sysinfor.gpsew == 0x45 ? "E" : "W"));
+             strGps = degrees + "." + minutes + "." + (int)seconds + ((sysinfor.gpsew == 0x45 ? "E" : "W"));
 
-             int1 = Math.Floor(sysinfor.gpslatitude);
-             int2 = Math.Floor(Math.Round((sysinfor.gpslatitude - int1) * 100, 6));
-             int3 = Math.Round((sysinfor.gpslatitude - int1 - int2 / 100) * 6000, 6);
+             degrees = Math.Floor(sysinfor.gpslatitude);
+             minutes = Math.Floor(Math.Round((sysinfor.gpslatitude - degrees) * 100, 6));
+             seconds = Math.Round((sysinfor.gpslatitude - degrees - minutes / 100) * 6000, 6);
              // 0x4e is ASCII 'N'; any other byte is shown as south.
-             strGps = strGps + "," + int1 + "." + int2 + "." + (int)int3 + ((sysinfor.gpsns == 0x4e ? "N" : "S"));
+             strGps = strGps + "," + degrees + "." + minutes + "." + (int)seconds + ((sysinfor.gpsns == 0x4e ? "N" : "S"));
              strGps = strGps + "," + sysinfor.gpsmsl + "m";
 
              return strGps;
