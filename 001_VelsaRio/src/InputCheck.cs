@@ -31,19 +31,19 @@ namespace VelsaRio
         {
             double unit = 1;
             int index = 0;
-            string[] strArray = new string[] { "G", "GHZ", "M", "MHZ", "K", "KHZ", "HZ" };
+            string[] suffixes = new string[] { "G", "GHZ", "M", "MHZ", "K", "KHZ", "HZ" };
             string number = strvalue.ToUpper();
             // Order matters: "HZ" must stay last, or "MHZ" would match it first and leave "M" in
             // the number.
-            for (index = 0; index < strArray.Length; index++)
+            for (index = 0; index < suffixes.Length; index++)
             {
-                if (number.EndsWith(strArray[index]))
+                if (number.EndsWith(suffixes[index]))
                 {
                     break;
                 }
             }
 
-            if (index < strArray.Length)
+            if (index < suffixes.Length)
             {
                 if (index < 2)
                 {
@@ -58,7 +58,7 @@ namespace VelsaRio
                     unit = 1e3;
                 }
                 // Replace removes every occurrence of the suffix text, not only the trailing one.
-                number = number.Replace(strArray[index], "");
+                number = number.Replace(suffixes[index], "");
             }
 
             // On invalid input, frequency keeps its old value, and its text is returned to restore
@@ -148,20 +148,20 @@ namespace VelsaRio
         public static object GetMultilanguageInfor(string name)
         {
             RegistryKey myKey;
-            object obj;
+            object value;
             myKey = Registry.CurrentUser.OpenSubKey("Control Panel\\International");
             // No such key off Windows: the only name asked for is sDecimal.
-            obj = myKey == null ? System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator : myKey.GetValue(name);
+            value = myKey == null ? System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator : myKey.GetValue(name);
             if (myKey != null) myKey.Close();
-            return obj;
+            return value;
         }
 
         public static bool IsMatch(string value)
         {
-            string multilanguageInfor = GetMultilanguageInfor("sDecimal").ToString();
+            string decimalSeparator = GetMultilanguageInfor("sDecimal").ToString();
             // The user's decimal separator is escaped into the pattern. It accepts forms like "5",
             // ".5", "5." and "-1e3", and rejects an empty string.
-            string pattern = "^(-?)([0-9]*\\" + multilanguageInfor + "?[0-9]+|[0-9]+\\" + multilanguageInfor + "?[0-9]*)([eE][+-]?[0-9]+)?$";
+            string pattern = "^(-?)([0-9]*\\" + decimalSeparator + "?[0-9]+|[0-9]+\\" + decimalSeparator + "?[0-9]*)([eE][+-]?[0-9]+)?$";
             return System.Text.RegularExpressions.Regex.IsMatch(value, pattern);
         }
     }
