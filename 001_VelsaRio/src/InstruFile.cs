@@ -61,7 +61,6 @@ namespace VelsaRio
         /// </summary>
         public static string ReadXmlLine(string path, string node)
         {
-            string l_string;
             try
             {
                 XPathDocument xpdDoc = LoadDocument(path);
@@ -69,8 +68,7 @@ namespace VelsaRio
                 XPathNodeIterator xni = xpnNav.Select(node);
                 IEnumerator enumerator = xni.GetEnumerator();
                 enumerator.MoveNext();
-                l_string = (string)enumerator.Current.ToString().Clone();
-                return l_string;
+                return (string)enumerator.Current.ToString().Clone();
             }
             catch (Exception e)
             {
