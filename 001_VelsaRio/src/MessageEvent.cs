@@ -989,15 +989,14 @@ namespace VelsaRio
         }
 
         /// <summary>
-        /// The delegate type here is nested in FileEditEvent. It is a different type from
-        /// PresetEvent.PresetHandler even though the name is the same.
+        /// The delegate type here is nested in FileEditEvent.
         /// </summary>
         public class FileEditEvent
         {
             public static FileEditEvent fede = null;
-            public delegate void PresetHandler(object sender);
+            public delegate void FileEditHandler(object sender);
 
-            public event PresetHandler OnFileEdit;
+            public event FileEditHandler OnFileEdit;
 
 
             public static FileEditEvent Instance()
