@@ -44,7 +44,7 @@ namespace VelsaRio
         public override void Initial(InstrumentMonitor imfrm, Int16 type)
         {
             HYMonitor k = (HYMonitor)imfrm;
-            foreach (ToolStripItem i in new ToolStripItem[] { k.toolStripButton1, k.toolStripButton2, k.toolStripButton3, k.toolStripButton4,
+            foreach (ToolStripItem item in new ToolStripItem[] { k.toolStripButton1, k.toolStripButton2, k.toolStripButton3, k.toolStripButton4,
                 k.toolStripButton5, k.toolStripButton9, k.toolStripButton10, k.toolStripButton11, k.toolStripButton12, k.toolStripButton13,
                 k.toolStripButton14, k.toolStripButton16, k.toolStripButton17, k.toolStripButton18, k.toolStripButton19, k.tsbModePreset,
                 k.freqSpanToolStripMenuItem, k.amplitudeToolStripMenuItem, k.viewTraceToolStripMenuItem, k.modeToolStripMenuItem,
@@ -53,7 +53,7 @@ namespace VelsaRio
                 k.qSaveToolStripMenuItem, k.toolStripSeparator1, k.toolStripSeparator2, k.tsbSpectrogram, k.tsbPlay, k.tsbtomonitor, k.tsbAddNote,
                 k.tsbStartLog, k.tsbStopLog, k.toolStripReport, k.copyTracesToolStripMenuItem, k.pasteTracesToolStripMenuItem,
                 k.captureTraceForAnalysisToolStripMenuItem })
-                i.Visible = false;
+                item.Visible = false;
         }
 
         public override string GetSysCmd(int n)
