@@ -85,8 +85,8 @@ namespace VelsaRio
             sm.WriteByte(hy_sapara.SweepTimeMode);
             sm.Write(BitConverter.GetBytes(hy_sapara.SwpSingleMode), 0, 4);
             sm.Write(BitConverter.GetBytes(hy_sapara.SwpSpeedMode), 0, 4);
-            // Cast to float so the value fills exactly the 4-byte slot.
-            sm.Write(BitConverter.GetBytes((float)hy_sapara.SweepTimeValue), 0, 4);
+            // SweepTimeValue is a float, so the value fills exactly the 4-byte slot.
+            sm.Write(BitConverter.GetBytes(hy_sapara.SweepTimeValue), 0, 4);
             sm.Write(BitConverter.GetBytes(hy_sapara.SwpSweepFlag), 0, 4);
             sm.Write(BitConverter.GetBytes(hy_sapara.AvgType), 0, 4);
             sm.Write(BitConverter.GetBytes(hy_sapara.InputZ), 0, 4);
@@ -297,7 +297,7 @@ namespace VelsaRio
                 sm = File.Create(path);
                 sm.Write(preBuffer, 0, preBuffer.Length);
                 // Limitn selects which Limit entry is saved and must be a valid index.
-                SaveLimit(sm, (int)hy_sapara.Limitn);
+                SaveLimit(sm, hy_sapara.Limitn);
             }
             catch (Exception e)
             {
