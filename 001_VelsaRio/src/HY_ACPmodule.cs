@@ -239,8 +239,8 @@ namespace VelsaRio
             if (null == sm) return;
 
             short i = 0;
-            // The point loop reads point[0..j-1], so point must hold at least pointNumber entries.
-            short j = hy_sapara.Limit[n].pointNumber;
+            // The point loop reads point[0..count-1], so point must hold at least pointNumber entries.
+            short count = hy_sapara.Limit[n].pointNumber;
             sm.Write(BitConverter.GetBytes(0), 0, 4);  
             sm.Write(BitConverter.GetBytes(hy_sapara.LimitXAxisUnit), 0, 4);
             sm.Write(BitConverter.GetBytes(hy_sapara.LimitFixRef), 0, 4);
@@ -254,10 +254,10 @@ namespace VelsaRio
             sm.Write(BitConverter.GetBytes((UInt16)0), 0, 2);
             sm.Write(BitConverter.GetBytes(hy_sapara.Limit[n].limitEn), 0, 4);
             sm.Write(BitConverter.GetBytes(hy_sapara.Limit[n].limitTypeMode), 0, 4);
-            // The stored count and the loop bound both use j, so the count always equals the
+            // The stored count and the loop bound both use count, so the count always equals the
             // number of point pairs written.
-            sm.Write(BitConverter.GetBytes(j), 0, 2);
-            while (i < j)
+            sm.Write(BitConverter.GetBytes(count), 0, 2);
+            while (i < count)
             {
                 sm.Write(BitConverter.GetBytes(hy_sapara.Limit[n].point[i].freq), 0, 8);
                 sm.Write(BitConverter.GetBytes(hy_sapara.Limit[n].point[i].amp), 0, 8);
