@@ -25,7 +25,7 @@ namespace VelsaRio
                 int j = 0;
                 int Site = 34;
                 int Count = 0;
-                int m = 0;
+                int extra = 0;
                 double ValueX = 0;
                 double ValueY = 0;
                 // Every field below is taken from the buffer by absolute offset.
@@ -153,7 +153,7 @@ namespace VelsaRio
                 hy_Sempara.DisplayLineEn = hydata1[Counter(ref Site, 1)];
                 hy_Sempara.DispLineValue = BitConverter.ToDouble(hydata1, Counter(ref Site, 1));
                 Site += 8;
-                m = 0;
+                extra = 0;
                 // Six marker records. Each is 64 bytes, or 68 from version 4 on, where 4 extra
                 // bytes come before the point fields. Six markers span 384 or 408 bytes.
                 for (i = 0; i < 6; i++)
@@ -165,16 +165,16 @@ namespace VelsaRio
                     hy_Sempara.Mark[i].FuncModeFlag = BitConverter.ToInt32(hydata1, Site + 16);
                     hy_Sempara.Mark[i].ReadOut = BitConverter.ToInt32(hydata1, Site + 20);
                     hy_Sempara.Mark[i].contPkEn = BitConverter.ToInt32(hydata1, Site + 24);
-                    // m is reset only before the loop, so for newer files it stays 4 for every
+                    // extra is reset only before the loop, so for newer files it stays 4 for every
                     // marker.
-                    if (sysinfor.fileversion > 3) { m = 4; }
-                    hy_Sempara.Mark[i].MkPtX = BitConverter.ToInt16(hydata1, Site + 28 + m);
-                    hy_Sempara.Mark[i].MkPtDelX = BitConverter.ToInt16(hydata1, Site + 30 + m);
-                    hy_Sempara.Mark[i].MkValX = BitConverter.ToDouble(hydata1, Site + 32 + m);
-                    hy_Sempara.Mark[i].MkValY = BitConverter.ToDouble(hydata1, Site + 40 + m);
-                    hy_Sempara.Mark[i].MkValDelX = BitConverter.ToDouble(hydata1, Site + 48 + m);
-                    hy_Sempara.Mark[i].MkValDelY = BitConverter.ToDouble(hydata1, Site + 56 + m);
-                    Site = Site + 64 + m;
+                    if (sysinfor.fileversion > 3) { extra = 4; }
+                    hy_Sempara.Mark[i].MkPtX = BitConverter.ToInt16(hydata1, Site + 28 + extra);
+                    hy_Sempara.Mark[i].MkPtDelX = BitConverter.ToInt16(hydata1, Site + 30 + extra);
+                    hy_Sempara.Mark[i].MkValX = BitConverter.ToDouble(hydata1, Site + 32 + extra);
+                    hy_Sempara.Mark[i].MkValY = BitConverter.ToDouble(hydata1, Site + 40 + extra);
+                    hy_Sempara.Mark[i].MkValDelX = BitConverter.ToDouble(hydata1, Site + 48 + extra);
+                    hy_Sempara.Mark[i].MkValDelY = BitConverter.ToDouble(hydata1, Site + 56 + extra);
+                    Site = Site + 64 + extra;
                 }
                 hy_Sempara.DemodType = BitConverter.ToInt32(hydata1, Site);
                 hy_Sempara.DemodDelayTimeVal = BitConverter.ToDouble(hydata1, Counter(ref Site, 4));
@@ -184,7 +184,7 @@ namespace VelsaRio
                 hy_Sempara.PeakExValue = BitConverter.ToSingle(hydata1, Counter(ref Site, 4));
                 hy_Sempara.PeakType = BitConverter.ToInt32(hydata1, Counter(ref Site, 4));
                 Site += 4;
-                m = 0;
+                extra = 0;
                 // Four trace-setting records of 24 bytes, or 30 from version 4 on, giving 96 or
                 // 120 bytes in all. The 32-bit AvgEn sits at the unaligned offset 10.
                 for (i = 0; i < 4; i++)
@@ -196,8 +196,8 @@ namespace VelsaRio
                     hy_Sempara.AvgDuraValue[i] = BitConverter.ToSingle(hydata1, Site + 14);
                     hy_Sempara.AvgDuraEn[i] = BitConverter.ToInt32(hydata1, Site + 18);
                     hy_Sempara.AvgValueD[i] = BitConverter.ToInt16(hydata1, Site + 22);
-                    if (sysinfor.fileversion > 3) { m = 6; }
-                    Site += (24 + m);
+                    if (sysinfor.fileversion > 3) { extra = 6; }
+                    Site += (24 + extra);
                 }
                 hy_Sempara.TraceMathA = BitConverter.ToInt32(hydata1, Site);
                 hy_Sempara.TraceMathB = BitConverter.ToInt32(hydata1, Counter(ref Site, 4));
