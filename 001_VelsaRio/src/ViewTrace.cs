@@ -13,17 +13,16 @@ namespace VelsaRio
         /// </summary>
         private short initflag = 0;
         /// <summary>
-        /// Set to 1 by a mouse-wheel turn on the matching combo. flag is for cobSelectTrace, and
-        /// flag1 to flag5 are for cboVariA, cboVariB, cboVariC, cboMathType and cboMathBy. While a
+        /// Set to 1 by a mouse-wheel turn on the combo each one is named after. While a
         /// flag is set, that combo's SelectedIndexChanged sends nothing, and timer1_Tick sends the
         /// final selection once.
         /// </summary>
-        private short flag = 0;
-        private short flag1 = 0;
-        private short flag2 = 0;
-        private short flag3 = 0;
-        private short flag4 = 0;
-        private short flag5 = 0;
+        private short traceWheelFlag = 0;
+        private short variAWheelFlag = 0;
+        private short variBWheelFlag = 0;
+        private short variCWheelFlag = 0;
+        private short mathTypeWheelFlag = 0;
+        private short mathByWheelFlag = 0;
         /// <summary>
         /// 1 only while tracemath sends the OFF command; Init skips its refresh during that time.
         /// </summary>
@@ -54,32 +53,32 @@ namespace VelsaRio
         }
         private void cboMathBy_MouseWheel(object sender, MouseEventArgs e)
         {
-            flag5 = 1;
+            mathByWheelFlag = 1;
         }
 
         private void cboMathType_MouseWheel(object sender, MouseEventArgs e)
         {
-            flag4 = 1;
+            mathTypeWheelFlag = 1;
         }
 
         private void cboVariC_MouseWheel(object sender, MouseEventArgs e)
         {
-            flag3 = 1;
+            variCWheelFlag = 1;
         }
 
         void cboVariB_MouseWheel(object sender, MouseEventArgs e)
         {
-            flag2 = 1;
+            variBWheelFlag = 1;
         }
 
         void cboVariA_MouseWheel(object sender, MouseEventArgs e)
         {
-            flag1 = 1;
+            variAWheelFlag = 1;
         }
 
         private void cobSelectTrace_MouseWheel(object sender, MouseEventArgs e)
         {
-            flag = 1;
+            traceWheelFlag = 1;
         }
 
         protected override void OnClosed(EventArgs e)
@@ -163,12 +162,12 @@ namespace VelsaRio
             initflag = 1;
             // Clears the wheel flags so the next tick does not resend values just loaded from
             // Para.
-            flag = 0;
-            flag1 = 0;
-            flag2 = 0;
-            flag3 = 0;
-            flag4 = 0;
-            flag5 = 0;
+            traceWheelFlag = 0;
+            variAWheelFlag = 0;
+            variBWheelFlag = 0;
+            variCWheelFlag = 0;
+            mathTypeWheelFlag = 0;
+            mathByWheelFlag = 0;
            
         }
         protected override void ParaUpdate(Parameters pm)
@@ -178,7 +177,7 @@ namespace VelsaRio
 
         private void cobSelectTrace_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (initflag == 0 || flag==1) return;
+            if (initflag == 0 || traceWheelFlag==1) return;
             // Suppresses the sends from the radio buttons' CheckedChanged so that only the one
             // Execute below sends.
             initflag = 0;
@@ -267,7 +266,7 @@ namespace VelsaRio
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            if (flag == 1)
+            if (traceWheelFlag == 1)
             {
                 initflag = 0;
                 int cur = cobSelectTrace.SelectedIndex;
@@ -281,12 +280,12 @@ namespace VelsaRio
                 Execute();
                 
             }
-            if (flag1 == 1 || flag2 == 1 || flag3 == 1 || flag4 == 1)
+            if (variAWheelFlag == 1 || variBWheelFlag == 1 || variCWheelFlag == 1 || mathTypeWheelFlag == 1)
             {  
                 tracemath();
                 
             }
-            if (flag5 == 1)
+            if (mathByWheelFlag == 1)
             {
                 if (cboMathBy.SelectedIndex == 0)
                 {
@@ -298,18 +297,18 @@ namespace VelsaRio
                 }
             }
             // All flags are cleared on every tick, whether or not anything was sent.
-            flag = 0;
-            flag1 = 0;
-            flag2 = 0;
-            flag3 = 0;
-            flag4 = 0;
-            flag5 = 0;
+            traceWheelFlag = 0;
+            variAWheelFlag = 0;
+            variBWheelFlag = 0;
+            variCWheelFlag = 0;
+            mathTypeWheelFlag = 0;
+            mathByWheelFlag = 0;
         }
 
         private void cboVariA_SelectedIndexChanged(object sender, EventArgs e)
         {
            
-            if (initflag == 1 && flag1 == 0)
+            if (initflag == 1 && variAWheelFlag == 0)
             {
                 tracemath();
             }
@@ -317,7 +316,7 @@ namespace VelsaRio
 
         private void cboVariB_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (initflag == 1 && flag2 == 0)
+            if (initflag == 1 && variBWheelFlag == 0)
             {
                 tracemath();
             }
@@ -325,7 +324,7 @@ namespace VelsaRio
 
         private void cboVariC_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (initflag == 1 && flag3 == 0)
+            if (initflag == 1 && variCWheelFlag == 0)
             {
                 tracemath();
             }
@@ -333,7 +332,7 @@ namespace VelsaRio
 
         private void cboMathType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (initflag == 1 && flag4 == 0)
+            if (initflag == 1 && mathTypeWheelFlag == 0)
             {
                 tracemath();
             }
@@ -341,7 +340,7 @@ namespace VelsaRio
 
         private void cboMathBy_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (initflag == 1 && flag5 == 0)
+            if (initflag == 1 && mathByWheelFlag == 0)
             {
                 if (cboMathBy.SelectedIndex == 0)
                 {
