@@ -38,8 +38,8 @@ namespace VelsaRio
 		/// Set when a type combo is scrolled with the mouse wheel. Each wheel step then skips the
 		/// immediate send, and timer1_Tick sends only the final selection.
 		/// </summary>
-		private short flag1 = 0;
-		private short flag2 = 0;
+		private short limit1TypeWheelFlag = 0;
+		private short limit2TypeWheelFlag = 0;
 		private static HY_CAT_limit hycatlimitfrm = null;
 		private TabPage tabPage2;
 		private Button btnLimit2Delete;
@@ -82,13 +82,13 @@ namespace VelsaRio
 
 		private void cboLimit1Type_MouseWheel(object sender, MouseEventArgs e)
 		{
-			flag1 = 1;
+			limit1TypeWheelFlag = 1;
 		}
 
 
 		private void cboLimit2Type_MouseWheel(object sender, MouseEventArgs e)
 		{
-			flag2 = 1;
+			limit2TypeWheelFlag = 1;
 		}
 
 		protected override void OnClosed(EventArgs e)
@@ -162,8 +162,8 @@ namespace VelsaRio
 			// The flags are cleared here so that Apply does not resend the values just loaded.
 			line1flag = 0;
 			line2flag = 0;
-			flag1 = 0;
-			flag2 = 0;
+			limit1TypeWheelFlag = 0;
+			limit2TypeWheelFlag = 0;
 		}
 		#endregion
 
@@ -173,7 +173,7 @@ namespace VelsaRio
 		/// </summary>
 		protected override void ParaUpdate(Parameters pm)
 		{
-			if (line1flag + line2flag + flag1 + flag2 > 0)
+			if (line1flag + line2flag + limit1TypeWheelFlag + limit2TypeWheelFlag > 0)
 				return;
 			mypara = (HY_CATPara)pm;
 			this.Init(mypara);
@@ -246,7 +246,7 @@ namespace VelsaRio
 		{
 			// Skips sending while a wheel scroll is pending, because the timer sends the settled
 			// value instead. Index 0 is the upper type and anything else is the lower type.
-			if (initflag == 1 && flag1 == 0)
+			if (initflag == 1 && limit1TypeWheelFlag == 0)
 			{
 				if (cboLimit1Type.SelectedIndex == 0)
 					SettingEvent.Instance().SendMessage(Convert.ToString(Mainfrm.Commands[(int)CommandName.HY_CAT_LIMiT1TYPEDATA])+"UPPer");
@@ -298,7 +298,7 @@ namespace VelsaRio
 
 		private void cboLimit2Type_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			if (initflag == 1 && flag2 == 0)
+			if (initflag == 1 && limit2TypeWheelFlag == 0)
 			{
 				if (cboLimit2Type.SelectedIndex == 0)
 					SettingEvent.Instance().SendMessage(Convert.ToString(Mainfrm.Commands[(int)CommandName.HY_CAT_LIMiT2TYPEDATA])+"UPPer");
@@ -319,22 +319,22 @@ namespace VelsaRio
 		/// </summary>
 		private void timer1_Tick(object sender, EventArgs e)
 		{
-			if (flag1 == 1)
+			if (limit1TypeWheelFlag == 1)
 			{
 				if (cboLimit1Type.SelectedIndex == 0)
 					SettingEvent.Instance().SendMessage(Convert.ToString(Mainfrm.Commands[(int)CommandName.HY_CAT_LIMiT1TYPEDATA])+"UPPer");
 				else
 					SettingEvent.Instance().SendMessage(Convert.ToString(Mainfrm.Commands[(int)CommandName.HY_CAT_LIMiT1TYPEDATA])+"LOWer");
 			}
-			if (flag2 == 1)
+			if (limit2TypeWheelFlag == 1)
 			{
 				if (cboLimit2Type.SelectedIndex == 0)
 					SettingEvent.Instance().SendMessage(Convert.ToString(Mainfrm.Commands[(int)CommandName.HY_CAT_LIMiT2TYPEDATA])+"UPPer");
 				else
 					SettingEvent.Instance().SendMessage(Convert.ToString(Mainfrm.Commands[(int)CommandName.HY_CAT_LIMiT2TYPEDATA])+"LOWer");				
 			}
-			flag1 = 0;
-			flag2 = 0;
+			limit1TypeWheelFlag = 0;
+			limit2TypeWheelFlag = 0;
 		}
 		#endregion
 

@@ -65,8 +65,8 @@ namespace VelsaRio
 		short line2flag;
 		short line1txtflag;
 		short line2txtflag;
-		short flag1 = 0;
-		short flag2 = 0;
+		short limit1TypeWheelFlag = 0;
+		short limit2TypeWheelFlag = 0;
 		short L1statthre = 0;
 		short L2statthre = 0;
 		protected override void Dispose(bool disposing)
@@ -612,11 +612,11 @@ namespace VelsaRio
 		/// </summary>
 		private void cboLimit1Type_MouseWheel(object sender, MouseEventArgs e)
 		{
-			flag1 = 1;
+			limit1TypeWheelFlag = 1;
 		}
 		private void cboLimit2Type_MouseWheel(object sender, MouseEventArgs e)
 		{
-			flag2 = 1;
+			limit2TypeWheelFlag = 1;
 		}
 		protected override void OnClosed(EventArgs e)
 		{
@@ -848,10 +848,10 @@ namespace VelsaRio
 
 		private void cboLimit1Type_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			// Changes made with the mouse wheel set flag1 and are held back here. timer1_Tick then
+			// Changes made with the mouse wheel set limit1TypeWheelFlag and are held back here. timer1_Tick then
 			// sends one type command for the final selection, so scrolling through the list does
 			// not send a command for each step.
-			if (initflag == 1 && flag1 == 0)
+			if (initflag == 1 && limit1TypeWheelFlag == 0)
 			{
 				if (cboLimit1Type.SelectedIndex == 0)
 					MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[47].ToString() + "UPPer");
@@ -929,7 +929,7 @@ namespace VelsaRio
 
 		private void cboLimit2Type_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			if (initflag == 1 && flag2 == 0)
+			if (initflag == 1 && limit2TypeWheelFlag == 0)
 			{
 				if (cboLimit2Type.SelectedIndex == 0)
 					MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[48].ToString() + "UPPer");
@@ -1131,22 +1131,22 @@ namespace VelsaRio
 		/// </summary>
 		private void timer1_Tick(object sender, EventArgs e)
 		{
-			if (flag1 == 1)
+			if (limit1TypeWheelFlag == 1)
 			{
 				if (cboLimit1Type.SelectedIndex == 0)
 					MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[47].ToString() + "UPPer");
 				else
 					MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[47].ToString() + "LOWer");
 			}
-			if (flag2 == 1)
+			if (limit2TypeWheelFlag == 1)
 			{
 				if (cboLimit2Type.SelectedIndex == 0)
 					MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[48].ToString() + "UPPer");
 				else
 					MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[48].ToString() + "LOWer");
 			}
-			flag1 = 0;
-			flag2 = 0;
+			limit1TypeWheelFlag = 0;
+			limit2TypeWheelFlag = 0;
 		}
 
 		private void chkL1StatThre_CheckedChanged(object sender, EventArgs e)
