@@ -11,7 +11,7 @@ namespace VelsaRio
     {
         HY_CATPara mypara;
         short initflag = 0;
-        short flag1 = 0;
+        short traceMathWheelFlag = 0;
         short avgnumflag = 0;
 
         private Button btnOK;
@@ -55,7 +55,7 @@ namespace VelsaRio
         /// </summary>
         void cboTraceMath_MouseWheel(object sender, MouseEventArgs e)
         {
-            flag1 = 1;
+            traceMathWheelFlag = 1;
         }
         protected override void OnClosed(EventArgs e)
         {
@@ -123,12 +123,12 @@ namespace VelsaRio
             }
             // Clearing both flags here keeps values just loaded from the parameters from being
             // sent back.
-            flag1 = 0;
+            traceMathWheelFlag = 0;
             avgnumflag = 0;
         }
         protected override void ParaUpdate(Parameters pm)
         {
-            if (avgnumflag == 1 || flag1 == 1)
+            if (avgnumflag == 1 || traceMathWheelFlag == 1)
                 return;
             mypara = (HY_CATPara)pm;
             Init(mypara);
@@ -173,9 +173,9 @@ namespace VelsaRio
         {
             if (initflag == 1)
             {
-                // While flag1 is set the change came from the mouse wheel and is left to the
+                // While traceMathWheelFlag is set the change came from the mouse wheel and is left to the
                 // timer, which sends the selected value once.
-                if (flag1 == 0)
+                if (traceMathWheelFlag == 0)
                 {
                     string paravalue = string.Empty;
                     if (cboTraceMath.SelectedIndex == 0)
@@ -254,12 +254,12 @@ namespace VelsaRio
         }
 
         /// <summary>
-        /// Runs every 600 ms and sends the trace math selected after the last wheel scroll; flag1
+        /// Runs every 600 ms and sends the trace math selected after the last wheel scroll; traceMathWheelFlag
         /// is cleared on every tick, so nothing is sent twice.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            if (flag1 == 1)
+            if (traceMathWheelFlag == 1)
             {
                 string paravalue = string.Empty;
                 if (cboTraceMath.SelectedIndex == 0)
@@ -272,7 +272,7 @@ namespace VelsaRio
                     paravalue = "DIV";
                 MessageEvent.SettingEvent.Instance().SendMessage(":CAT:TRACe:MATH " + paravalue);
             }
-            flag1 = 0;
+            traceMathWheelFlag = 0;
 
         }
 

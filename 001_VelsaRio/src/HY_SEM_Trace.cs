@@ -23,7 +23,7 @@ namespace VelsaRio
         private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.Label lblDetector;
         private short initflag = 0;
-        private short flag = 0;
+        private short detectorWheelFlag = 0;
         private System.Windows.Forms.Timer timer1;
         private System.ComponentModel.IContainer components = null;
         #endregion
@@ -75,8 +75,8 @@ namespace VelsaRio
         /// <param name="e"></param>
         private void cboDetector_MouseWheel(object sender, MouseEventArgs e)
         {
-            // Sets flag only; timer1_Tick sends the detector command.
-            flag = 1;
+            // Sets detectorWheelFlag only; timer1_Tick sends the detector command.
+            detectorWheelFlag = 1;
         }
 
         /// <summary>
@@ -132,11 +132,11 @@ namespace VelsaRio
         private void Init(HY_SEMPara mysempara)
         {
             // Clearing initflag keeps the radio and list handlers from echoing the refreshed
-            // values back to the instrument. Resetting flag drops any pending wheel send.
+            // values back to the instrument. Resetting detectorWheelFlag drops any pending wheel send.
             initflag = 0;
             InitItem(mypara = mysempara);
             initflag = 1;
-            flag = 0;
+            detectorWheelFlag = 0;
 
             // With Handle 0 only View stays usable, and the detector cannot be changed.
             if (mysempara.Handle == 0)
@@ -218,9 +218,9 @@ namespace VelsaRio
         private void cboDetector_SelectedIndexChanged(object sender, EventArgs e)
         {
             string tempdet = string.Empty;
-            // Selection changes made by code during init (initflag 0) or by the mouse wheel (flag
+            // Selection changes made by code during init (initflag 0) or by the mouse wheel (detectorWheelFlag
             // 1) send nothing here. Wheel changes are sent later by timer1_Tick.
-            if (initflag == 1 && flag == 0)
+            if (initflag == 1 && detectorWheelFlag == 0)
             {
                 // Index map: 0 NORMal, 1 AVERage, 2 POSitive, 3 SAMPle, any other NEGative. Item 1
                 // is always sent as AVERage whichever averaging label InitItem inserted.
@@ -304,9 +304,9 @@ namespace VelsaRio
         private void timer1_Tick(object sender, EventArgs e)
         {
             string tempdet = "";
-            // The wheel handler sets flag and the list handler stays silent, so wheel changes are
+            // The wheel handler sets detectorWheelFlag and the list handler stays silent, so wheel changes are
             // sent here instead.
-            if (flag == 1)
+            if (detectorWheelFlag == 1)
             {
                 if (cboDetector.SelectedIndex == 0)
                 {
@@ -332,7 +332,7 @@ namespace VelsaRio
             }
             // Runs on every tick, so one wheel burst sends at most one detector command per 600 ms
             // interval, carrying whatever index is selected when the tick fires.
-            flag = 0;
+            detectorWheelFlag = 0;
         }
 
         #region Windows 窗体设计器生成的代码
