@@ -16,7 +16,7 @@ namespace VelsaRio.HY.HY_CAT.ScreenSet
         /// Holds the single open instance; it is cleared in OnClosed so the next Instance call
         /// builds a fresh dialog.
         /// </summary>
-        private static HY_CAT_StopDist startfrm=null; //StopDist窗体
+        private static HY_CAT_StopDist stopdistfrm=null; //StopDist窗体
         private Button Cancel;
         private Button OK;
         private Label label2;
@@ -43,7 +43,7 @@ namespace VelsaRio.HY.HY_CAT.ScreenSet
         {
             // Clearing the static reference here lets Instance create a new dialog after this one
             // closes; without it a disposed form would be returned.
-            startfrm = null;
+            stopdistfrm = null;
             base.OnClosed(e);
         }
 
@@ -54,15 +54,15 @@ namespace VelsaRio.HY.HY_CAT.ScreenSet
         /// </summary>
         public static HY_CAT_StopDist Instance(HY_CATPara mypara, Int16 language,string sn)
         {
-            if (startfrm == null)
+            if (stopdistfrm == null)
             {
-                startfrm = new HY_CAT_StopDist(mypara, language, sn);
+                stopdistfrm = new HY_CAT_StopDist(mypara, language, sn);
             }
             else
             {
-                startfrm.Activate();
+                stopdistfrm.Activate();
             }
-            return startfrm;
+            return stopdistfrm;
         }
 
 

@@ -20,7 +20,7 @@ namespace VelsaRio.HY.HY_CAT.ScreenSet
 		/// Holds the open instance. OnClosed clears it so the next Instance call builds a fresh
 		/// form.
 		/// </summary>
-		private static HY_CAT_StopFreq startfrm = null;
+		private static HY_CAT_StopFreq stopfreqfrm = null;
         private System.ComponentModel.IContainer components = null;
 
 		public HY_CAT_StopFreq(HY_CATPara mypara, short language, string sn):base(language, sn)
@@ -32,7 +32,7 @@ namespace VelsaRio.HY.HY_CAT.ScreenSet
 
 		protected override void OnClosed(EventArgs e)
 		{
-			startfrm = null;
+			stopfreqfrm = null;
 			
 			base.OnClosed (e);
 		}
@@ -43,15 +43,15 @@ namespace VelsaRio.HY.HY_CAT.ScreenSet
 		/// </summary>
 		public static HY_CAT_StopFreq Instance(HY_CATPara mypara, short language, string sn)
 		{
-			if (startfrm == null)
+			if (stopfreqfrm == null)
 			{
-				startfrm = new HY_CAT_StopFreq(mypara,language, sn);
+				stopfreqfrm = new HY_CAT_StopFreq(mypara,language, sn);
 			}
 			else
 			{	
-				startfrm.Activate();
+				stopfreqfrm.Activate();
 			}
-			return startfrm;
+			return stopfreqfrm;
 		}
 
 		/// <summary>
