@@ -41,11 +41,11 @@ namespace VelsaRio
             initflag = 1;
             // Width comes from GetDPI; Top and Left are then set from the width and the main form
             // size, so Width has to be set first.
-            GetDPI test = new GetDPI();
-            this.Width = test.Width;
+            GetDPI dpi = new GetDPI();
+            this.Width = dpi.Width;
             this.Top = Mainfrm.height + (int)(this.Width * 0.548);
             this.Left = Mainfrm.width - this.Width - (12);
-            test.Dispose();
+            dpi.Dispose();
        
             cboTraceMath.MouseWheel += new MouseEventHandler(cboTraceMath_MouseWheel);
         }

@@ -596,13 +596,13 @@ namespace VelsaRio
 			InitItem(mysapara);
 			Init(mysapara);
 			initflag = 1;
-			GetDPI screataoform = new GetDPI();
-			this.Width = screataoform.Width;
+			GetDPI dpi = new GetDPI();
+			this.Width = dpi.Width;
 			// The window's position is taken from the main form's fields and from its own width,
 			// which comes from GetDPI.
 			this.Top = Mainfrm.height + (int)(this.Width * 0.548);
 			this.Left = Mainfrm.width - this.Width - 12;
-			screataoform.Dispose();
+			dpi.Dispose();
 			this.cboLimit1Type.MouseWheel += new MouseEventHandler(cboLimit1Type_MouseWheel);
 			this.cboLimit2Type.MouseWheel += new MouseEventHandler(cboLimit2Type_MouseWheel);
 		}

@@ -76,12 +76,12 @@ namespace VelsaRio
             Init(mysapara);                     //Initializing Panel UI items
             initflag = 1;
 
-            GetDPI clspi = new GetDPI();
-            Width = clspi.Width;
+            GetDPI dpi = new GetDPI();
+            Width = dpi.Width;
             Top = Mainfrm.height + (int)(Width * 0.548);
             Left = Mainfrm.width - Width - 12;
 
-            clspi.Dispose();
+            dpi.Dispose();
 
 
             // Opening the dialog always sends a peak search for the current marker. Command slots
