@@ -170,7 +170,7 @@ namespace VelsaRio
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void radioButton3_CheckedChanged(object sender, EventArgs e)
+        private void rbtnMin_CheckedChanged(object sender, EventArgs e)
         {
             // CheckedChanged fires for the button losing the check as well, so testing Checked
             // sends only for the newly chosen mode.
@@ -388,7 +388,7 @@ namespace VelsaRio
             this.rbtnMin.Name = "rbtnMin";
             this.rbtnMin.TabStop = true;
             this.rbtnMin.UseVisualStyleBackColor = true;
-            this.rbtnMin.CheckedChanged += new System.EventHandler(this.radioButton3_CheckedChanged);
+            this.rbtnMin.CheckedChanged += new System.EventHandler(this.rbtnMin_CheckedChanged);
             // 
             // rbtnView
             // 
