@@ -46,7 +46,7 @@ namespace VelsaRio
         /// <summary>
         /// Dirty flags, 1 when the matching control changed since the last send.
         /// </summary>
-        private short amptdval, ampstepval,  ampoffsetval, normreflvl, normrefposn;
+        private short amptdflag, ampstepflag,  ampoffsetflag, normreflvlflag, normrefposnflag;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -473,11 +473,11 @@ namespace VelsaRio
             numudNormRefPosn.Value = Convert.ToDecimal(mysapara.Hytgnormrefposn);
             InitItem(mysapara);
             initflag = 1;
-            amptdval = 0;
-            ampstepval = 0;
-            ampoffsetval = 0;
-            normreflvl = 0;
-            normrefposn = 0;
+            amptdflag = 0;
+            ampstepflag = 0;
+            ampoffsetflag = 0;
+            normreflvlflag = 0;
+            normrefposnflag = 0;
         }
 
         protected override void ParaUpdate(Parameters pm)
@@ -510,31 +510,31 @@ namespace VelsaRio
         /// </summary>
         private void Execute()
         {
-            if (amptdval == 1)//TapeAmptd
+            if (amptdflag == 1)//TapeAmptd
             {
                 string tmpstr = string.Empty;
                 // SelectedItem must be set here; if the combo has no selection this throws.
                 tmpstr = CommFunctions.getampcmdstring(mysapara.AmpUnit, (double)numudAmptd.Value, cboAmptd.SelectedItem.ToString());
                 MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[721] + tmpstr);
             }
-            if (ampstepval == 1)//HYampstep
+            if (ampstepflag == 1)//HYampstep
             {
                 MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[1099] + numudAmpStep.Value.ToString());
             }
-            if (ampoffsetval == 1)//HYampOffset
+            if (ampoffsetflag == 1)//HYampOffset
             {
                 MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[715] + numudAmpOffset.Value.ToString());
             }
-            if (normreflvl == 1) //TapeNormRefLvl
+            if (normreflvlflag == 1) //TapeNormRefLvl
                 MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[608] + numudNormRefLvl.Value.ToString());
-            if (normrefposn == 1)//TapeNormRefPosn
+            if (normrefposnflag == 1)//TapeNormRefPosn
                 MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[610] + numudNormRefPosn.Value.ToString());
             
-            amptdval = 0;
-            ampstepval = 0;
-            ampoffsetval = 0;
-            normreflvl = 0;
-            normrefposn = 0;
+            amptdflag = 0;
+            ampstepflag = 0;
+            ampoffsetflag = 0;
+            normreflvlflag = 0;
+            normrefposnflag = 0;
 
         }
         private void btnApply_Click(object sender, EventArgs e)
@@ -561,34 +561,34 @@ namespace VelsaRio
 
         private void numudNormRefLvl_ValueChanged(object sender, EventArgs e)
         {
-            normreflvl = 1;
+            normreflvlflag = 1;
         }
 
         private void numudNormRefPosn_ValueChanged(object sender, EventArgs e)
         {
-            normrefposn = 1;
+            normrefposnflag = 1;
         }
 
 
         private void numudAmpStep_ValueChanged(object sender, EventArgs e)
         {
-            ampstepval = 1;
+            ampstepflag = 1;
         }
 
         private void numudAmpOffset_ValueChanged(object sender, EventArgs e)
         {
-            ampoffsetval = 1;
+            ampoffsetflag = 1;
         }
 
         private void numudAmptd_ValueChanged(object sender, EventArgs e)
         {
-            amptdval = 1;
+            amptdflag = 1;
         }
 
         private void cboAmptd_SelectedIndexChanged(object sender, EventArgs e)
         {
             // A change of unit resends the level, because the command string includes the unit.
-            amptdval = 1;
+            amptdflag = 1;
         }
 
         private void rbtnBlank_CheckedChanged(object sender, EventArgs e)//0:blank, 1:view
