@@ -67,8 +67,8 @@ namespace VelsaRio
 		short line2txtflag;
 		short limit1TypeWheelFlag = 0;
 		short limit2TypeWheelFlag = 0;
-		short L1statthre = 0;
-		short L2statthre = 0;
+		short L1statthreflag = 0;
+		short L2statthreflag = 0;
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && (components != null))
@@ -759,8 +759,8 @@ namespace VelsaRio
 			line2flag = 0;
 			line1txtflag = 0;
 			line2txtflag = 0;
-			L1statthre = 0;
-			L2statthre = 0;
+			L1statthreflag = 0;
+			L2statthreflag = 0;
 		}
 		/// <summary>
 		/// When the parameters are refreshed from outside, the whole window is reloaded. Any values
@@ -1007,11 +1007,11 @@ namespace VelsaRio
 				value = txtL2line.Text.Replace("/", "");
 				MessageEvent.SettingEvent.Instance().SendMessage(":CALCulate:LLINe2:Y  " + value);
 			}
-			if (L1statthre == 1)
+			if (L1statthreflag == 1)
 			{
 				MessageEvent.SettingEvent.Instance().SendMessage(":CALCulate:LLINe1:STHReshold " + numudL1StatThre.Value.ToString());
 			}
-			if (L2statthre == 1)
+			if (L2statthreflag == 1)
 			{
 				MessageEvent.SettingEvent.Instance().SendMessage(":CALCulate:LLINe2:STHReshold " + numudL2StatThre.Value.ToString());
 			}
@@ -1021,8 +1021,8 @@ namespace VelsaRio
 			line2flag = 0;
 			line1txtflag = 0;
 			line2txtflag = 0;
-			L1statthre = 0;
-			L2statthre = 0;
+			L1statthreflag = 0;
+			L2statthreflag = 0;
 		}
 		/// <summary>
 		/// Enter marks the text as changed even if TextChanged did not fire, so the current text is
@@ -1162,7 +1162,7 @@ namespace VelsaRio
 
 		private void numudL1StatThre_ValueChanged(object sender, EventArgs e)
 		{
-			L1statthre = 1;
+			L1statthreflag = 1;
 		}
 
 		private void chkl2StatThre_CheckedChanged(object sender, EventArgs e)
@@ -1178,7 +1178,7 @@ namespace VelsaRio
 
 		private void numudL2StatThre_ValueChanged(object sender, EventArgs e)
 		{
-			L2statthre = 1;
+			L2statthreflag = 1;
 		}
 	}
 }
