@@ -103,7 +103,7 @@ namespace VelsaRio
         }
         private void Init(HY_CATPara mysapara)
         {
-            numudAverNum.Value = (decimal)mysapara.Avgnum;
+            numudAverNum.Value = mysapara.Avgnum;
             numudAverNum.DecimalPlaces = 0;
             // Keeps the checkbox, combo box and radio button handlers from sending commands while
             // InitItem copies the parameters into the controls.

@@ -52,8 +52,8 @@ namespace VelsaRio
             // InitItem has already set the buttons.
             if (mypara.Handle == 0)
             {
-                if (mypara.TraceModeFlag[(int)mypara.Tracen] == 0)
-                    mypara.TraceModeFlag[(int)mypara.Tracen] = 3;
+                if (mypara.TraceModeFlag[mypara.Tracen] == 0)
+                    mypara.TraceModeFlag[mypara.Tracen] = 3;
             }
         }
         #endregion
@@ -100,11 +100,11 @@ namespace VelsaRio
         /// <param name="para"></param>
         private void InitItem(HY_SEMPara mysempara)
         {
-            if (mysempara.TraceModeFlag[(int)mysempara.Tracen] == 0)
+            if (mysempara.TraceModeFlag[mysempara.Tracen] == 0)
                 rbtnWrite.Checked = true;
-            else if (mysempara.TraceModeFlag[(int)mysempara.Tracen] == 1)
+            else if (mysempara.TraceModeFlag[mysempara.Tracen] == 1)
                 rbtnMax.Checked = true;
-            else if (mysempara.TraceModeFlag[(int)mysempara.Tracen] == 2)
+            else if (mysempara.TraceModeFlag[mysempara.Tracen] == 2)
                 rbtnMin.Checked = true;
             else
                 rbtnView.Checked = true;

@@ -444,7 +444,7 @@ namespace VelsaRio
                 this.numudAmptd.Visible = false;
                 this.cboAmptd.Visible = false;
                 this.txtamp.Visible = true;
-                this.txtamp.Text = String.Format("{0:E}", val) + CommFunctions.AmpYAxisUnit[(int)this.mysapara.AmpUnit];
+                this.txtamp.Text = String.Format("{0:E}", val) + CommFunctions.AmpYAxisUnit[this.mysapara.AmpUnit];
             }
             else
             {

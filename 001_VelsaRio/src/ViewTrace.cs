@@ -120,9 +120,9 @@ namespace VelsaRio
 
             // The stored indexes must be in range: 0 to 4 for A and B, where 4 is the display
             // line, and 0 to 3 for C.
-            cboVariA.SelectedIndex = (int)mysapara.TracemathVariA;
-            cboVariB.SelectedIndex = (int)mysapara.TracemathVariB;
-            cboVariC.SelectedIndex = (int)mysapara.TracemathVariC;
+            cboVariA.SelectedIndex = mysapara.TracemathVariA;
+            cboVariB.SelectedIndex = mysapara.TracemathVariB;
+            cboVariC.SelectedIndex = mysapara.TracemathVariC;
             // If both the sum and minus flags are set, sum wins; if neither is set, math is OFF.
             if (mysapara.Tracemathtypesum == 1)
                 cboMathType.SelectedIndex = 1;
@@ -131,7 +131,7 @@ namespace VelsaRio
                     cboMathType.SelectedIndex = 2;
                 else
                     cboMathType.SelectedIndex = 0;
-            cboMathBy.SelectedIndex = (int)mysapara.Tracemathby;
+            cboMathBy.SelectedIndex = mysapara.Tracemathby;
         }
         private void Init(Para mysapara)
         {

@@ -235,7 +235,7 @@ namespace VelsaRio.OpenMousePanel
 				string str = string.Empty;
                 // Command 614 is followed by the string built from the unit, value and chosen
                 // item. The combo must have a selection here.
-                str = CommFunctions.getampcmdstring(AmpUnit, (double)(double)numudRefLvl.Value, cboRef.SelectedItem.ToString());
+                str = CommFunctions.getampcmdstring(AmpUnit, (double)numudRefLvl.Value, cboRef.SelectedItem.ToString());
                 MessageEvent.SettingEvent.Instance().SendMessage(VelsaRio.Mainfrm.Commands[614] + str);
 			}
 			if (reflvlvaluetxtflag == 1)
@@ -272,7 +272,7 @@ namespace VelsaRio.OpenMousePanel
 			if (e.KeyChar == '\r')
 			{
 				string str = string.Empty;
-				str = CommFunctions.getampcmdstring(AmpUnit, (double)(double)numudRefLvl.Value, cboRef.SelectedItem.ToString());
+				str = CommFunctions.getampcmdstring(AmpUnit, (double)numudRefLvl.Value, cboRef.SelectedItem.ToString());
 				MessageEvent.SettingEvent.Instance().SendMessage(VelsaRio.Mainfrm.Commands[614] + str);
 				Close();
 			}
