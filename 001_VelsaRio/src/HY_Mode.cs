@@ -104,9 +104,7 @@ namespace VelsaRio
                 }
             }      
 
-            int cntMode;
-            cntMode = 0;
-            cntMode = Modes.Length;
+            int cntMode = Modes.Length;
 
             for (i = 0; i < cntMode; i++)
             {
@@ -154,9 +152,7 @@ namespace VelsaRio
                 }
             }
 
-            int cntMode;
-            cntMode = 0;
-            cntMode = Modes.Length;
+            int cntMode = Modes.Length;
 
             for (i = 0; i < cntMode; i++)
             {

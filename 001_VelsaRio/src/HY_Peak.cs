@@ -381,11 +381,9 @@ namespace VelsaRio
             {
                 if (mysapara.Handle != 0)
                 {
-                    string tmpstr = string.Empty;
                     // The selected item's text is appended as the command argument, so the combo
                     // entries must match what the instrument accepts.
-                    tmpstr = Mainfrm.Commands[(int)CmdIdx.setPtype].ToString() + cboPeakType.SelectedItem.ToString();
-                    MessageEvent.SettingEvent.Instance().SendMessage(tmpstr);
+                    MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[(int)CmdIdx.setPtype].ToString() + cboPeakType.SelectedItem.ToString());
                 }
                 else
                 {

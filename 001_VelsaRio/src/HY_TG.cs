@@ -428,8 +428,7 @@ namespace VelsaRio
             // cleared at the end so that only later user edits get sent.
             initflag = 0;
             cboAmptd.Items.Clear();
-            ArrayList al = new ArrayList();
-            al = CommFunctions.GetAmpUnitString(mysapara.AmpUnit);
+            ArrayList al = CommFunctions.GetAmpUnitString(mysapara.AmpUnit);
             for (int i = 0; i < al.Count; i++)
             {
                 cboAmptd.Items.Add(al[i]);
@@ -512,9 +511,8 @@ namespace VelsaRio
         {
             if (amptdflag == 1)//TapeAmptd
             {
-                string tmpstr = string.Empty;
                 // SelectedItem must be set here; if the combo has no selection this throws.
-                tmpstr = CommFunctions.getampcmdstring(mysapara.AmpUnit, (double)numudAmptd.Value, cboAmptd.SelectedItem.ToString());
+                string tmpstr = CommFunctions.getampcmdstring(mysapara.AmpUnit, (double)numudAmptd.Value, cboAmptd.SelectedItem.ToString());
                 MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[721] + tmpstr);
             }
             if (ampstepflag == 1)//HYampstep

@@ -183,8 +183,7 @@ namespace VelsaRio.OpenMousePanel
 
 			cboRef.Items.Clear();
             // In this variant the unit names come from GetAmpUnitString rather than fixed lists.
-            ArrayList reflvlstring = new ArrayList();
-            reflvlstring = CommFunctions.GetAmpUnitString(mysapara.AmpUnit);
+            ArrayList reflvlstring = CommFunctions.GetAmpUnitString(mysapara.AmpUnit);
             for (int i = 0; i < reflvlstring.Count; i++)
             {
                 cboRef.Items.Add(reflvlstring[i]);
@@ -232,10 +231,9 @@ namespace VelsaRio.OpenMousePanel
 			// A command is sent only when a control was edited, so OK with no edits just closes.
 			if (reflvlvalueflag == 1)
 			{
-				string str = string.Empty;
                 // Command 614 is followed by the string built from the unit, value and chosen
                 // item. The combo must have a selection here.
-                str = CommFunctions.getampcmdstring(AmpUnit, (double)numudRefLvl.Value, cboRef.SelectedItem.ToString());
+                string str = CommFunctions.getampcmdstring(AmpUnit, (double)numudRefLvl.Value, cboRef.SelectedItem.ToString());
                 MessageEvent.SettingEvent.Instance().SendMessage(VelsaRio.Mainfrm.Commands[614] + str);
 			}
 			if (reflvlvaluetxtflag == 1)
@@ -271,8 +269,7 @@ namespace VelsaRio.OpenMousePanel
 			// Enter in the numeric box sends the value even if nothing was edited, then closes.
 			if (e.KeyChar == '\r')
 			{
-				string str = string.Empty;
-				str = CommFunctions.getampcmdstring(AmpUnit, (double)numudRefLvl.Value, cboRef.SelectedItem.ToString());
+				string str = CommFunctions.getampcmdstring(AmpUnit, (double)numudRefLvl.Value, cboRef.SelectedItem.ToString());
 				MessageEvent.SettingEvent.Instance().SendMessage(VelsaRio.Mainfrm.Commands[614] + str);
 				Close();
 			}
