@@ -665,8 +665,7 @@ namespace VelsaRio
 			numudL1StatThre.Value = Convert.ToDecimal(mysapara.Limit[0].limitThresholdVal);
 			numudL2StatThre.Value = Convert.ToDecimal(mysapara.Limit[1].limitThresholdVal);
 			cboL1Line.Items.Clear();
-			ArrayList result = new ArrayList();
-			result = CommFunctions.GetAmpUnitString(mysapara.AmpUnit);
+			ArrayList result = CommFunctions.GetAmpUnitString(mysapara.AmpUnit);
 			for (int i = 0; i < result.Count; i++)
 			{
 				this.cboL1Line.Items.Add(result[i]);
