@@ -65,10 +65,10 @@ namespace VelsaRio
 		short line2flag;
 		short line1txtflag;
 		short line2txtflag;
-		short flag1 = 0;
-		short flag2 = 0;
-		short L1statthre = 0;
-		short L2statthre = 0;
+		short limit1TypeWheelFlag = 0;
+		short limit2TypeWheelFlag = 0;
+		short L1statthreflag = 0;
+		short L2statthreflag = 0;
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && (components != null))
@@ -596,13 +596,13 @@ namespace VelsaRio
 			InitItem(mysapara);
 			Init(mysapara);
 			initflag = 1;
-			GetDPI screataoform = new GetDPI();
-			this.Width = screataoform.Width;
+			GetDPI dpi = new GetDPI();
+			this.Width = dpi.Width;
 			// The window's position is taken from the main form's fields and from its own width,
 			// which comes from GetDPI.
 			this.Top = Mainfrm.height + (int)(this.Width * 0.548);
 			this.Left = Mainfrm.width - this.Width - 12;
-			screataoform.Dispose();
+			dpi.Dispose();
 			this.cboLimit1Type.MouseWheel += new MouseEventHandler(cboLimit1Type_MouseWheel);
 			this.cboLimit2Type.MouseWheel += new MouseEventHandler(cboLimit2Type_MouseWheel);
 		}
@@ -612,11 +612,11 @@ namespace VelsaRio
 		/// </summary>
 		private void cboLimit1Type_MouseWheel(object sender, MouseEventArgs e)
 		{
-			flag1 = 1;
+			limit1TypeWheelFlag = 1;
 		}
 		private void cboLimit2Type_MouseWheel(object sender, MouseEventArgs e)
 		{
-			flag2 = 1;
+			limit2TypeWheelFlag = 1;
 		}
 		protected override void OnClosed(EventArgs e)
 		{
@@ -665,8 +665,7 @@ namespace VelsaRio
 			numudL1StatThre.Value = Convert.ToDecimal(mysapara.Limit[0].limitThresholdVal);
 			numudL2StatThre.Value = Convert.ToDecimal(mysapara.Limit[1].limitThresholdVal);
 			cboL1Line.Items.Clear();
-			ArrayList result = new ArrayList();
-			result = CommFunctions.GetAmpUnitString(mysapara.AmpUnit);
+			ArrayList result = CommFunctions.GetAmpUnitString(mysapara.AmpUnit);
 			for (int i = 0; i < result.Count; i++)
 			{
 				this.cboL1Line.Items.Add(result[i]);
@@ -759,8 +758,8 @@ namespace VelsaRio
 			line2flag = 0;
 			line1txtflag = 0;
 			line2txtflag = 0;
-			L1statthre = 0;
-			L2statthre = 0;
+			L1statthreflag = 0;
+			L2statthreflag = 0;
 		}
 		/// <summary>
 		/// When the parameters are refreshed from outside, the whole window is reloaded. Any values
@@ -848,10 +847,10 @@ namespace VelsaRio
 
 		private void cboLimit1Type_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			// Changes made with the mouse wheel set flag1 and are held back here. timer1_Tick then
+			// Changes made with the mouse wheel set limit1TypeWheelFlag and are held back here. timer1_Tick then
 			// sends one type command for the final selection, so scrolling through the list does
 			// not send a command for each step.
-			if (initflag == 1 && flag1 == 0)
+			if (initflag == 1 && limit1TypeWheelFlag == 0)
 			{
 				if (cboLimit1Type.SelectedIndex == 0)
 					MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[47].ToString() + "UPPer");
@@ -929,7 +928,7 @@ namespace VelsaRio
 
 		private void cboLimit2Type_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			if (initflag == 1 && flag2 == 0)
+			if (initflag == 1 && limit2TypeWheelFlag == 0)
 			{
 				if (cboLimit2Type.SelectedIndex == 0)
 					MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[48].ToString() + "UPPer");
@@ -1007,11 +1006,11 @@ namespace VelsaRio
 				value = txtL2line.Text.Replace("/", "");
 				MessageEvent.SettingEvent.Instance().SendMessage(":CALCulate:LLINe2:Y  " + value);
 			}
-			if (L1statthre == 1)
+			if (L1statthreflag == 1)
 			{
 				MessageEvent.SettingEvent.Instance().SendMessage(":CALCulate:LLINe1:STHReshold " + numudL1StatThre.Value.ToString());
 			}
-			if (L2statthre == 1)
+			if (L2statthreflag == 1)
 			{
 				MessageEvent.SettingEvent.Instance().SendMessage(":CALCulate:LLINe2:STHReshold " + numudL2StatThre.Value.ToString());
 			}
@@ -1021,8 +1020,8 @@ namespace VelsaRio
 			line2flag = 0;
 			line1txtflag = 0;
 			line2txtflag = 0;
-			L1statthre = 0;
-			L2statthre = 0;
+			L1statthreflag = 0;
+			L2statthreflag = 0;
 		}
 		/// <summary>
 		/// Enter marks the text as changed even if TextChanged did not fire, so the current text is
@@ -1131,22 +1130,22 @@ namespace VelsaRio
 		/// </summary>
 		private void timer1_Tick(object sender, EventArgs e)
 		{
-			if (flag1 == 1)
+			if (limit1TypeWheelFlag == 1)
 			{
 				if (cboLimit1Type.SelectedIndex == 0)
 					MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[47].ToString() + "UPPer");
 				else
 					MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[47].ToString() + "LOWer");
 			}
-			if (flag2 == 1)
+			if (limit2TypeWheelFlag == 1)
 			{
 				if (cboLimit2Type.SelectedIndex == 0)
 					MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[48].ToString() + "UPPer");
 				else
 					MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[48].ToString() + "LOWer");
 			}
-			flag1 = 0;
-			flag2 = 0;
+			limit1TypeWheelFlag = 0;
+			limit2TypeWheelFlag = 0;
 		}
 
 		private void chkL1StatThre_CheckedChanged(object sender, EventArgs e)
@@ -1162,7 +1161,7 @@ namespace VelsaRio
 
 		private void numudL1StatThre_ValueChanged(object sender, EventArgs e)
 		{
-			L1statthre = 1;
+			L1statthreflag = 1;
 		}
 
 		private void chkl2StatThre_CheckedChanged(object sender, EventArgs e)
@@ -1178,7 +1177,7 @@ namespace VelsaRio
 
 		private void numudL2StatThre_ValueChanged(object sender, EventArgs e)
 		{
-			L2statthre = 1;
+			L2statthreflag = 1;
 		}
 	}
 }

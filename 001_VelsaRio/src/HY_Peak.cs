@@ -76,12 +76,12 @@ namespace VelsaRio
             Init(mysapara);                     //Initializing Panel UI items
             initflag = 1;
 
-            GetDPI clspi = new GetDPI();
-            Width = clspi.Width;
+            GetDPI dpi = new GetDPI();
+            Width = dpi.Width;
             Top = Mainfrm.height + (int)(Width * 0.548);
             Left = Mainfrm.width - Width - 12;
 
-            clspi.Dispose();
+            dpi.Dispose();
 
 
             // Opening the dialog always sends a peak search for the current marker. Command slots
@@ -381,11 +381,9 @@ namespace VelsaRio
             {
                 if (mysapara.Handle != 0)
                 {
-                    string tmpstr = string.Empty;
                     // The selected item's text is appended as the command argument, so the combo
                     // entries must match what the instrument accepts.
-                    tmpstr = Mainfrm.Commands[(int)CmdIdx.setPtype].ToString() + cboPeakType.SelectedItem.ToString();
-                    MessageEvent.SettingEvent.Instance().SendMessage(tmpstr);
+                    MessageEvent.SettingEvent.Instance().SendMessage(Mainfrm.Commands[(int)CmdIdx.setPtype].ToString() + cboPeakType.SelectedItem.ToString());
                 }
                 else
                 {
