@@ -31,21 +31,21 @@ namespace VelsaRio
 
 		private MenuStrip menuStrip1;
 
-		private ToolStripMenuItem toolStripMenuItem1;
+		private ToolStripMenuItem fileToolStripMenuItem;
 
-		private ToolStripMenuItem toolStripMenuItem2;
+		private ToolStripMenuItem viewToolStripMenuItem;
 
-		private ToolStripMenuItem toolStripMenuItem3;
+		private ToolStripMenuItem instrumentsToolStripMenuItem;
 
 		private StatusStrip statusStrip1;
 
-		private ToolStripMenuItem toolStripMenuItem5;
+		private ToolStripMenuItem windowToolStripMenuItem;
 
 		private ToolStripMenuItem closeToolStripMenuItem;
 
 		private ToolStripMenuItem exitToolStripMenuItem;
 
-		private ToolStripMenuItem toolStripMenuItem6;
+		private ToolStripMenuItem helpToolStripMenuItem;
 
 		private ToolStrip toolStrip1;
 
@@ -97,7 +97,7 @@ namespace VelsaRio
 
 		private ToolStripSeparator toolStripSeparator1;
 
-		private ToolStripSeparator importToolStripMenuItem;
+		private ToolStripSeparator toolStripSeparator10;
 
 		private ToolStripSeparator toolStripSeparator2;
 
@@ -129,7 +129,7 @@ namespace VelsaRio
 
 		private ToolStripSeparator toolStripSeparator6;
 
-		private ToolStripMenuItem toolStripMenuItem4;
+		private ToolStripMenuItem importToolStripMenuItem;
 
 		private ToolStripSeparator toolStripSeparator9;
 
@@ -229,7 +229,7 @@ namespace VelsaRio
 			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Mainfrm));
 			this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-			this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+			this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.limitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.correctionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -238,8 +238,8 @@ namespace VelsaRio
 			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
 			this.saveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.saveAsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.importToolStripMenuItem = new System.Windows.Forms.ToolStripSeparator();
-			this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripSeparator10 = new System.Windows.Forms.ToolStripSeparator();
+			this.importToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItem9 = new System.Windows.Forms.ToolStripMenuItem();
 			this.importLimitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.correctionsToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
@@ -258,7 +258,7 @@ namespace VelsaRio
 			this.closeAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
 			this.exitToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+			this.viewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolBarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.statusBarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
@@ -269,7 +269,7 @@ namespace VelsaRio
 			this.languageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.englishToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.chineseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+			this.instrumentsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.connectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.disconnectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.disconnectAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -285,12 +285,12 @@ namespace VelsaRio
 			this.toolStripMenuItem12 = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItem13 = new System.Windows.Forms.ToolStripMenuItem();
 			this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
+			this.windowToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.cascadeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.tileHorizontalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.tilehorizontalToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
-			this.toolStripMenuItem6 = new System.Windows.Forms.ToolStripMenuItem();
+			this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.helpTopicsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.statusStrip1 = new System.Windows.Forms.StatusStrip();
@@ -324,14 +324,14 @@ namespace VelsaRio
 			this.menuStrip1.Font = new System.Drawing.Font("Arial", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[]
 			{
-				this.toolStripMenuItem1,
-				this.toolStripMenuItem2,
-				this.toolStripMenuItem3,
-				this.toolStripMenuItem5,
-				this.toolStripMenuItem6
+				this.fileToolStripMenuItem,
+				this.viewToolStripMenuItem,
+				this.instrumentsToolStripMenuItem,
+				this.windowToolStripMenuItem,
+				this.helpToolStripMenuItem
 			});
 			this.menuStrip1.Location = new System.Drawing.Point(0, 0);
-			this.menuStrip1.MdiWindowListItem = this.toolStripMenuItem5;
+			this.menuStrip1.MdiWindowListItem = this.windowToolStripMenuItem;
 			this.menuStrip1.Name = "menuStrip1";
 			this.menuStrip1.Padding = new System.Windows.Forms.Padding(8, 2, 0, 2);
 			this.menuStrip1.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;
@@ -339,15 +339,15 @@ namespace VelsaRio
 			this.menuStrip1.TabIndex = 1;
 			this.menuStrip1.Tag = "-1";
 			this.menuStrip1.Text = "menuStrip1";
-			this.toolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+			this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 			{
 				this.closeToolStripMenuItem,
 				this.exitToolStripMenuItem,
 				this.toolStripSeparator1,
 				this.saveToolStripMenuItem,
 				this.saveAsToolStripMenuItem,
+				this.toolStripSeparator10,
 				this.importToolStripMenuItem,
-				this.toolStripMenuItem4,
 				this.printImageToolStripMenuItem,
 				this.copyImageToolStripMenuItem,
 				this.toolStripMenuItem11,
@@ -357,10 +357,10 @@ namespace VelsaRio
 				this.toolStripSeparator3,
 				this.exitToolStripMenuItem1
 			});
-			this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-			this.toolStripMenuItem1.Size = new System.Drawing.Size(43, 21);
-			this.toolStripMenuItem1.Tag = "0";
-			this.toolStripMenuItem1.Text = "File";
+			this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
+			this.fileToolStripMenuItem.Size = new System.Drawing.Size(43, 21);
+			this.fileToolStripMenuItem.Tag = "0";
+			this.fileToolStripMenuItem.Text = "File";
 			this.closeToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 			{
 				this.limitToolStripMenuItem,
@@ -401,18 +401,18 @@ namespace VelsaRio
 			this.saveAsToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
 			this.saveAsToolStripMenuItem.Text = "Save as";
 			this.saveAsToolStripMenuItem.Click += new System.EventHandler(this.saveAsToolStripMenuItem_Click);
-			this.importToolStripMenuItem.Name = "importToolStripMenuItem";
-			this.importToolStripMenuItem.Size = new System.Drawing.Size(175, 6);
-			this.toolStripMenuItem4.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+			this.toolStripSeparator10.Name = "toolStripSeparator10";
+			this.toolStripSeparator10.Size = new System.Drawing.Size(175, 6);
+			this.importToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 			{
 				this.toolStripMenuItem9,
 				this.importLimitToolStripMenuItem,
 				this.correctionsToolStripMenuItem1,
 				this.standardChannelToolStripMenuItem
 			});
-			this.toolStripMenuItem4.Name = "toolStripMenuItem4";
-			this.toolStripMenuItem4.Size = new System.Drawing.Size(178, 22);
-			this.toolStripMenuItem4.Text = "Import";
+			this.importToolStripMenuItem.Name = "importToolStripMenuItem";
+			this.importToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
+			this.importToolStripMenuItem.Text = "Import";
 			this.toolStripMenuItem9.Name = "toolStripMenuItem9";
 			this.toolStripMenuItem9.Size = new System.Drawing.Size(193, 22);
 			this.toolStripMenuItem9.Text = "State";
@@ -493,7 +493,7 @@ namespace VelsaRio
 			this.exitToolStripMenuItem1.Size = new System.Drawing.Size(178, 22);
 			this.exitToolStripMenuItem1.Text = "Exit";
 			this.exitToolStripMenuItem1.Click += new System.EventHandler(this.exitToolStripMenuItem1_Click);
-			this.toolStripMenuItem2.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+			this.viewToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 			{
 				this.toolBarToolStripMenuItem,
 				this.statusBarToolStripMenuItem,
@@ -504,10 +504,10 @@ namespace VelsaRio
 				this.toolStripSeparator8,
 				this.languageToolStripMenuItem
 			});
-			this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-			this.toolStripMenuItem2.Size = new System.Drawing.Size(51, 21);
-			this.toolStripMenuItem2.Tag = "3";
-			this.toolStripMenuItem2.Text = "View";
+			this.viewToolStripMenuItem.Name = "viewToolStripMenuItem";
+			this.viewToolStripMenuItem.Size = new System.Drawing.Size(51, 21);
+			this.viewToolStripMenuItem.Tag = "3";
+			this.viewToolStripMenuItem.Text = "View";
 			this.toolBarToolStripMenuItem.Image = Resources.select1;
 			this.toolBarToolStripMenuItem.Name = "toolBarToolStripMenuItem";
 			this.toolBarToolStripMenuItem.Size = new System.Drawing.Size(221, 22);
@@ -555,7 +555,7 @@ namespace VelsaRio
 			this.chineseToolStripMenuItem.Text = "Chinese";
 			this.chineseToolStripMenuItem.Visible = false;
 			this.chineseToolStripMenuItem.Click += new System.EventHandler(this.chineseToolStripMenuItem_Click);
-			this.toolStripMenuItem3.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+			this.instrumentsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 			{
 				this.connectToolStripMenuItem,
 				this.disconnectToolStripMenuItem,
@@ -569,10 +569,10 @@ namespace VelsaRio
 				this.toolStripMenuItem13,
 				this.optionsToolStripMenuItem
 			});
-			this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-			this.toolStripMenuItem3.Size = new System.Drawing.Size(97, 21);
-			this.toolStripMenuItem3.Tag = "9";
-			this.toolStripMenuItem3.Text = "Instruments";
+			this.instrumentsToolStripMenuItem.Name = "instrumentsToolStripMenuItem";
+			this.instrumentsToolStripMenuItem.Size = new System.Drawing.Size(97, 21);
+			this.instrumentsToolStripMenuItem.Tag = "9";
+			this.instrumentsToolStripMenuItem.Text = "Instruments";
 			this.connectToolStripMenuItem.Name = "connectToolStripMenuItem";
 			this.connectToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.N | System.Windows.Forms.Keys.Control;
 			this.connectToolStripMenuItem.Size = new System.Drawing.Size(232, 22);
@@ -642,17 +642,17 @@ namespace VelsaRio
 			this.optionsToolStripMenuItem.Size = new System.Drawing.Size(232, 22);
 			this.optionsToolStripMenuItem.Text = "Options";
 			this.optionsToolStripMenuItem.Click += new System.EventHandler(this.optionsToolStripMenuItem_Click);
-			this.toolStripMenuItem5.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+			this.windowToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 			{
 				this.cascadeToolStripMenuItem,
 				this.tileHorizontalToolStripMenuItem,
 				this.tilehorizontalToolStripMenuItem1,
 				this.toolStripSeparator9
 			});
-			this.toolStripMenuItem5.Name = "toolStripMenuItem5";
-			this.toolStripMenuItem5.Size = new System.Drawing.Size(73, 21);
-			this.toolStripMenuItem5.Tag = "14";
-			this.toolStripMenuItem5.Text = "Window";
+			this.windowToolStripMenuItem.Name = "windowToolStripMenuItem";
+			this.windowToolStripMenuItem.Size = new System.Drawing.Size(73, 21);
+			this.windowToolStripMenuItem.Tag = "14";
+			this.windowToolStripMenuItem.Text = "Window";
 			this.cascadeToolStripMenuItem.Name = "cascadeToolStripMenuItem";
 			this.cascadeToolStripMenuItem.Size = new System.Drawing.Size(141, 22);
 			this.cascadeToolStripMenuItem.Tag = "15";
@@ -670,15 +670,15 @@ namespace VelsaRio
 			this.tilehorizontalToolStripMenuItem1.Click += new System.EventHandler(this.tilehorizontalToolStripMenuItem1_Click);
 			this.toolStripSeparator9.Name = "toolStripSeparator9";
 			this.toolStripSeparator9.Size = new System.Drawing.Size(138, 6);
-			this.toolStripMenuItem6.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+			this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 			{
 				this.helpTopicsToolStripMenuItem,
 				this.aboutToolStripMenuItem
 			});
-			this.toolStripMenuItem6.Name = "toolStripMenuItem6";
-			this.toolStripMenuItem6.Size = new System.Drawing.Size(49, 21);
-			this.toolStripMenuItem6.Tag = "18";
-			this.toolStripMenuItem6.Text = "Help";
+			this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
+			this.helpToolStripMenuItem.Size = new System.Drawing.Size(49, 21);
+			this.helpToolStripMenuItem.Tag = "18";
+			this.helpToolStripMenuItem.Text = "Help";
 			this.helpTopicsToolStripMenuItem.Name = "helpTopicsToolStripMenuItem";
 			this.helpTopicsToolStripMenuItem.Size = new System.Drawing.Size(135, 22);
 			this.helpTopicsToolStripMenuItem.Tag = "19";
@@ -1132,7 +1132,7 @@ namespace VelsaRio
 		{
 			if (mode == 0)
 			{
-				this.toolStripMenuItem4.Enabled = false;
+				this.importToolStripMenuItem.Enabled = false;
 				this.toolStripMenuItem9.Visible = false;
 				this.importLimitToolStripMenuItem.Visible = false;
 				this.correctionsToolStripMenuItem1.Visible = false;
@@ -1162,7 +1162,7 @@ namespace VelsaRio
 			}
 			if (mode == 1)
 			{
-				this.toolStripMenuItem4.Enabled = true;
+				this.importToolStripMenuItem.Enabled = true;
 				this.toolStripMenuItem9.Visible = true;
 				this.importLimitToolStripMenuItem.Visible = true;
 				this.correctionsToolStripMenuItem1.Visible = true;
@@ -1193,7 +1193,7 @@ namespace VelsaRio
 			}
 			if (mode == 2)
 			{
-				this.toolStripMenuItem4.Enabled = false;
+				this.importToolStripMenuItem.Enabled = false;
 				this.toolStripMenuItem9.Visible = false;
 				this.importLimitToolStripMenuItem.Visible = false;
 				this.correctionsToolStripMenuItem1.Visible = false;
@@ -1223,7 +1223,7 @@ namespace VelsaRio
 			}
 			if (mode == 3)
 			{
-				this.toolStripMenuItem4.Enabled = true;
+				this.importToolStripMenuItem.Enabled = true;
 				this.toolStripMenuItem9.Visible = true;
 				this.importLimitToolStripMenuItem.Visible = true;
 				this.correctionsToolStripMenuItem1.Visible = true;
@@ -1252,7 +1252,7 @@ namespace VelsaRio
 				this.tlsDisconnect.Enabled = true;
 				return;
 			}
-			this.toolStripMenuItem4.Enabled = false;
+			this.importToolStripMenuItem.Enabled = false;
 			this.toolStripMenuItem7.Enabled = false;
 			this.toolStripMenuItem8.Enabled = false;
 			this.utilityToolStripMenuItem.Enabled = false;

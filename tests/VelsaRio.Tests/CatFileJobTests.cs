@@ -99,7 +99,7 @@ namespace VelsaRio.Tests
             foreach (string copy in new[] { "normalToolStripMenuItem1", "blankandwhitecopy", "savingToolStripMenuItem1" })
             {
                 Clipboard.Clear();
-                Item(f, "toolStripMenuItem1", "copyImageToolStripMenuItem", copy).PerformClick();
+                Item(f, "fileToolStripMenuItem", "copyImageToolStripMenuItem", copy).PerformClick();
                 Assert.True(Clipboard.ContainsImage());
             }
             Pump(300);
@@ -119,14 +119,14 @@ namespace VelsaRio.Tests
                 PreviewPrintController printer = new PreviewPrintController();
                 Field<PrintDocument>(live, "printDocument1").PrintController = printer;
                 Answer("Print", d => Controls(d).OfType<Button>().First(b => b.Text == "Print" || b.Text == "OK").PerformClick());
-                Item(f, "toolStripMenuItem1", "printImageToolStripMenuItem", print[type]).PerformClick();
+                Item(f, "fileToolStripMenuItem", "printImageToolStripMenuItem", print[type]).PerformClick();
                 Bitmap page = (Bitmap)printer.GetPreviewPageInfo().Single().Image;
                 page.Save(Temp("-cat" + type + ".png"));
                 AssertStyle(page.Clone(new Rectangle(page.Width / 8, page.Height / 8, page.Width / 2, page.Height / 8), page.PixelFormat), type);
             }
             string htm = Temp(".htm");
             FileDialog("Report", htm);
-            Item(f, "toolStripMenuItem1", "toolStripMenuItem11").PerformClick();
+            Item(f, "fileToolStripMenuItem", "toolStripMenuItem11").PerformClick();
             string report = File.ReadAllText(htm);
             Assert.Contains("<h1>" + live.Text + "</h1>", report);
             Assert.Contains("Serial number: SN000123", report);

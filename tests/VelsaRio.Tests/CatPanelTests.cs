@@ -23,10 +23,10 @@ namespace VelsaRio.Tests
             ins.Mode = 5;
             f.Show();
             Click("Connect", "Connect");
-            Item(f, "toolStripMenuItem3", "connectToolStripMenuItem").PerformClick();
+            Item(f, "instrumentsToolStripMenuItem", "connectToolStripMenuItem").PerformClick();
             Pump(300);
             m = (HYMonitor)f.ActiveMdiChild;
-            Item(f, "toolStripMenuItem2", "toolStripMenuItem7").PerformClick();
+            Item(f, "viewToolStripMenuItem", "toolStripMenuItem7").PerformClick();
             Field<Button>(Field<HY_keypad>(m, "keypad"), key).PerformClick();
             Pump(300);
             return Application.OpenForms.OfType<T>().Single();

@@ -18,7 +18,7 @@ namespace VelsaRio.Tests
         static HYMonitor Connect(Mainfrm f)
         {
             Click("Connect", "Connect");
-            Item(f, "toolStripMenuItem3", "connectToolStripMenuItem").PerformClick();
+            Item(f, "instrumentsToolStripMenuItem", "connectToolStripMenuItem").PerformClick();
             Pump(300);
             return (HYMonitor)f.ActiveMdiChild;
         }
@@ -30,13 +30,13 @@ namespace VelsaRio.Tests
 
         static HY_keypad Keypad(Mainfrm f, HYMonitor m)
         {
-            Item(f, "toolStripMenuItem2", "toolStripMenuItem7").PerformClick();
+            Item(f, "viewToolStripMenuItem", "toolStripMenuItem7").PerformClick();
             return Field<HY_keypad>(m, "keypad");
         }
 
         static bool Enabled(Mainfrm f, string item)
         {
-            return Item(f, "toolStripMenuItem3", item).Enabled;
+            return Item(f, "instrumentsToolStripMenuItem", item).Enabled;
         }
 
         [Fact]
@@ -49,7 +49,7 @@ namespace VelsaRio.Tests
             HYMonitor m = Connect(f);
             Assert.Equal("HY3 SN000123", m.Text);
             Assert.True(Enabled(f, "disconnectToolStripMenuItem"));
-            Assert.True(Item(f, "toolStripMenuItem2", "toolStripMenuItem7").Enabled);
+            Assert.True(Item(f, "viewToolStripMenuItem", "toolStripMenuItem7").Enabled);
             Assert.InRange(Para(m).Fl32depthdevi, 28, 32);
             float before = Para(m).Points.Max();
             ins.Depth = 60;
@@ -67,14 +67,14 @@ namespace VelsaRio.Tests
             Mainfrm f = new Mainfrm();
             f.Show();
             HYMonitor m = Connect(f);
-            Item(f, "toolStripMenuItem3", "disconnectToolStripMenuItem").PerformClick();
+            Item(f, "instrumentsToolStripMenuItem", "disconnectToolStripMenuItem").PerformClick();
             Assert.True(m.IsDisposed);
             Assert.Empty(InstruLink.Connections());
             Assert.False(Enabled(f, "disconnectAllToolStripMenuItem"));
             Connect(f);
             Connect(f);
             Assert.Equal(2, InstruLink.Connections().Count);
-            Item(f, "toolStripMenuItem3", "disconnectAllToolStripMenuItem").PerformClick();
+            Item(f, "instrumentsToolStripMenuItem", "disconnectAllToolStripMenuItem").PerformClick();
             Assert.Empty(f.MdiChildren);
             Assert.Empty(InstruLink.Connections());
             Assert.False(Enabled(f, "disconnectToolStripMenuItem"));
@@ -89,7 +89,7 @@ namespace VelsaRio.Tests
             Mainfrm f = new Mainfrm();
             f.Show();
             List<string> seen = Click("Error!", "OK");
-            Item(f, "toolStripMenuItem3", "connectToolStripMenuItem").PerformClick();
+            Item(f, "instrumentsToolStripMenuItem", "connectToolStripMenuItem").PerformClick();
             Assert.Equal("Error!: No instrument answers at the addresses in device.xml.", seen.Single());
             Assert.Empty(f.MdiChildren);
             f.Close();
@@ -109,7 +109,7 @@ namespace VelsaRio.Tests
                     rows.Add(i.SubItems[1].Text + " " + i.SubItems[2].Text + " " + i.SubItems[3].Text);
                 d.Close();
             });
-            Item(f, "toolStripMenuItem3", "currentConnectionToolStripMenuItem").PerformClick();
+            Item(f, "instrumentsToolStripMenuItem", "currentConnectionToolStripMenuItem").PerformClick();
             Assert.Equal("HY3 SN000123 127.0.0.1:" + ins.Port, rows.Single());
             f.Close();
             ins.Stop();
@@ -140,7 +140,7 @@ namespace VelsaRio.Tests
             f.Show();
             Connect(f);
             List<string> seen = Click("Instrument Information", "OK");
-            Item(f, "toolStripMenuItem2", "toolStripMenuItem8").PerformClick();
+            Item(f, "viewToolStripMenuItem", "toolStripMenuItem8").PerformClick();
             Assert.Contains("Serial number: SN000123\nRF / LO / TG: RF-0001 / LO-0001 / TG-0001", seen.Single());
             Assert.Contains("Firmware: A.03.20\nOptions: 102", seen.Single());
             Assert.Contains("GPS: 120.30.", seen.Single());

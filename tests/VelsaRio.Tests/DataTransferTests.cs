@@ -21,7 +21,7 @@ namespace VelsaRio.Tests
         static HYMonitor Connect(Mainfrm f)
         {
             Click("Connect", "Connect");
-            Item(f, "toolStripMenuItem3", "connectToolStripMenuItem").PerformClick();
+            Item(f, "instrumentsToolStripMenuItem", "connectToolStripMenuItem").PerformClick();
             Pump(300);
             return (HYMonitor)f.ActiveMdiChild;
         }
@@ -36,7 +36,7 @@ namespace VelsaRio.Tests
                 catch (Exception e) { error = e; }
                 d.Close();
             });
-            Item(f, "toolStripMenuItem3", "utilityToolStripMenuItem", "dataTransferToolStripMenuItem").PerformClick();
+            Item(f, "instrumentsToolStripMenuItem", "utilityToolStripMenuItem", "dataTransferToolStripMenuItem").PerformClick();
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 
@@ -171,7 +171,7 @@ namespace VelsaRio.Tests
             MessageEvent.UpdateProgressEvent.Instance().OnUpdateProgress += follow;
             FileDialog("Open Firmware File", fw);
             List<string> shown = Click("Upgrade instrument", "OK");
-            Item(f, "toolStripMenuItem3", "utilityToolStripMenuItem", "upgradeInstrumentToolStripMenuItem").PerformClick();
+            Item(f, "instrumentsToolStripMenuItem", "utilityToolStripMenuItem", "upgradeInstrumentToolStripMenuItem").PerformClick();
             MessageEvent.UpdateProgressEvent.Instance().OnUpdateProgress -= follow;
             Assert.Equal("A.04.00", ins.Firmware);
             Assert.Equal(new[] { "Upgrade instrument: Firmware version: A.04.00" }, shown);

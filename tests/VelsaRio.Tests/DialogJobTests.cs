@@ -42,7 +42,7 @@ namespace VelsaRio.Tests
                 Field<NumericUpDown>(d, "nudFontSize").Value = 12;
                 Press(d, "OK");
             });
-            Item(f, "toolStripMenuItem3", "optionsToolStripMenuItem").PerformClick();
+            Item(f, "instrumentsToolStripMenuItem", "optionsToolStripMenuItem").PerformClick();
             f.Close();
             Options.SelectAreaMode = Options.FontSize = 0;
             try
@@ -72,7 +72,7 @@ namespace VelsaRio.Tests
                 Press(d, "Convert");
                 Press(d, "Close");
             });
-            Item(f, "toolStripMenuItem3", "toolStripMenuItem12").PerformClick();
+            Item(f, "instrumentsToolStripMenuItem", "toolStripMenuItem12").PerformClick();
             f.Close();
             Assert.Contains("2 placemarks", seen.Single());
             Assert.Contains("line 4: 120.30.27,31.15.36N", seen.Single());
@@ -117,7 +117,7 @@ namespace VelsaRio.Tests
                 Press(d, "Merge");
                 Press(d, "Close");
             });
-            Item(f, "toolStripMenuItem3", "toolStripMenuItem13").PerformClick();
+            Item(f, "instrumentsToolStripMenuItem", "toolStripMenuItem13").PerformClick();
             f.Close();
             Assert.Contains("3 frames", seen.Single());
             byte[] m = File.ReadAllBytes(merged);
@@ -140,7 +140,7 @@ namespace VelsaRio.Tests
             Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
             Mainfrm f = new Mainfrm();
             f.Show();
-            Item(f, "toolStripMenuItem6", "helpTopicsToolStripMenuItem").PerformClick();
+            Item(f, "helpToolStripMenuItem", "helpTopicsToolStripMenuItem").PerformClick();
             for (int i = 0; i < 50 && !File.Exists(log); i++)
                 Pump(100);
             string opened = File.ReadAllText(log).Trim();
@@ -152,7 +152,7 @@ namespace VelsaRio.Tests
                 text = Field<Label>(d, "label1").Text;
                 Press(d, "OK");
             });
-            Item(f, "toolStripMenuItem6", "aboutToolStripMenuItem").PerformClick();
+            Item(f, "helpToolStripMenuItem", "aboutToolStripMenuItem").PerformClick();
             f.Close();
             Assert.StartsWith("VelsaRio\r\nVersion ", text);
         }

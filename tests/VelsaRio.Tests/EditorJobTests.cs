@@ -75,9 +75,9 @@ namespace VelsaRio.Tests
             f.Show();
             foreach (int format in new[] { 1, 2 })
             {
-                Form ed = New(f, Item(f, "toolStripMenuItem1", "closeToolStripMenuItem", "limitToolStripMenuItem"), format);
+                Form ed = New(f, Item(f, "fileToolStripMenuItem", "closeToolStripMenuItem", "limitToolStripMenuItem"), format);
                 Assert.Equal(format == 1 ? typeof(MaskEditor) : typeof(HyMaskEditor), ed.GetType());
-                Assert.False(Item(f, "toolStripMenuItem1", "saveToolStripMenuItem").Enabled);
+                Assert.False(Item(f, "fileToolStripMenuItem", "saveToolStripMenuItem").Enabled);
                 Set(ed, "txtFreq", "2MHz", "txtAmp", "-30");
                 Set(ed, "txtFreq", "1000000", "txtAmp", "-20.5");
                 Assert.Equal("Error!: Invalid value!", Refused(ed, "txtFreq", "1x", "txtAmp", "0"));
@@ -101,7 +101,7 @@ namespace VelsaRio.Tests
             Folder();
             Mainfrm f = new Mainfrm();
             f.Show();
-            Form ed = New(f, Item(f, "toolStripMenuItem1", "closeToolStripMenuItem", "correctionsToolStripMenuItem"), 1);
+            Form ed = New(f, Item(f, "fileToolStripMenuItem", "closeToolStripMenuItem", "correctionsToolStripMenuItem"), 1);
             Assert.IsType<CorrectionsEditor>(ed);
             Set(ed, "txtFreq", "1GHz", "txtAmp", "2.5");
             Field<ComboBox>(ed, "cboSet").SelectedIndex = 1;
@@ -135,7 +135,7 @@ namespace VelsaRio.Tests
             Folder();
             Mainfrm f = new Mainfrm();
             f.Show();
-            Form ed = New(f, Item(f, "toolStripMenuItem1", "closeToolStripMenuItem", "sTDToolStripMenuItem"));
+            Form ed = New(f, Item(f, "fileToolStripMenuItem", "closeToolStripMenuItem", "sTDToolStripMenuItem"));
             Set(ed, "txtChannel", "2", "txtFreq", "935.4MHz", "txtBw", "200kHz", "txtName", "B 2");
             Set(ed, "txtChannel", "1", "txtFreq", "935.2MHz", "txtBw", "200kHz", "txtName", "B 1");
             Assert.Equal("Error!: Invalid value!", Refused(ed, "txtChannel", "x", "txtName", "B 3"));
@@ -152,7 +152,7 @@ namespace VelsaRio.Tests
                 Controls(d).OfType<ComboBox>().First(b => b.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 Controls(d).OfType<Button>().First(b => b.Text == "Open").PerformClick();
             });
-            Item(f, "toolStripMenuItem1", "toolStripMenuItem4", item).PerformClick();
+            Item(f, "fileToolStripMenuItem", "importToolStripMenuItem", item).PerformClick();
             Pump(300);
         }
 
@@ -163,7 +163,7 @@ namespace VelsaRio.Tests
             Mainfrm f = new Mainfrm();
             f.Show();
             Click("Connect", "Connect");
-            Item(f, "toolStripMenuItem3", "connectToolStripMenuItem").PerformClick();
+            Item(f, "instrumentsToolStripMenuItem", "connectToolStripMenuItem").PerformClick();
             Pump(300);
             HYMonitor m = (HYMonitor)f.ActiveMdiChild;
             byte[] state = InstruLink.Bytes(InstruLink.Query(m.InstruHandle, "debug:pc:allpara?"));
@@ -188,7 +188,7 @@ namespace VelsaRio.Tests
             string lim = Path.ChangeExtension(std, ".LIM");
             File.WriteAllLines(lim, new[] { "[DESCRIPTION],", "[DATA],", "<,", "1000000,-30,", ">," });
             Answer("Import Limit", d => { Field<TextBox>(d, "txtFile").Text = lim; Field<ComboBox>(d, "cboLimit").SelectedIndex = 1; Field<Button>(d, "btnOK").PerformClick(); });
-            Item(f, "toolStripMenuItem1", "toolStripMenuItem4", "importLimitToolStripMenuItem").PerformClick();
+            Item(f, "fileToolStripMenuItem", "importToolStripMenuItem", "importLimitToolStripMenuItem").PerformClick();
             Assert.Equal(File.ReadAllBytes(std), ins.Files[Path.GetFileName(std)]);
             Assert.Contains(ins.Log, l => l.StartsWith("mmemory:load 2," + Path.GetFileName(lim)));
             f.Close();
@@ -202,17 +202,17 @@ namespace VelsaRio.Tests
             ins.Mode = 1;
             Mainfrm f = new Mainfrm();
             f.Show();
-            Form ed = New(f, Item(f, "toolStripMenuItem1", "closeToolStripMenuItem", "limitToolStripMenuItem"), 2);
+            Form ed = New(f, Item(f, "fileToolStripMenuItem", "closeToolStripMenuItem", "limitToolStripMenuItem"), 2);
             Set(ed, "txtFreq", "900MHz", "txtAmp", "-40");
             Set(ed, "txtFreq", "1100MHz", "txtAmp", "-45");
             string lim = SaveAs(ed, ".LIM");
             ed.Close();
             Click("Connect", "Connect");
-            Item(f, "toolStripMenuItem3", "connectToolStripMenuItem").PerformClick();
+            Item(f, "instrumentsToolStripMenuItem", "connectToolStripMenuItem").PerformClick();
             Pump(300);
             HYMonitor m = (HYMonitor)f.ActiveMdiChild;
             Answer("Import Limit", d => { Field<TextBox>(d, "txtFile").Text = lim; Field<ComboBox>(d, "cboLimit").SelectedIndex = 1; Field<Button>(d, "btnOK").PerformClick(); });
-            Item(f, "toolStripMenuItem1", "toolStripMenuItem4", "importLimitToolStripMenuItem").PerformClick();
+            Item(f, "fileToolStripMenuItem", "importToolStripMenuItem", "importLimitToolStripMenuItem").PerformClick();
             Pump(300);
             HY_Limitstruct l = Field<HY_Para>(m, "pm").Limit[1];
             Assert.Equal(new[] { 900e6, -45 }, new[] { l.point[0].freq, l.point[1].amp });

@@ -40,7 +40,7 @@ namespace VelsaRio.Tests
         internal static HYMonitor Connect(Mainfrm f)
         {
             Click("Connect", "Connect");
-            Item(f, "toolStripMenuItem3", "connectToolStripMenuItem").PerformClick();
+            Item(f, "instrumentsToolStripMenuItem", "connectToolStripMenuItem").PerformClick();
             Pump(300);
             return (HYMonitor)f.ActiveMdiChild;
         }
@@ -49,14 +49,14 @@ namespace VelsaRio.Tests
         {
             string path = Temp(ext);
             FileDialog("Save As", path);
-            Item(f, "toolStripMenuItem1", "saveAsToolStripMenuItem").PerformClick();
+            Item(f, "fileToolStripMenuItem", "saveAsToolStripMenuItem").PerformClick();
             return path;
         }
 
         internal static Form Open(Mainfrm f, string path)
         {
             FileDialog("Open File", path);
-            Item(f, "toolStripMenuItem1", "exitToolStripMenuItem").PerformClick();
+            Item(f, "fileToolStripMenuItem", "exitToolStripMenuItem").PerformClick();
             Pump(200);
             return f.ActiveMdiChild;
         }
@@ -120,7 +120,7 @@ namespace VelsaRio.Tests
             Assert.Equal(3, Para(views[0]).Limit[0].pointNumber);
             Assert.Equal(-20, Para(views[1]).Mark[0].MkValY, 0);
             List<string> seen = Click("Instrument Information", "OK");
-            Item(f, "toolStripMenuItem2", "toolStripMenuItem8").PerformClick();
+            Item(f, "viewToolStripMenuItem", "toolStripMenuItem8").PerformClick();
             Assert.Contains("Serial number: SN000123", seen.Single());
             f.Close();
         }
@@ -141,7 +141,7 @@ namespace VelsaRio.Tests
 
         internal static HY_keypad Keypad(Mainfrm f, HYMonitor m)
         {
-            Item(f, "toolStripMenuItem2", "toolStripMenuItem7").PerformClick();
+            Item(f, "viewToolStripMenuItem", "toolStripMenuItem7").PerformClick();
             return Field<HY_keypad>(m, "keypad");
         }
 
@@ -216,16 +216,16 @@ namespace VelsaRio.Tests
             HYMonitor view = (HYMonitor)Open(f, sta);
             Assert.Equal(0, view.InstruHandle);
             Assert.Equal(Path.GetFileName(sta), view.Text);
-            Assert.True(Item(f, "toolStripMenuItem1", "saveToolStripMenuItem").Enabled);
-            Assert.False(Item(f, "toolStripMenuItem3", "disconnectToolStripMenuItem").Enabled);
+            Assert.True(Item(f, "fileToolStripMenuItem", "saveToolStripMenuItem").Enabled);
+            Assert.False(Item(f, "instrumentsToolStripMenuItem", "disconnectToolStripMenuItem").Enabled);
             Assert.InRange(Field<HY.HY_AM.HY_AMpara>(Field<Module>(view, "module"), "hy_mapara").Fl32depthdevi, 42, 48);
             List<string> seen = Click("Instrument Information", "OK");
-            Item(f, "toolStripMenuItem2", "toolStripMenuItem8").PerformClick();
+            Item(f, "viewToolStripMenuItem", "toolStripMenuItem8").PerformClick();
             Assert.Contains("Serial number: SN000123", seen.Single());
             string again = SaveAs(f, ".STA");
             Assert.Equal(File.ReadAllBytes(sta), File.ReadAllBytes(again));
             Assert.Equal(Path.GetFileName(again), view.Text);
-            Item(f, "toolStripMenuItem1", "closeAllToolStripMenuItem").PerformClick();
+            Item(f, "fileToolStripMenuItem", "closeAllToolStripMenuItem").PerformClick();
             Assert.Empty(f.MdiChildren);
             f.Close();
             ins.Stop();
@@ -271,12 +271,12 @@ namespace VelsaRio.Tests
             {
                 // Mono's clipboard gives no image back inside the process: the style is seen on the printed page.
                 Clipboard.Clear();
-                Item(f, "toolStripMenuItem1", "copyImageToolStripMenuItem", copy[type]).PerformClick();
+                Item(f, "fileToolStripMenuItem", "copyImageToolStripMenuItem", copy[type]).PerformClick();
                 Assert.True(Clipboard.ContainsImage());
                 PreviewPrintController printer = new PreviewPrintController();
                 Field<PrintDocument>(view, "printDocument1").PrintController = printer;
                 Answer("Print", d => Controls(d).OfType<Button>().First(b => b.Text == "Print" || b.Text == "OK").PerformClick());
-                Item(f, "toolStripMenuItem1", "printImageToolStripMenuItem", print[type]).PerformClick();
+                Item(f, "fileToolStripMenuItem", "printImageToolStripMenuItem", print[type]).PerformClick();
                 Bitmap page = (Bitmap)printer.GetPreviewPageInfo().Single().Image;
                 page.Save(Temp("-page" + type + ".png"));
                 AssertStyle(page.Clone(new Rectangle(page.Width / 8, page.Height / 8, page.Width / 2, page.Height / 8), page.PixelFormat), type);
@@ -292,7 +292,7 @@ namespace VelsaRio.Tests
             HYMonitor view = AmFileView(f);
             string htm = Temp(".htm");
             FileDialog("Report", htm);
-            Item(f, "toolStripMenuItem1", "toolStripMenuItem11").PerformClick();
+            Item(f, "fileToolStripMenuItem", "toolStripMenuItem11").PerformClick();
             string report = File.ReadAllText(htm);
             Assert.Contains("<h1>" + view.Text + "</h1>", report);
             Assert.Contains("Serial number: SN000123", report);

@@ -22,7 +22,7 @@ namespace VelsaRio.Tests
             ins.Mode = 3;
             f.Show();
             Click("Connect", "Connect");
-            Item(f, "toolStripMenuItem3", "connectToolStripMenuItem").PerformClick();
+            Item(f, "instrumentsToolStripMenuItem", "connectToolStripMenuItem").PerformClick();
             Pump(300);
             return (HYMonitor)f.ActiveMdiChild;
         }
@@ -34,7 +34,7 @@ namespace VelsaRio.Tests
 
         static T Key<T>(Mainfrm f, HYMonitor m, string key) where T : Form
         {
-            Item(f, "toolStripMenuItem2", "toolStripMenuItem7").PerformClick();
+            Item(f, "viewToolStripMenuItem", "toolStripMenuItem7").PerformClick();
             Field<Button>(Field<HY_keypad>(m, "keypad"), key).PerformClick();
             return Application.OpenForms.OfType<T>().Single();
         }

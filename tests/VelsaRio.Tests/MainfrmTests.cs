@@ -57,16 +57,16 @@ namespace VelsaRio.Tests
             f.Show();
             ToolStrip toolbar = f.Controls.OfType<ToolStrip>().Single(t => !(t is MenuStrip) && !(t is StatusStrip));
             StatusStrip status = f.Controls.OfType<StatusStrip>().Single();
-            Item(f, "toolStripMenuItem2", "toolBarToolStripMenuItem").PerformClick();
-            Item(f, "toolStripMenuItem2", "statusBarToolStripMenuItem").PerformClick();
+            Item(f, "viewToolStripMenuItem", "toolBarToolStripMenuItem").PerformClick();
+            Item(f, "viewToolStripMenuItem", "statusBarToolStripMenuItem").PerformClick();
             Assert.False(toolbar.Visible);
             Assert.False(status.Visible);
-            Assert.Null(Item(f, "toolStripMenuItem2", "toolBarToolStripMenuItem").Image);
-            Item(f, "toolStripMenuItem2", "toolBarToolStripMenuItem").PerformClick();
-            Item(f, "toolStripMenuItem2", "statusBarToolStripMenuItem").PerformClick();
+            Assert.Null(Item(f, "viewToolStripMenuItem", "toolBarToolStripMenuItem").Image);
+            Item(f, "viewToolStripMenuItem", "toolBarToolStripMenuItem").PerformClick();
+            Item(f, "viewToolStripMenuItem", "statusBarToolStripMenuItem").PerformClick();
             Assert.True(toolbar.Visible);
             Assert.True(status.Visible);
-            Assert.NotNull(Item(f, "toolStripMenuItem2", "statusBarToolStripMenuItem").Image);
+            Assert.NotNull(Item(f, "viewToolStripMenuItem", "statusBarToolStripMenuItem").Image);
             f.Close();
         }
 
@@ -85,12 +85,12 @@ namespace VelsaRio.Tests
             {
                 InstruFile.WriteXmlLine(file, "//history/LangItem", "0");
             }
-            Assert.Equal("文件", Item(f, "toolStripMenuItem1").Text);
-            Assert.Equal("层叠", Item(f, "toolStripMenuItem5", "cascadeToolStripMenuItem").Text);
-            Item(f, "toolStripMenuItem2", "languageToolStripMenuItem", "englishToolStripMenuItem").PerformClick();
+            Assert.Equal("文件", Item(f, "fileToolStripMenuItem").Text);
+            Assert.Equal("层叠", Item(f, "windowToolStripMenuItem", "cascadeToolStripMenuItem").Text);
+            Item(f, "viewToolStripMenuItem", "languageToolStripMenuItem", "englishToolStripMenuItem").PerformClick();
             ArrayList english = InstruFile.ReadXmlFile(file, "//English/LangItem");
             Assert.Equal(20, CheckTexts(f.MainMenuStrip.Items, english));
-            Assert.Equal("File", Item(f, "toolStripMenuItem1").Text);
+            Assert.Equal("File", Item(f, "fileToolStripMenuItem").Text);
             f.Close();
         }
 
@@ -103,13 +103,13 @@ namespace VelsaRio.Tests
             Form b = new Form { MdiParent = f };
             a.Show();
             b.Show();
-            Item(f, "toolStripMenuItem5", "cascadeToolStripMenuItem").PerformClick();
+            Item(f, "windowToolStripMenuItem", "cascadeToolStripMenuItem").PerformClick();
             Assert.True(b.Left > a.Left && b.Top > a.Top);
-            Item(f, "toolStripMenuItem5", "tileHorizontalToolStripMenuItem").PerformClick();
+            Item(f, "windowToolStripMenuItem", "tileHorizontalToolStripMenuItem").PerformClick();
             Assert.True(a.Left == b.Left && a.Top != b.Top);
-            Item(f, "toolStripMenuItem5", "tilehorizontalToolStripMenuItem1").PerformClick();
+            Item(f, "windowToolStripMenuItem", "tilehorizontalToolStripMenuItem1").PerformClick();
             Assert.True(a.Top == b.Top && a.Left != b.Left);
-            Item(f, "toolStripMenuItem1", "exitToolStripMenuItem1").PerformClick();
+            Item(f, "fileToolStripMenuItem", "exitToolStripMenuItem1").PerformClick();
             Assert.True(f.IsDisposed);
         }
     }
