@@ -89,9 +89,9 @@ namespace VelsaRio
 
 		private ToolStripMenuItem exitToolStripMenuItem1;
 
-		private ToolStripMenuItem toolStripMenuItem7;
+		private ToolStripMenuItem keyPadToolStripMenuItem;
 
-		private ToolStripMenuItem toolStripMenuItem8;
+		private ToolStripMenuItem instrumentInformationToolStripMenuItem;
 
 		private ToolStripMenuItem currentConnectionToolStripMenuItem;
 
@@ -189,15 +189,15 @@ namespace VelsaRio
 
 		private ToolStripMenuItem standardChannelToolStripMenuItem;
 
-		private ToolStripMenuItem toolStripMenuItem9;
+		private ToolStripMenuItem stateToolStripMenuItem;
 
-		private ToolStripMenuItem toolStripMenuItem10;
+		private ToolStripMenuItem taskPlanEditorToolStripMenuItem;
 
-		private ToolStripMenuItem toolStripMenuItem11;
+		private ToolStripMenuItem reportToolStripMenuItem;
 
-		private ToolStripMenuItem toolStripMenuItem12;
+		private ToolStripMenuItem kmlConvertorToolStripMenuItem;
 
-		private ToolStripMenuItem toolStripMenuItem13;
+		private ToolStripMenuItem spectrogramFileMergeToolStripMenuItem;
 
 		private ToolStripMenuItem savingToolStripMenuItem;
 
@@ -240,7 +240,7 @@ namespace VelsaRio
 			this.saveAsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator10 = new System.Windows.Forms.ToolStripSeparator();
 			this.importToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem9 = new System.Windows.Forms.ToolStripMenuItem();
+			this.stateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.importLimitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.correctionsToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.standardChannelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -252,7 +252,7 @@ namespace VelsaRio
 			this.normalToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.blankandwhitecopy = new System.Windows.Forms.ToolStripMenuItem();
 			this.savingToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem11 = new System.Windows.Forms.ToolStripMenuItem();
+			this.reportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
 			this.closeToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.closeAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -262,9 +262,9 @@ namespace VelsaRio
 			this.toolBarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.statusBarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
-			this.toolStripMenuItem7 = new System.Windows.Forms.ToolStripMenuItem();
+			this.keyPadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator7 = new System.Windows.Forms.ToolStripSeparator();
-			this.toolStripMenuItem8 = new System.Windows.Forms.ToolStripMenuItem();
+			this.instrumentInformationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
 			this.languageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.englishToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -281,9 +281,9 @@ namespace VelsaRio
 			this.upgradeInstrumentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.fileConvertToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.captureAVIToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem10 = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem12 = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem13 = new System.Windows.Forms.ToolStripMenuItem();
+			this.taskPlanEditorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.kmlConvertorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.spectrogramFileMergeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.windowToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.cascadeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -350,7 +350,7 @@ namespace VelsaRio
 				this.importToolStripMenuItem,
 				this.printImageToolStripMenuItem,
 				this.copyImageToolStripMenuItem,
-				this.toolStripMenuItem11,
+				this.reportToolStripMenuItem,
 				this.toolStripSeparator2,
 				this.closeToolStripMenuItem1,
 				this.closeAllToolStripMenuItem,
@@ -405,7 +405,7 @@ namespace VelsaRio
 			this.toolStripSeparator10.Size = new System.Drawing.Size(175, 6);
 			this.importToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 			{
-				this.toolStripMenuItem9,
+				this.stateToolStripMenuItem,
 				this.importLimitToolStripMenuItem,
 				this.correctionsToolStripMenuItem1,
 				this.standardChannelToolStripMenuItem
@@ -413,10 +413,10 @@ namespace VelsaRio
 			this.importToolStripMenuItem.Name = "importToolStripMenuItem";
 			this.importToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
 			this.importToolStripMenuItem.Text = "Import";
-			this.toolStripMenuItem9.Name = "toolStripMenuItem9";
-			this.toolStripMenuItem9.Size = new System.Drawing.Size(193, 22);
-			this.toolStripMenuItem9.Text = "State";
-			this.toolStripMenuItem9.Click += new System.EventHandler(this.toolStripMenuItem9_Click);
+			this.stateToolStripMenuItem.Name = "stateToolStripMenuItem";
+			this.stateToolStripMenuItem.Size = new System.Drawing.Size(193, 22);
+			this.stateToolStripMenuItem.Text = "State";
+			this.stateToolStripMenuItem.Click += new System.EventHandler(this.stateToolStripMenuItem_Click);
 			this.importLimitToolStripMenuItem.Name = "importLimitToolStripMenuItem";
 			this.importLimitToolStripMenuItem.Size = new System.Drawing.Size(193, 22);
 			this.importLimitToolStripMenuItem.Text = "Limit";
@@ -471,10 +471,10 @@ namespace VelsaRio
 			this.savingToolStripMenuItem1.Size = new System.Drawing.Size(180, 22);
 			this.savingToolStripMenuItem1.Text = "Economic";
 			this.savingToolStripMenuItem1.Click += new System.EventHandler(this.savingToolStripMenuItem1_Click);
-			this.toolStripMenuItem11.Name = "toolStripMenuItem11";
-			this.toolStripMenuItem11.Size = new System.Drawing.Size(178, 22);
-			this.toolStripMenuItem11.Text = "Report";
-			this.toolStripMenuItem11.Click += new System.EventHandler(this.toolStripMenuItem11_Click);
+			this.reportToolStripMenuItem.Name = "reportToolStripMenuItem";
+			this.reportToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
+			this.reportToolStripMenuItem.Text = "Report";
+			this.reportToolStripMenuItem.Click += new System.EventHandler(this.reportToolStripMenuItem_Click);
 			this.toolStripSeparator2.Name = "toolStripSeparator2";
 			this.toolStripSeparator2.Size = new System.Drawing.Size(175, 6);
 			this.closeToolStripMenuItem1.Name = "closeToolStripMenuItem1";
@@ -498,9 +498,9 @@ namespace VelsaRio
 				this.toolBarToolStripMenuItem,
 				this.statusBarToolStripMenuItem,
 				this.toolStripSeparator4,
-				this.toolStripMenuItem7,
+				this.keyPadToolStripMenuItem,
 				this.toolStripSeparator7,
-				this.toolStripMenuItem8,
+				this.instrumentInformationToolStripMenuItem,
 				this.toolStripSeparator8,
 				this.languageToolStripMenuItem
 			});
@@ -522,17 +522,17 @@ namespace VelsaRio
 			this.statusBarToolStripMenuItem.Click += new System.EventHandler(this.statusBarToolStripMenuItem_Click);
 			this.toolStripSeparator4.Name = "toolStripSeparator4";
 			this.toolStripSeparator4.Size = new System.Drawing.Size(218, 6);
-			this.toolStripMenuItem7.Name = "toolStripMenuItem7";
-			this.toolStripMenuItem7.ShortcutKeys = System.Windows.Forms.Keys.K | System.Windows.Forms.Keys.Control;
-			this.toolStripMenuItem7.Size = new System.Drawing.Size(221, 22);
-			this.toolStripMenuItem7.Text = "Key Pad";
-			this.toolStripMenuItem7.Click += new System.EventHandler(this.toolStripMenuItem7_Click);
+			this.keyPadToolStripMenuItem.Name = "keyPadToolStripMenuItem";
+			this.keyPadToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.K | System.Windows.Forms.Keys.Control;
+			this.keyPadToolStripMenuItem.Size = new System.Drawing.Size(221, 22);
+			this.keyPadToolStripMenuItem.Text = "Key Pad";
+			this.keyPadToolStripMenuItem.Click += new System.EventHandler(this.keyPadToolStripMenuItem_Click);
 			this.toolStripSeparator7.Name = "toolStripSeparator7";
 			this.toolStripSeparator7.Size = new System.Drawing.Size(218, 6);
-			this.toolStripMenuItem8.Name = "toolStripMenuItem8";
-			this.toolStripMenuItem8.Size = new System.Drawing.Size(221, 22);
-			this.toolStripMenuItem8.Text = "Instrument Information";
-			this.toolStripMenuItem8.Click += new System.EventHandler(this.toolStripMenuItem8_Click);
+			this.instrumentInformationToolStripMenuItem.Name = "instrumentInformationToolStripMenuItem";
+			this.instrumentInformationToolStripMenuItem.Size = new System.Drawing.Size(221, 22);
+			this.instrumentInformationToolStripMenuItem.Text = "Instrument Information";
+			this.instrumentInformationToolStripMenuItem.Click += new System.EventHandler(this.instrumentInformationToolStripMenuItem_Click);
 			this.toolStripSeparator8.Name = "toolStripSeparator8";
 			this.toolStripSeparator8.Size = new System.Drawing.Size(218, 6);
 			this.languageToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
@@ -564,9 +564,9 @@ namespace VelsaRio
 				this.currentConnectionToolStripMenuItem,
 				this.toolStripSeparator5,
 				this.utilityToolStripMenuItem,
-				this.toolStripMenuItem10,
-				this.toolStripMenuItem12,
-				this.toolStripMenuItem13,
+				this.taskPlanEditorToolStripMenuItem,
+				this.kmlConvertorToolStripMenuItem,
+				this.spectrogramFileMergeToolStripMenuItem,
 				this.optionsToolStripMenuItem
 			});
 			this.instrumentsToolStripMenuItem.Name = "instrumentsToolStripMenuItem";
@@ -626,18 +626,18 @@ namespace VelsaRio
 			this.captureAVIToolStripMenuItem.Text = "Capture AVI";
 			this.captureAVIToolStripMenuItem.Visible = false;
 			this.captureAVIToolStripMenuItem.Click += new System.EventHandler(this.captureAVIToolStripMenuItem_Click);
-			this.toolStripMenuItem10.Name = "toolStripMenuItem10";
-			this.toolStripMenuItem10.Size = new System.Drawing.Size(232, 22);
-			this.toolStripMenuItem10.Text = "Task Plan Editor";
-			this.toolStripMenuItem10.Click += new System.EventHandler(this.toolStripMenuItem10_Click);
-			this.toolStripMenuItem12.Name = "toolStripMenuItem12";
-			this.toolStripMenuItem12.Size = new System.Drawing.Size(232, 22);
-			this.toolStripMenuItem12.Text = "KML Convertor";
-			this.toolStripMenuItem12.Click += new System.EventHandler(this.toolStripMenuItem12_Click);
-			this.toolStripMenuItem13.Name = "toolStripMenuItem13";
-			this.toolStripMenuItem13.Size = new System.Drawing.Size(232, 22);
-			this.toolStripMenuItem13.Text = "Spectrogram File Merge";
-			this.toolStripMenuItem13.Click += new System.EventHandler(this.toolStripMenuItem13_Click);
+			this.taskPlanEditorToolStripMenuItem.Name = "taskPlanEditorToolStripMenuItem";
+			this.taskPlanEditorToolStripMenuItem.Size = new System.Drawing.Size(232, 22);
+			this.taskPlanEditorToolStripMenuItem.Text = "Task Plan Editor";
+			this.taskPlanEditorToolStripMenuItem.Click += new System.EventHandler(this.taskPlanEditorToolStripMenuItem_Click);
+			this.kmlConvertorToolStripMenuItem.Name = "kmlConvertorToolStripMenuItem";
+			this.kmlConvertorToolStripMenuItem.Size = new System.Drawing.Size(232, 22);
+			this.kmlConvertorToolStripMenuItem.Text = "KML Convertor";
+			this.kmlConvertorToolStripMenuItem.Click += new System.EventHandler(this.kmlConvertorToolStripMenuItem_Click);
+			this.spectrogramFileMergeToolStripMenuItem.Name = "spectrogramFileMergeToolStripMenuItem";
+			this.spectrogramFileMergeToolStripMenuItem.Size = new System.Drawing.Size(232, 22);
+			this.spectrogramFileMergeToolStripMenuItem.Text = "Spectrogram File Merge";
+			this.spectrogramFileMergeToolStripMenuItem.Click += new System.EventHandler(this.spectrogramFileMergeToolStripMenuItem_Click);
 			this.optionsToolStripMenuItem.Name = "optionsToolStripMenuItem";
 			this.optionsToolStripMenuItem.Size = new System.Drawing.Size(232, 22);
 			this.optionsToolStripMenuItem.Text = "Options";
@@ -1133,12 +1133,12 @@ namespace VelsaRio
 			if (mode == 0)
 			{
 				this.importToolStripMenuItem.Enabled = false;
-				this.toolStripMenuItem9.Visible = false;
+				this.stateToolStripMenuItem.Visible = false;
 				this.importLimitToolStripMenuItem.Visible = false;
 				this.correctionsToolStripMenuItem1.Visible = false;
 				this.standardChannelToolStripMenuItem.Visible = false;
-				this.toolStripMenuItem7.Enabled = true;
-				this.toolStripMenuItem8.Enabled = true;
+				this.keyPadToolStripMenuItem.Enabled = true;
+				this.instrumentInformationToolStripMenuItem.Enabled = true;
 				this.utilityToolStripMenuItem.Enabled = false;
 				this.printImageToolStripMenuItem.Enabled = true;
 				this.normalToolStripMenuItem.Visible = true;
@@ -1152,7 +1152,7 @@ namespace VelsaRio
 				this.closeToolStripMenuItem1.Enabled = true;
 				this.disconnectToolStripMenuItem.Enabled = false;
 				this.disconnectAllToolStripMenuItem.Enabled = false;
-				this.toolStripMenuItem11.Enabled = true;
+				this.reportToolStripMenuItem.Enabled = true;
 				this.tlsSave.Enabled = true;
 				this.toolStripSplitButton2.Enabled = true;
 				this.toolStripSplitButton3.Enabled = true;
@@ -1163,12 +1163,12 @@ namespace VelsaRio
 			if (mode == 1)
 			{
 				this.importToolStripMenuItem.Enabled = true;
-				this.toolStripMenuItem9.Visible = true;
+				this.stateToolStripMenuItem.Visible = true;
 				this.importLimitToolStripMenuItem.Visible = true;
 				this.correctionsToolStripMenuItem1.Visible = true;
 				this.standardChannelToolStripMenuItem.Visible = true;
-				this.toolStripMenuItem7.Enabled = true;
-				this.toolStripMenuItem8.Enabled = true;
+				this.keyPadToolStripMenuItem.Enabled = true;
+				this.instrumentInformationToolStripMenuItem.Enabled = true;
 				this.utilityToolStripMenuItem.Enabled = true;
 				this.printImageToolStripMenuItem.Enabled = true;
 				this.normalToolStripMenuItem.Visible = true;
@@ -1182,7 +1182,7 @@ namespace VelsaRio
 				this.closeToolStripMenuItem1.Enabled = true;
 				this.disconnectToolStripMenuItem.Enabled = true;
 				this.disconnectAllToolStripMenuItem.Enabled = true;
-				this.toolStripMenuItem11.Enabled = true;
+				this.reportToolStripMenuItem.Enabled = true;
 				this.upgradeInstrumentToolStripMenuItem.Visible = true;
 				this.tlsSave.Enabled = true;
 				this.toolStripSplitButton2.Enabled = true;
@@ -1194,12 +1194,12 @@ namespace VelsaRio
 			if (mode == 2)
 			{
 				this.importToolStripMenuItem.Enabled = false;
-				this.toolStripMenuItem9.Visible = false;
+				this.stateToolStripMenuItem.Visible = false;
 				this.importLimitToolStripMenuItem.Visible = false;
 				this.correctionsToolStripMenuItem1.Visible = false;
 				this.standardChannelToolStripMenuItem.Visible = false;
-				this.toolStripMenuItem7.Enabled = false;
-				this.toolStripMenuItem8.Enabled = false;
+				this.keyPadToolStripMenuItem.Enabled = false;
+				this.instrumentInformationToolStripMenuItem.Enabled = false;
 				this.utilityToolStripMenuItem.Enabled = false;
 				this.printImageToolStripMenuItem.Enabled = false;
 				this.normalToolStripMenuItem.Visible = false;
@@ -1213,7 +1213,7 @@ namespace VelsaRio
 				this.closeToolStripMenuItem1.Enabled = true;
 				this.disconnectToolStripMenuItem.Enabled = false;
 				this.disconnectAllToolStripMenuItem.Enabled = false;
-				this.toolStripMenuItem11.Enabled = false;
+				this.reportToolStripMenuItem.Enabled = false;
 				this.tlsSave.Enabled = false;
 				this.toolStripSplitButton2.Enabled = false;
 				this.toolStripSplitButton3.Enabled = false;
@@ -1224,12 +1224,12 @@ namespace VelsaRio
 			if (mode == 3)
 			{
 				this.importToolStripMenuItem.Enabled = true;
-				this.toolStripMenuItem9.Visible = true;
+				this.stateToolStripMenuItem.Visible = true;
 				this.importLimitToolStripMenuItem.Visible = true;
 				this.correctionsToolStripMenuItem1.Visible = true;
 				this.standardChannelToolStripMenuItem.Visible = true;
-				this.toolStripMenuItem7.Enabled = true;
-				this.toolStripMenuItem8.Enabled = true;
+				this.keyPadToolStripMenuItem.Enabled = true;
+				this.instrumentInformationToolStripMenuItem.Enabled = true;
 				this.utilityToolStripMenuItem.Enabled = true;
 				this.printImageToolStripMenuItem.Enabled = true;
 				this.normalToolStripMenuItem.Visible = true;
@@ -1243,7 +1243,7 @@ namespace VelsaRio
 				this.closeToolStripMenuItem1.Enabled = true;
 				this.disconnectToolStripMenuItem.Enabled = true;
 				this.disconnectAllToolStripMenuItem.Enabled = true;
-				this.toolStripMenuItem11.Enabled = true;
+				this.reportToolStripMenuItem.Enabled = true;
 				this.upgradeInstrumentToolStripMenuItem.Visible = false;
 				this.tlsSave.Enabled = true;
 				this.toolStripSplitButton2.Enabled = true;
@@ -1253,8 +1253,8 @@ namespace VelsaRio
 				return;
 			}
 			this.importToolStripMenuItem.Enabled = false;
-			this.toolStripMenuItem7.Enabled = false;
-			this.toolStripMenuItem8.Enabled = false;
+			this.keyPadToolStripMenuItem.Enabled = false;
+			this.instrumentInformationToolStripMenuItem.Enabled = false;
 			this.utilityToolStripMenuItem.Enabled = false;
 			this.printImageToolStripMenuItem.Enabled = false;
 			this.copyImageToolStripMenuItem.Enabled = false;
@@ -1264,7 +1264,7 @@ namespace VelsaRio
 			this.closeToolStripMenuItem1.Enabled = false;
 			this.disconnectToolStripMenuItem.Enabled = false;
 			this.disconnectAllToolStripMenuItem.Enabled = false;
-			this.toolStripMenuItem11.Enabled = false;
+			this.reportToolStripMenuItem.Enabled = false;
 			this.tlsSave.Enabled = false;
 			this.toolStripSplitButton2.Enabled = false;
 			this.toolStripSplitButton3.Enabled = false;
@@ -1347,7 +1347,7 @@ namespace VelsaRio
 			SaveAsEvent.Instance().SendMessage();
 		}
 
-		private void toolStripMenuItem9_Click(object sender, System.EventArgs e)
+		private void stateToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			this.ImportFile("State(*.STA)|*.STA");
 		}
@@ -1398,7 +1398,7 @@ namespace VelsaRio
 			CopyImageEvent.Instance().SendMessage(2);
 		}
 
-		private void toolStripMenuItem11_Click(object sender, System.EventArgs e)
+		private void reportToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			ReportEvent.Instance().SendMessage();
 		}
@@ -1442,12 +1442,12 @@ namespace VelsaRio
 			this.statusBarToolStripMenuItem.Image = this.imageList1.Images[0];
 		}
 
-		private void toolStripMenuItem7_Click(object sender, System.EventArgs e)
+		private void keyPadToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			KeyPadEvent.Instance().SendMessage();
 		}
 
-		private void toolStripMenuItem8_Click(object sender, System.EventArgs e)
+		private void instrumentInformationToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			InformationEvent.Instance().SendMessage();
 		}
@@ -1502,12 +1502,12 @@ namespace VelsaRio
 		{
 		}
 
-		private void toolStripMenuItem10_Click(object sender, System.EventArgs e)
+		private void taskPlanEditorToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			ShowTaskPlanEvent.Instance().SendMessage();
 		}
 
-		private void toolStripMenuItem12_Click(object sender, System.EventArgs e)
+		private void kmlConvertorToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			System.Windows.Forms.OpenFileDialog openFileDialog = new System.Windows.Forms.OpenFileDialog();
 			openFileDialog.Filter = "CSV(*.csv)|*.csv";
@@ -1522,7 +1522,7 @@ namespace VelsaRio
 			}
 		}
 
-		private void toolStripMenuItem13_Click(object sender, System.EventArgs e)
+		private void spectrogramFileMergeToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			FileMerge fileMerge = new FileMerge((int)this.languagemode);
 			fileMerge.ShowDialog(this);

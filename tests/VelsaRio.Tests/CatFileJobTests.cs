@@ -71,7 +71,7 @@ namespace VelsaRio.Tests
             string sta = SaveAs(f, ".STA");
             ins.CatStart = 200e6;
             Until(() => Para(live).Startfreq == 200e6);
-            EditorJobTests.Import(f, "toolStripMenuItem9", sta);
+            EditorJobTests.Import(f, "stateToolStripMenuItem", sta);
             Until(() => Para(live).Startfreq == 100e6);
             Assert.Contains(ins.Log, c => c.StartsWith("mmemory:load 0," + Path.GetFileName(sta) + ","));
             Assert.Equal(new[] { 100e6, 100e6 }, new[] { ins.CatStart, Para(live).Startfreq });
@@ -126,7 +126,7 @@ namespace VelsaRio.Tests
             }
             string htm = Temp(".htm");
             FileDialog("Report", htm);
-            Item(f, "fileToolStripMenuItem", "toolStripMenuItem11").PerformClick();
+            Item(f, "fileToolStripMenuItem", "reportToolStripMenuItem").PerformClick();
             string report = File.ReadAllText(htm);
             Assert.Contains("<h1>" + live.Text + "</h1>", report);
             Assert.Contains("Serial number: SN000123", report);

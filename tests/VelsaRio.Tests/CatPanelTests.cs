@@ -26,7 +26,7 @@ namespace VelsaRio.Tests
             Item(f, "instrumentsToolStripMenuItem", "connectToolStripMenuItem").PerformClick();
             Pump(300);
             m = (HYMonitor)f.ActiveMdiChild;
-            Item(f, "viewToolStripMenuItem", "toolStripMenuItem7").PerformClick();
+            Item(f, "viewToolStripMenuItem", "keyPadToolStripMenuItem").PerformClick();
             Field<Button>(Field<HY_keypad>(m, "keypad"), key).PerformClick();
             Pump(300);
             return Application.OpenForms.OfType<T>().Single();

@@ -30,7 +30,7 @@ namespace VelsaRio.Tests
 
         static HY_keypad Keypad(Mainfrm f, HYMonitor m)
         {
-            Item(f, "viewToolStripMenuItem", "toolStripMenuItem7").PerformClick();
+            Item(f, "viewToolStripMenuItem", "keyPadToolStripMenuItem").PerformClick();
             return Field<HY_keypad>(m, "keypad");
         }
 
@@ -49,7 +49,7 @@ namespace VelsaRio.Tests
             HYMonitor m = Connect(f);
             Assert.Equal("HY3 SN000123", m.Text);
             Assert.True(Enabled(f, "disconnectToolStripMenuItem"));
-            Assert.True(Item(f, "viewToolStripMenuItem", "toolStripMenuItem7").Enabled);
+            Assert.True(Item(f, "viewToolStripMenuItem", "keyPadToolStripMenuItem").Enabled);
             Assert.InRange(Para(m).Fl32depthdevi, 28, 32);
             float before = Para(m).Points.Max();
             ins.Depth = 60;
@@ -140,7 +140,7 @@ namespace VelsaRio.Tests
             f.Show();
             Connect(f);
             List<string> seen = Click("Instrument Information", "OK");
-            Item(f, "viewToolStripMenuItem", "toolStripMenuItem8").PerformClick();
+            Item(f, "viewToolStripMenuItem", "instrumentInformationToolStripMenuItem").PerformClick();
             Assert.Contains("Serial number: SN000123\nRF / LO / TG: RF-0001 / LO-0001 / TG-0001", seen.Single());
             Assert.Contains("Firmware: A.03.20\nOptions: 102", seen.Single());
             Assert.Contains("GPS: 120.30.", seen.Single());

@@ -72,7 +72,7 @@ namespace VelsaRio.Tests
                 Press(d, "Convert");
                 Press(d, "Close");
             });
-            Item(f, "instrumentsToolStripMenuItem", "toolStripMenuItem12").PerformClick();
+            Item(f, "instrumentsToolStripMenuItem", "kmlConvertorToolStripMenuItem").PerformClick();
             f.Close();
             Assert.Contains("2 placemarks", seen.Single());
             Assert.Contains("line 4: 120.30.27,31.15.36N", seen.Single());
@@ -117,7 +117,7 @@ namespace VelsaRio.Tests
                 Press(d, "Merge");
                 Press(d, "Close");
             });
-            Item(f, "instrumentsToolStripMenuItem", "toolStripMenuItem13").PerformClick();
+            Item(f, "instrumentsToolStripMenuItem", "spectrogramFileMergeToolStripMenuItem").PerformClick();
             f.Close();
             Assert.Contains("3 frames", seen.Single());
             byte[] m = File.ReadAllBytes(merged);

@@ -170,7 +170,7 @@ namespace VelsaRio.Tests
             BitConverter.GetBytes(250e6).CopyTo(state, 404);
             string sta = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".STA");
             File.WriteAllBytes(sta, state);
-            Import(f, "toolStripMenuItem9", sta);
+            Import(f, "stateToolStripMenuItem", sta);
             Assert.Equal(250e6, Field<HY.HY_AM.HY_AMpara>(m, "pm").Modcarrierfreq);
 
             CorrectionsFile c = new AntennaFile { CorrEn = 1 };
@@ -227,14 +227,14 @@ namespace VelsaRio.Tests
             BitConverter.GetBytes(1.5e9).CopyTo(state, 480);
             string sta = Path.ChangeExtension(std, ".STA");
             File.WriteAllBytes(sta, state);
-            Import(f, "toolStripMenuItem9", sta);
+            Import(f, "stateToolStripMenuItem", sta);
             Assert.Equal(1.5e9, Field<HY_Para>(m, "pm").CentFreqValue);
             Assert.Equal(0, Field<HY_Para>(m, "pm").CentFreqChnVal);
 
             ins.Mode = 6;
             File.WriteAllBytes(sta, InstruLink.Bytes(InstruLink.Query(m.InstruHandle, "debug:pc:allpara?")));
             ins.Mode = 19;
-            Import(f, "toolStripMenuItem9", sta);
+            Import(f, "stateToolStripMenuItem", sta);
             Assert.IsType<HY.HY_AM.HY_MAModule>(Field<Module>(m, "module"));
             f.Close();
             ins.Stop();

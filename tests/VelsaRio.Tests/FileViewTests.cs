@@ -120,7 +120,7 @@ namespace VelsaRio.Tests
             Assert.Equal(3, Para(views[0]).Limit[0].pointNumber);
             Assert.Equal(-20, Para(views[1]).Mark[0].MkValY, 0);
             List<string> seen = Click("Instrument Information", "OK");
-            Item(f, "viewToolStripMenuItem", "toolStripMenuItem8").PerformClick();
+            Item(f, "viewToolStripMenuItem", "instrumentInformationToolStripMenuItem").PerformClick();
             Assert.Contains("Serial number: SN000123", seen.Single());
             f.Close();
         }
@@ -141,7 +141,7 @@ namespace VelsaRio.Tests
 
         internal static HY_keypad Keypad(Mainfrm f, HYMonitor m)
         {
-            Item(f, "viewToolStripMenuItem", "toolStripMenuItem7").PerformClick();
+            Item(f, "viewToolStripMenuItem", "keyPadToolStripMenuItem").PerformClick();
             return Field<HY_keypad>(m, "keypad");
         }
 
@@ -220,7 +220,7 @@ namespace VelsaRio.Tests
             Assert.False(Item(f, "instrumentsToolStripMenuItem", "disconnectToolStripMenuItem").Enabled);
             Assert.InRange(Field<HY.HY_AM.HY_AMpara>(Field<Module>(view, "module"), "hy_mapara").Fl32depthdevi, 42, 48);
             List<string> seen = Click("Instrument Information", "OK");
-            Item(f, "viewToolStripMenuItem", "toolStripMenuItem8").PerformClick();
+            Item(f, "viewToolStripMenuItem", "instrumentInformationToolStripMenuItem").PerformClick();
             Assert.Contains("Serial number: SN000123", seen.Single());
             string again = SaveAs(f, ".STA");
             Assert.Equal(File.ReadAllBytes(sta), File.ReadAllBytes(again));
@@ -292,7 +292,7 @@ namespace VelsaRio.Tests
             HYMonitor view = AmFileView(f);
             string htm = Temp(".htm");
             FileDialog("Report", htm);
-            Item(f, "fileToolStripMenuItem", "toolStripMenuItem11").PerformClick();
+            Item(f, "fileToolStripMenuItem", "reportToolStripMenuItem").PerformClick();
             string report = File.ReadAllText(htm);
             Assert.Contains("<h1>" + view.Text + "</h1>", report);
             Assert.Contains("Serial number: SN000123", report);

@@ -33,7 +33,7 @@ namespace VelsaRio.Tests
 
         internal static T Key<T>(Mainfrm f, HYMonitor m, string key) where T : Form
         {
-            Item(f, "viewToolStripMenuItem", "toolStripMenuItem7").PerformClick();
+            Item(f, "viewToolStripMenuItem", "keyPadToolStripMenuItem").PerformClick();
             Field<Button>(Field<HY_keypad>(m, "keypad"), key).PerformClick();
             return Application.OpenForms.OfType<T>().Single();
         }

@@ -72,7 +72,7 @@ namespace VelsaRio.Tests
         static void Edit(Mainfrm f, Action<TaskPlanEditor> act)
         {
             Answer("Task Plan Editor", d => act((TaskPlanEditor)d));
-            Item(f, "instrumentsToolStripMenuItem", "toolStripMenuItem10").PerformClick();
+            Item(f, "instrumentsToolStripMenuItem", "taskPlanEditorToolStripMenuItem").PerformClick();
         }
 
         /// <summary>What the editor shows of every step.</summary>
