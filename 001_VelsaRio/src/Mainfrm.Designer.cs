@@ -41,9 +41,9 @@ namespace VelsaRio
 
 		private ToolStripMenuItem windowToolStripMenuItem;
 
-		private ToolStripMenuItem closeToolStripMenuItem;
+		private ToolStripMenuItem newToolStripMenuItem;
 
-		private ToolStripMenuItem exitToolStripMenuItem;
+		private ToolStripMenuItem openToolStripMenuItem;
 
 		private ToolStripMenuItem helpToolStripMenuItem;
 
@@ -69,7 +69,7 @@ namespace VelsaRio
 
 		private ToolStripMenuItem tileHorizontalToolStripMenuItem;
 
-		private ToolStripMenuItem tilehorizontalToolStripMenuItem1;
+		private ToolStripMenuItem tileVerticalToolStripMenuItem;
 
 		private ToolStripMenuItem helpTopicsToolStripMenuItem;
 
@@ -230,11 +230,11 @@ namespace VelsaRio
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Mainfrm));
 			this.menuStrip1 = new System.Windows.Forms.MenuStrip();
 			this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.newToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.limitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.correctionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.sTDToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.openToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
 			this.saveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.saveAsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -288,7 +288,7 @@ namespace VelsaRio
 			this.windowToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.cascadeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.tileHorizontalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.tilehorizontalToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+			this.tileVerticalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
 			this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.helpTopicsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -341,8 +341,8 @@ namespace VelsaRio
 			this.menuStrip1.Text = "menuStrip1";
 			this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 			{
-				this.closeToolStripMenuItem,
-				this.exitToolStripMenuItem,
+				this.newToolStripMenuItem,
+				this.openToolStripMenuItem,
 				this.toolStripSeparator1,
 				this.saveToolStripMenuItem,
 				this.saveAsToolStripMenuItem,
@@ -361,16 +361,16 @@ namespace VelsaRio
 			this.fileToolStripMenuItem.Size = new System.Drawing.Size(43, 21);
 			this.fileToolStripMenuItem.Tag = "0";
 			this.fileToolStripMenuItem.Text = "File";
-			this.closeToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+			this.newToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 			{
 				this.limitToolStripMenuItem,
 				this.correctionsToolStripMenuItem,
 				this.sTDToolStripMenuItem
 			});
-			this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
-			this.closeToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
-			this.closeToolStripMenuItem.Tag = "1";
-			this.closeToolStripMenuItem.Text = "New";
+			this.newToolStripMenuItem.Name = "newToolStripMenuItem";
+			this.newToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
+			this.newToolStripMenuItem.Tag = "1";
+			this.newToolStripMenuItem.Text = "New";
 			this.limitToolStripMenuItem.Name = "limitToolStripMenuItem";
 			this.limitToolStripMenuItem.Size = new System.Drawing.Size(193, 22);
 			this.limitToolStripMenuItem.Text = "Limit";
@@ -383,12 +383,12 @@ namespace VelsaRio
 			this.sTDToolStripMenuItem.Size = new System.Drawing.Size(193, 22);
 			this.sTDToolStripMenuItem.Text = "Standard Channel";
 			this.sTDToolStripMenuItem.Click += new System.EventHandler(this.sTDToolStripMenuItem_Click);
-			this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
-			this.exitToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.O | System.Windows.Forms.Keys.Control;
-			this.exitToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
-			this.exitToolStripMenuItem.Tag = "2";
-			this.exitToolStripMenuItem.Text = "Open";
-			this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
+			this.openToolStripMenuItem.Name = "openToolStripMenuItem";
+			this.openToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.O | System.Windows.Forms.Keys.Control;
+			this.openToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
+			this.openToolStripMenuItem.Tag = "2";
+			this.openToolStripMenuItem.Text = "Open";
+			this.openToolStripMenuItem.Click += new System.EventHandler(this.openToolStripMenuItem_Click);
 			this.toolStripSeparator1.Name = "toolStripSeparator1";
 			this.toolStripSeparator1.Size = new System.Drawing.Size(175, 6);
 			this.saveToolStripMenuItem.Name = "saveToolStripMenuItem";
@@ -646,7 +646,7 @@ namespace VelsaRio
 			{
 				this.cascadeToolStripMenuItem,
 				this.tileHorizontalToolStripMenuItem,
-				this.tilehorizontalToolStripMenuItem1,
+				this.tileVerticalToolStripMenuItem,
 				this.toolStripSeparator9
 			});
 			this.windowToolStripMenuItem.Name = "windowToolStripMenuItem";
@@ -663,11 +663,11 @@ namespace VelsaRio
 			this.tileHorizontalToolStripMenuItem.Tag = "16";
 			this.tileHorizontalToolStripMenuItem.Text = "Horizontal";
 			this.tileHorizontalToolStripMenuItem.Click += new System.EventHandler(this.tileHorizontalToolStripMenuItem_Click);
-			this.tilehorizontalToolStripMenuItem1.Name = "tilehorizontalToolStripMenuItem1";
-			this.tilehorizontalToolStripMenuItem1.Size = new System.Drawing.Size(141, 22);
-			this.tilehorizontalToolStripMenuItem1.Tag = "17";
-			this.tilehorizontalToolStripMenuItem1.Text = "Vertical";
-			this.tilehorizontalToolStripMenuItem1.Click += new System.EventHandler(this.tilehorizontalToolStripMenuItem1_Click);
+			this.tileVerticalToolStripMenuItem.Name = "tileVerticalToolStripMenuItem";
+			this.tileVerticalToolStripMenuItem.Size = new System.Drawing.Size(141, 22);
+			this.tileVerticalToolStripMenuItem.Tag = "17";
+			this.tileVerticalToolStripMenuItem.Text = "Vertical";
+			this.tileVerticalToolStripMenuItem.Click += new System.EventHandler(this.tileVerticalToolStripMenuItem_Click);
 			this.toolStripSeparator9.Name = "toolStripSeparator9";
 			this.toolStripSeparator9.Size = new System.Drawing.Size(138, 6);
 			this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
@@ -1332,7 +1332,7 @@ namespace VelsaRio
 			this.NewStdFile();
 		}
 
-		private void exitToolStripMenuItem_Click(object sender, System.EventArgs e)
+		private void openToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			this.OpenFile();
 		}
@@ -1544,7 +1544,7 @@ namespace VelsaRio
 			base.LayoutMdi(System.Windows.Forms.MdiLayout.TileHorizontal);
 		}
 
-		private void tilehorizontalToolStripMenuItem1_Click(object sender, System.EventArgs e)
+		private void tileVerticalToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			base.LayoutMdi(System.Windows.Forms.MdiLayout.TileVertical);
 		}

@@ -75,7 +75,7 @@ namespace VelsaRio.Tests
             f.Show();
             foreach (int format in new[] { 1, 2 })
             {
-                Form ed = New(f, Item(f, "fileToolStripMenuItem", "closeToolStripMenuItem", "limitToolStripMenuItem"), format);
+                Form ed = New(f, Item(f, "fileToolStripMenuItem", "newToolStripMenuItem", "limitToolStripMenuItem"), format);
                 Assert.Equal(format == 1 ? typeof(MaskEditor) : typeof(HyMaskEditor), ed.GetType());
                 Assert.False(Item(f, "fileToolStripMenuItem", "saveToolStripMenuItem").Enabled);
                 Set(ed, "txtFreq", "2MHz", "txtAmp", "-30");
@@ -101,7 +101,7 @@ namespace VelsaRio.Tests
             Folder();
             Mainfrm f = new Mainfrm();
             f.Show();
-            Form ed = New(f, Item(f, "fileToolStripMenuItem", "closeToolStripMenuItem", "correctionsToolStripMenuItem"), 1);
+            Form ed = New(f, Item(f, "fileToolStripMenuItem", "newToolStripMenuItem", "correctionsToolStripMenuItem"), 1);
             Assert.IsType<CorrectionsEditor>(ed);
             Set(ed, "txtFreq", "1GHz", "txtAmp", "2.5");
             Field<ComboBox>(ed, "cboSet").SelectedIndex = 1;
@@ -135,7 +135,7 @@ namespace VelsaRio.Tests
             Folder();
             Mainfrm f = new Mainfrm();
             f.Show();
-            Form ed = New(f, Item(f, "fileToolStripMenuItem", "closeToolStripMenuItem", "sTDToolStripMenuItem"));
+            Form ed = New(f, Item(f, "fileToolStripMenuItem", "newToolStripMenuItem", "sTDToolStripMenuItem"));
             Set(ed, "txtChannel", "2", "txtFreq", "935.4MHz", "txtBw", "200kHz", "txtName", "B 2");
             Set(ed, "txtChannel", "1", "txtFreq", "935.2MHz", "txtBw", "200kHz", "txtName", "B 1");
             Assert.Equal("Error!: Invalid value!", Refused(ed, "txtChannel", "x", "txtName", "B 3"));
@@ -202,7 +202,7 @@ namespace VelsaRio.Tests
             ins.Mode = 1;
             Mainfrm f = new Mainfrm();
             f.Show();
-            Form ed = New(f, Item(f, "fileToolStripMenuItem", "closeToolStripMenuItem", "limitToolStripMenuItem"), 2);
+            Form ed = New(f, Item(f, "fileToolStripMenuItem", "newToolStripMenuItem", "limitToolStripMenuItem"), 2);
             Set(ed, "txtFreq", "900MHz", "txtAmp", "-40");
             Set(ed, "txtFreq", "1100MHz", "txtAmp", "-45");
             string lim = SaveAs(ed, ".LIM");

@@ -56,7 +56,7 @@ namespace VelsaRio.Tests
         internal static Form Open(Mainfrm f, string path)
         {
             FileDialog("Open File", path);
-            Item(f, "fileToolStripMenuItem", "exitToolStripMenuItem").PerformClick();
+            Item(f, "fileToolStripMenuItem", "openToolStripMenuItem").PerformClick();
             Pump(200);
             return f.ActiveMdiChild;
         }

@@ -107,7 +107,7 @@ namespace VelsaRio.Tests
             Assert.True(b.Left > a.Left && b.Top > a.Top);
             Item(f, "windowToolStripMenuItem", "tileHorizontalToolStripMenuItem").PerformClick();
             Assert.True(a.Left == b.Left && a.Top != b.Top);
-            Item(f, "windowToolStripMenuItem", "tilehorizontalToolStripMenuItem1").PerformClick();
+            Item(f, "windowToolStripMenuItem", "tileVerticalToolStripMenuItem").PerformClick();
             Assert.True(a.Top == b.Top && a.Left != b.Left);
             Item(f, "fileToolStripMenuItem", "exitToolStripMenuItem1").PerformClick();
             Assert.True(f.IsDisposed);

@@ -134,7 +134,7 @@ namespace VelsaRio.Tests
         {
             Mainfrm f = new Mainfrm();
             f.Show();
-            Form ed = EditorJobTests.New(f, Item(f, "fileToolStripMenuItem", "closeToolStripMenuItem", "limitToolStripMenuItem"), 2);
+            Form ed = EditorJobTests.New(f, Item(f, "fileToolStripMenuItem", "newToolStripMenuItem", "limitToolStripMenuItem"), 2);
             EditorJobTests.Set(ed, "txtFreq", "900MHz", "txtAmp", "-40");
             EditorJobTests.Set(ed, "txtFreq", "1100MHz", "txtAmp", "-45");
             Field<ComboBox>(ed, "cboType").SelectedIndex = 1;
