@@ -161,11 +161,11 @@ namespace VelsaRio
 
 		private ToolStripMenuItem normalToolStripMenuItem;
 
-		private ToolStripMenuItem blankandwhiteprint;
+		private ToolStripMenuItem blackandwhiteprint;
 
 		private ToolStripMenuItem normalToolStripMenuItem1;
 
-		private ToolStripMenuItem blankandwhitecopy;
+		private ToolStripMenuItem blackandwhitecopy;
 
 		private ToolStripSplitButton toolStripSplitButton2;
 
@@ -199,9 +199,9 @@ namespace VelsaRio
 
 		private ToolStripMenuItem spectrogramFileMergeToolStripMenuItem;
 
-		private ToolStripMenuItem savingToolStripMenuItem;
+		private ToolStripMenuItem economicprint;
 
-		private ToolStripMenuItem savingToolStripMenuItem1;
+		private ToolStripMenuItem economiccopy;
 
 		private ToolStripMenuItem economicToolStripMenuItem;
 
@@ -246,12 +246,12 @@ namespace VelsaRio
 			this.standardChannelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.printImageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.normalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.blankandwhiteprint = new System.Windows.Forms.ToolStripMenuItem();
-			this.savingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.blackandwhiteprint = new System.Windows.Forms.ToolStripMenuItem();
+			this.economicprint = new System.Windows.Forms.ToolStripMenuItem();
 			this.copyImageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.normalToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-			this.blankandwhitecopy = new System.Windows.Forms.ToolStripMenuItem();
-			this.savingToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+			this.blackandwhitecopy = new System.Windows.Forms.ToolStripMenuItem();
+			this.economiccopy = new System.Windows.Forms.ToolStripMenuItem();
 			this.reportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
 			this.closeToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
@@ -432,8 +432,8 @@ namespace VelsaRio
 			this.printImageToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 			{
 				this.normalToolStripMenuItem,
-				this.blankandwhiteprint,
-				this.savingToolStripMenuItem
+				this.blackandwhiteprint,
+				this.economicprint
 			});
 			this.printImageToolStripMenuItem.Name = "printImageToolStripMenuItem";
 			this.printImageToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
@@ -442,19 +442,19 @@ namespace VelsaRio
 			this.normalToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
 			this.normalToolStripMenuItem.Text = "Normal";
 			this.normalToolStripMenuItem.Click += new System.EventHandler(this.normalToolStripMenuItem_Click);
-			this.blankandwhiteprint.Name = "blankandwhiteprint";
-			this.blankandwhiteprint.Size = new System.Drawing.Size(180, 22);
-			this.blankandwhiteprint.Text = "Black-and-white";
-			this.blankandwhiteprint.Click += new System.EventHandler(this.blankandwhiteToolStripMenuItem_Click);
-			this.savingToolStripMenuItem.Name = "savingToolStripMenuItem";
-			this.savingToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
-			this.savingToolStripMenuItem.Text = "Economic";
-			this.savingToolStripMenuItem.Click += new System.EventHandler(this.savingToolStripMenuItem_Click);
+			this.blackandwhiteprint.Name = "blackandwhiteprint";
+			this.blackandwhiteprint.Size = new System.Drawing.Size(180, 22);
+			this.blackandwhiteprint.Text = "Black-and-white";
+			this.blackandwhiteprint.Click += new System.EventHandler(this.blackandwhiteprint_Click);
+			this.economicprint.Name = "economicprint";
+			this.economicprint.Size = new System.Drawing.Size(180, 22);
+			this.economicprint.Text = "Economic";
+			this.economicprint.Click += new System.EventHandler(this.economicprint_Click);
 			this.copyImageToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 			{
 				this.normalToolStripMenuItem1,
-				this.blankandwhitecopy,
-				this.savingToolStripMenuItem1
+				this.blackandwhitecopy,
+				this.economiccopy
 			});
 			this.copyImageToolStripMenuItem.Name = "copyImageToolStripMenuItem";
 			this.copyImageToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
@@ -463,14 +463,14 @@ namespace VelsaRio
 			this.normalToolStripMenuItem1.Size = new System.Drawing.Size(180, 22);
 			this.normalToolStripMenuItem1.Text = "Normal";
 			this.normalToolStripMenuItem1.Click += new System.EventHandler(this.normalToolStripMenuItem1_Click);
-			this.blankandwhitecopy.Name = "blankandwhitecopy";
-			this.blankandwhitecopy.Size = new System.Drawing.Size(180, 22);
-			this.blankandwhitecopy.Text = "Black-and-white";
-			this.blankandwhitecopy.Click += new System.EventHandler(this.blankandwhiteToolStripMenuItem1_Click);
-			this.savingToolStripMenuItem1.Name = "savingToolStripMenuItem1";
-			this.savingToolStripMenuItem1.Size = new System.Drawing.Size(180, 22);
-			this.savingToolStripMenuItem1.Text = "Economic";
-			this.savingToolStripMenuItem1.Click += new System.EventHandler(this.savingToolStripMenuItem1_Click);
+			this.blackandwhitecopy.Name = "blackandwhitecopy";
+			this.blackandwhitecopy.Size = new System.Drawing.Size(180, 22);
+			this.blackandwhitecopy.Text = "Black-and-white";
+			this.blackandwhitecopy.Click += new System.EventHandler(this.blackandwhitecopy_Click);
+			this.economiccopy.Name = "economiccopy";
+			this.economiccopy.Size = new System.Drawing.Size(180, 22);
+			this.economiccopy.Text = "Economic";
+			this.economiccopy.Click += new System.EventHandler(this.economiccopy_Click);
 			this.reportToolStripMenuItem.Name = "reportToolStripMenuItem";
 			this.reportToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
 			this.reportToolStripMenuItem.Text = "Report";
@@ -1142,10 +1142,10 @@ namespace VelsaRio
 				this.utilityToolStripMenuItem.Enabled = false;
 				this.printImageToolStripMenuItem.Enabled = true;
 				this.normalToolStripMenuItem.Visible = true;
-				this.blankandwhiteprint.Visible = true;
+				this.blackandwhiteprint.Visible = true;
 				this.copyImageToolStripMenuItem.Enabled = true;
 				this.normalToolStripMenuItem1.Visible = true;
-				this.blankandwhitecopy.Visible = true;
+				this.blackandwhitecopy.Visible = true;
 				this.saveToolStripMenuItem.Enabled = true;
 				this.saveAsToolStripMenuItem.Enabled = true;
 				this.closeAllToolStripMenuItem.Enabled = true;
@@ -1172,10 +1172,10 @@ namespace VelsaRio
 				this.utilityToolStripMenuItem.Enabled = true;
 				this.printImageToolStripMenuItem.Enabled = true;
 				this.normalToolStripMenuItem.Visible = true;
-				this.blankandwhiteprint.Visible = true;
+				this.blackandwhiteprint.Visible = true;
 				this.copyImageToolStripMenuItem.Enabled = true;
 				this.normalToolStripMenuItem1.Visible = true;
-				this.blankandwhitecopy.Visible = true;
+				this.blackandwhitecopy.Visible = true;
 				this.saveToolStripMenuItem.Enabled = true;
 				this.saveAsToolStripMenuItem.Enabled = true;
 				this.closeAllToolStripMenuItem.Enabled = true;
@@ -1203,10 +1203,10 @@ namespace VelsaRio
 				this.utilityToolStripMenuItem.Enabled = false;
 				this.printImageToolStripMenuItem.Enabled = false;
 				this.normalToolStripMenuItem.Visible = false;
-				this.blankandwhiteprint.Visible = false;
+				this.blackandwhiteprint.Visible = false;
 				this.copyImageToolStripMenuItem.Enabled = false;
 				this.normalToolStripMenuItem1.Visible = false;
-				this.blankandwhitecopy.Visible = false;
+				this.blackandwhitecopy.Visible = false;
 				this.saveToolStripMenuItem.Enabled = false;
 				this.saveAsToolStripMenuItem.Enabled = false;
 				this.closeAllToolStripMenuItem.Enabled = true;
@@ -1233,10 +1233,10 @@ namespace VelsaRio
 				this.utilityToolStripMenuItem.Enabled = true;
 				this.printImageToolStripMenuItem.Enabled = true;
 				this.normalToolStripMenuItem.Visible = true;
-				this.blankandwhiteprint.Visible = true;
+				this.blackandwhiteprint.Visible = true;
 				this.copyImageToolStripMenuItem.Enabled = true;
 				this.normalToolStripMenuItem1.Visible = true;
-				this.blankandwhitecopy.Visible = true;
+				this.blackandwhitecopy.Visible = true;
 				this.saveToolStripMenuItem.Enabled = true;
 				this.saveAsToolStripMenuItem.Enabled = true;
 				this.closeAllToolStripMenuItem.Enabled = true;
@@ -1373,12 +1373,12 @@ namespace VelsaRio
 			PrintEvent.Instance().SendMessage(0);
 		}
 
-		private void blankandwhiteToolStripMenuItem_Click(object sender, System.EventArgs e)
+		private void blackandwhiteprint_Click(object sender, System.EventArgs e)
 		{
 			PrintEvent.Instance().SendMessage(1);
 		}
 
-		private void savingToolStripMenuItem_Click(object sender, System.EventArgs e)
+		private void economicprint_Click(object sender, System.EventArgs e)
 		{
 			PrintEvent.Instance().SendMessage(2);
 		}
@@ -1388,12 +1388,12 @@ namespace VelsaRio
 			CopyImageEvent.Instance().SendMessage(0);
 		}
 
-		private void blankandwhiteToolStripMenuItem1_Click(object sender, System.EventArgs e)
+		private void blackandwhitecopy_Click(object sender, System.EventArgs e)
 		{
 			CopyImageEvent.Instance().SendMessage(1);
 		}
 
-		private void savingToolStripMenuItem1_Click(object sender, System.EventArgs e)
+		private void economiccopy_Click(object sender, System.EventArgs e)
 		{
 			CopyImageEvent.Instance().SendMessage(2);
 		}

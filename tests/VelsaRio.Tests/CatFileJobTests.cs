@@ -96,7 +96,7 @@ namespace VelsaRio.Tests
         {
             Mainfrm f = new Mainfrm();
             HYMonitor live = Live(f, out Instrument ins);
-            foreach (string copy in new[] { "normalToolStripMenuItem1", "blankandwhitecopy", "savingToolStripMenuItem1" })
+            foreach (string copy in new[] { "normalToolStripMenuItem1", "blackandwhitecopy", "economiccopy" })
             {
                 Clipboard.Clear();
                 Item(f, "fileToolStripMenuItem", "copyImageToolStripMenuItem", copy).PerformClick();
@@ -113,7 +113,7 @@ namespace VelsaRio.Tests
         {
             Mainfrm f = new Mainfrm();
             HYMonitor live = Live(f, out Instrument ins);
-            string[] print = { "normalToolStripMenuItem", "blankandwhiteprint", "savingToolStripMenuItem" };
+            string[] print = { "normalToolStripMenuItem", "blackandwhiteprint", "economicprint" };
             for (int type = 0; type < 3; type++)
             {
                 PreviewPrintController printer = new PreviewPrintController();

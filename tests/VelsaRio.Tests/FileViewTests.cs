@@ -265,8 +265,8 @@ namespace VelsaRio.Tests
             Mainfrm f = new Mainfrm();
             f.Show();
             HYMonitor view = AmFileView(f);
-            string[] print = { "normalToolStripMenuItem", "blankandwhiteprint", "savingToolStripMenuItem" };
-            string[] copy = { "normalToolStripMenuItem1", "blankandwhitecopy", "savingToolStripMenuItem1" };
+            string[] print = { "normalToolStripMenuItem", "blackandwhiteprint", "economicprint" };
+            string[] copy = { "normalToolStripMenuItem1", "blackandwhitecopy", "economiccopy" };
             for (int type = 0; type < 3; type++)
             {
                 // Mono's clipboard gives no image back inside the process: the style is seen on the printed page.
