@@ -904,12 +904,7 @@ namespace VelsaRio
 			Mainfrm.Commands = InstruFile.ReadXmlFile(Mainfrm.SysPath + "\\scpi.xml", "//km/scpiitem");
 			Mainfrm.Errors = InstruFile.ReadXmlFile(Mainfrm.SysPath + "\\errorlist.xml", "//errorlist/item");
 			ArrayList arrayList = InstruFile.ReadXmlFile(Mainfrm.SysPath + "\\device.xml", "//kmfileext/item");
-			string text = arrayList[0].ToString();
-			char[] separator = new char[]
-			{
-				','
-			};
-			Mainfrm.OpenFormats = text.Split(separator);
+			Mainfrm.OpenFormats = arrayList[0].ToString().Split(',');
 			arrayList = InstruFile.ReadXmlFile(Mainfrm.SysPath + "\\device.xml", "//options/item");
 			Options.SelectAreaMode = System.Convert.ToInt32(arrayList[0]);
 			Options.FontSize = System.Convert.ToInt32(arrayList[1]);
@@ -1030,7 +1025,6 @@ namespace VelsaRio
 		{
 			int num = 0;
 			int num2 = 0;
-			num = 0;
 			while (num < base.MdiChildren.Length)
 			{
 				if (base.MdiChildren[num].GetType().Equals(System.Type.GetType("VelsaRio.StdEditor")))
@@ -1048,7 +1042,6 @@ namespace VelsaRio
 		{
 			int num = 0;
 			int num2 = 0;
-			num = 0;
 			while (num < base.MdiChildren.Length)
 			{
 				if (base.MdiChildren[num].GetType().Equals(System.Type.GetType("VelsaRio.AntennaEditor")))
