@@ -900,7 +900,7 @@ namespace VelsaRio
 			Mainfrm.SysPath = System.Windows.Forms.Application.StartupPath;
 			this.languagemode = System.Convert.ToInt16(InstruFile.ReadXmlLine(Mainfrm.SysPath + "\\language.xml", "//history/LangItem"));
 			this.country = InstruFile.ReadXmlFile(Mainfrm.SysPath + "\\language.xml", "//country/LangItem");
-			Mainfrm.Vocabulary = InstruFile.ReadXmlFile(Mainfrm.SysPath + "\\language.xml", this.GetLanguageZone((int)this.languagemode));
+			Mainfrm.Vocabulary = InstruFile.ReadXmlFile(Mainfrm.SysPath + "\\language.xml", this.GetLanguageZone(this.languagemode));
 			Mainfrm.Commands = InstruFile.ReadXmlFile(Mainfrm.SysPath + "\\scpi.xml", "//km/scpiitem");
 			Mainfrm.Errors = InstruFile.ReadXmlFile(Mainfrm.SysPath + "\\errorlist.xml", "//errorlist/item");
 			ArrayList arrayList = InstruFile.ReadXmlFile(Mainfrm.SysPath + "\\device.xml", "//kmfileext/item");
@@ -917,13 +917,13 @@ namespace VelsaRio
 
 		private void ChooseLanguage(short mode)
 		{
-			if ((int)this.languagemode == (int)mode)
+			if (this.languagemode == mode)
 			{
 				return;
 			}
 			this.languagemode = mode;
 			Mainfrm.Vocabulary.Clear();
-			Mainfrm.Vocabulary = InstruFile.ReadXmlFile(Mainfrm.SysPath + "\\language.xml", this.GetLanguageZone((int)this.languagemode));
+			Mainfrm.Vocabulary = InstruFile.ReadXmlFile(Mainfrm.SysPath + "\\language.xml", this.GetLanguageZone(this.languagemode));
 			MulitLanguageEvent.Instance().SendMessage(this.languagemode);
 		}
 
@@ -963,7 +963,7 @@ namespace VelsaRio
 						}
 						num++;
 					}
-					MaskEditor maskEditor = new MaskEditor((int)this.languagemode, num2);
+					MaskEditor maskEditor = new MaskEditor(this.languagemode, num2);
 					maskEditor.MdiParent = this;
 					maskEditor.Show();
 					return;
@@ -977,7 +977,7 @@ namespace VelsaRio
 					}
 					num++;
 				}
-				HyMaskEditor hyMaskEditor = new HyMaskEditor((int)this.languagemode, num2);
+				HyMaskEditor hyMaskEditor = new HyMaskEditor(this.languagemode, num2);
 				hyMaskEditor.MdiParent = this;
 				hyMaskEditor.Show();
 			}
@@ -1001,7 +1001,7 @@ namespace VelsaRio
 						}
 						num++;
 					}
-					CorrectionsEditor correctionsEditor = new CorrectionsEditor(num2, (int)this.languagemode);
+					CorrectionsEditor correctionsEditor = new CorrectionsEditor(num2, this.languagemode);
 					correctionsEditor.MdiParent = this;
 					correctionsEditor.Show();
 					return;
@@ -1015,7 +1015,7 @@ namespace VelsaRio
 					}
 					num++;
 				}
-				AntennaEditor antennaEditor = new AntennaEditor(new CorrectionsFile(), num2, (int)this.languagemode);
+				AntennaEditor antennaEditor = new AntennaEditor(new CorrectionsFile(), num2, this.languagemode);
 				antennaEditor.MdiParent = this;
 				antennaEditor.Show();
 			}
@@ -1033,7 +1033,7 @@ namespace VelsaRio
 				}
 				num++;
 			}
-			StdEditor stdEditor = new StdEditor((int)this.languagemode, num2);
+			StdEditor stdEditor = new StdEditor(this.languagemode, num2);
 			stdEditor.MdiParent = this;
 			stdEditor.Show();
 		}
@@ -1050,7 +1050,7 @@ namespace VelsaRio
 				}
 				num++;
 			}
-			AntennaEditor antennaEditor = new AntennaEditor(new AntennaFile(), num2, (int)this.languagemode);
+			AntennaEditor antennaEditor = new AntennaEditor(new AntennaFile(), num2, this.languagemode);
 			antennaEditor.MdiParent = this;
 			antennaEditor.Show();
 		}
@@ -1084,7 +1084,7 @@ namespace VelsaRio
 						}
 						fileParserFactory = (FileParserFactory)System.Activator.CreateInstance(System.Type.GetType(arrayList[deviceFileTypeIndex].ToString()));
 						fileParser = fileParserFactory.GetFileParser();
-						fileParser.Execute(text, this, (int)this.languagemode);
+						fileParser.Execute(text, this, this.languagemode);
 					}
 				}
 				catch (System.Exception ex)
@@ -1291,7 +1291,7 @@ namespace VelsaRio
 			}
 			if (!flag)
 			{
-				TaskPlanEditor taskPlanEditor = new TaskPlanEditor(null, (int)this.languagemode, "");
+				TaskPlanEditor taskPlanEditor = new TaskPlanEditor(null, this.languagemode, "");
 				taskPlanEditor.ShowDialog(this);
 			}
 		}
@@ -1347,7 +1347,7 @@ namespace VelsaRio
 
 		private void importLimitToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			ImportLimits importLimits = new ImportLimits((int)this.languagemode);
+			ImportLimits importLimits = new ImportLimits(this.languagemode);
 			importLimits.ShowDialog(this);
 		}
 
@@ -1457,7 +1457,7 @@ namespace VelsaRio
 
 		private void connectToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			Select_instr select_instr = new Select_instr((int)this.languagemode, this);
+			Select_instr select_instr = new Select_instr(this.languagemode, this);
 			select_instr.ShowDialog(this);
 		}
 
@@ -1473,7 +1473,7 @@ namespace VelsaRio
 
 		private void currentConnectionToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			CurrentConnection currentConnection = new CurrentConnection((int)this.languagemode);
+			CurrentConnection currentConnection = new CurrentConnection(this.languagemode);
 			currentConnection.ShowDialog(this);
 		}
 
@@ -1510,20 +1510,20 @@ namespace VelsaRio
 			openFileDialog.AddExtension = true;
 			if (openFileDialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
 			{
-				CSVtoKMLForm cSVtoKMLForm = new CSVtoKMLForm(openFileDialog.FileName, (int)this.languagemode);
+				CSVtoKMLForm cSVtoKMLForm = new CSVtoKMLForm(openFileDialog.FileName, this.languagemode);
 				cSVtoKMLForm.ShowDialog(this);
 			}
 		}
 
 		private void spectrogramFileMergeToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			FileMerge fileMerge = new FileMerge((int)this.languagemode);
+			FileMerge fileMerge = new FileMerge(this.languagemode);
 			fileMerge.ShowDialog(this);
 		}
 
 		private void optionsToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			Options options = new Options((int)this.languagemode);
+			Options options = new Options(this.languagemode);
 			options.ShowDialog(this);
 		}
 
@@ -1620,7 +1620,7 @@ namespace VelsaRio
 
 		private void tslConnect_Click(object sender, System.EventArgs e)
 		{
-			Select_instr select_instr = new Select_instr((int)this.languagemode, this);
+			Select_instr select_instr = new Select_instr(this.languagemode, this);
 			select_instr.ShowDialog(this);
 		}
 
