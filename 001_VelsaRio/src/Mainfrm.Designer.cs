@@ -947,37 +947,37 @@ namespace VelsaRio
 
 		private void NewLimitFile()
 		{
-			int num = 0;
-			int num2 = 0;
+			int i = 0;
+			int count = 0;
 			NewDiag newDiag = new NewDiag();
 			if (newDiag.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
 				if (newDiag.radioButton1.Checked)
 				{
-					num = 0;
-					while (num < base.MdiChildren.Length)
+					i = 0;
+					while (i < base.MdiChildren.Length)
 					{
-						if (base.MdiChildren[num].GetType().Equals(System.Type.GetType("VelsaRio.MaskEditor")))
+						if (base.MdiChildren[i].GetType().Equals(System.Type.GetType("VelsaRio.MaskEditor")))
 						{
-							num2++;
+							count++;
 						}
-						num++;
+						i++;
 					}
-					MaskEditor maskEditor = new MaskEditor(this.languagemode, num2);
+					MaskEditor maskEditor = new MaskEditor(this.languagemode, count);
 					maskEditor.MdiParent = this;
 					maskEditor.Show();
 					return;
 				}
-				num = 0;
-				while (num < base.MdiChildren.Length)
+				i = 0;
+				while (i < base.MdiChildren.Length)
 				{
-					if (base.MdiChildren[num].GetType().Equals(System.Type.GetType("VelsaRio.HyMaskEditor")))
+					if (base.MdiChildren[i].GetType().Equals(System.Type.GetType("VelsaRio.HyMaskEditor")))
 					{
-						num2++;
+						count++;
 					}
-					num++;
+					i++;
 				}
-				HyMaskEditor hyMaskEditor = new HyMaskEditor(this.languagemode, num2);
+				HyMaskEditor hyMaskEditor = new HyMaskEditor(this.languagemode, count);
 				hyMaskEditor.MdiParent = this;
 				hyMaskEditor.Show();
 			}
@@ -985,37 +985,37 @@ namespace VelsaRio
 
 		private void NewCorrectionsFile()
 		{
-			int num = 0;
-			int num2 = 0;
+			int i = 0;
+			int count = 0;
 			NewDiag newDiag = new NewDiag();
 			if (newDiag.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
 				if (newDiag.radioButton1.Checked)
 				{
-					num = 0;
-					while (num < base.MdiChildren.Length)
+					i = 0;
+					while (i < base.MdiChildren.Length)
 					{
-						if (base.MdiChildren[num].GetType().Equals(System.Type.GetType("VelsaRio.CorrectionsEditor")))
+						if (base.MdiChildren[i].GetType().Equals(System.Type.GetType("VelsaRio.CorrectionsEditor")))
 						{
-							num2++;
+							count++;
 						}
-						num++;
+						i++;
 					}
-					CorrectionsEditor correctionsEditor = new CorrectionsEditor(num2, this.languagemode);
+					CorrectionsEditor correctionsEditor = new CorrectionsEditor(count, this.languagemode);
 					correctionsEditor.MdiParent = this;
 					correctionsEditor.Show();
 					return;
 				}
-				num = 0;
-				while (num < base.MdiChildren.Length)
+				i = 0;
+				while (i < base.MdiChildren.Length)
 				{
-					if (base.MdiChildren[num].GetType().Equals(System.Type.GetType("VelsaRio.AntennaEditor")))
+					if (base.MdiChildren[i].GetType().Equals(System.Type.GetType("VelsaRio.AntennaEditor")))
 					{
-						num2++;
+						count++;
 					}
-					num++;
+					i++;
 				}
-				AntennaEditor antennaEditor = new AntennaEditor(new CorrectionsFile(), num2, this.languagemode);
+				AntennaEditor antennaEditor = new AntennaEditor(new CorrectionsFile(), count, this.languagemode);
 				antennaEditor.MdiParent = this;
 				antennaEditor.Show();
 			}
@@ -1023,34 +1023,34 @@ namespace VelsaRio
 
 		private void NewStdFile()
 		{
-			int num = 0;
-			int num2 = 0;
-			while (num < base.MdiChildren.Length)
+			int i = 0;
+			int count = 0;
+			while (i < base.MdiChildren.Length)
 			{
-				if (base.MdiChildren[num].GetType().Equals(System.Type.GetType("VelsaRio.StdEditor")))
+				if (base.MdiChildren[i].GetType().Equals(System.Type.GetType("VelsaRio.StdEditor")))
 				{
-					num2++;
+					count++;
 				}
-				num++;
+				i++;
 			}
-			StdEditor stdEditor = new StdEditor(this.languagemode, num2);
+			StdEditor stdEditor = new StdEditor(this.languagemode, count);
 			stdEditor.MdiParent = this;
 			stdEditor.Show();
 		}
 
 		private void NewAntFile()
 		{
-			int num = 0;
-			int num2 = 0;
-			while (num < base.MdiChildren.Length)
+			int i = 0;
+			int count = 0;
+			while (i < base.MdiChildren.Length)
 			{
-				if (base.MdiChildren[num].GetType().Equals(System.Type.GetType("VelsaRio.AntennaEditor")))
+				if (base.MdiChildren[i].GetType().Equals(System.Type.GetType("VelsaRio.AntennaEditor")))
 				{
-					num2++;
+					count++;
 				}
-				num++;
+				i++;
 			}
-			AntennaEditor antennaEditor = new AntennaEditor(new AntennaFile(), num2, this.languagemode);
+			AntennaEditor antennaEditor = new AntennaEditor(new AntennaFile(), count, this.languagemode);
 			antennaEditor.MdiParent = this;
 			antennaEditor.Show();
 		}
