@@ -929,16 +929,16 @@ namespace VelsaRio
 
 		private int GetDeviceFileTypeIndex(string path)
 		{
-			byte[] array = new byte[18];
-			string text = "";
+			byte[] head = new byte[18];
+			string headText = "";
 			System.IO.Stream stream = System.IO.File.OpenRead(path);
-			stream.Read(array, 0, 18);
+			stream.Read(head, 0, 18);
 			stream.Close();
 			for (int i = 0; i < 18; i++)
 			{
-				text += (char)array[i];
+				headText += (char)head[i];
 			}
-			if (text.Contains("AGILENT-N9320B") || text.Contains("[DESCRIPTION]"))
+			if (headText.Contains("AGILENT-N9320B") || headText.Contains("[DESCRIPTION]"))
 			{
 				return 0;
 			}
@@ -1075,8 +1075,8 @@ namespace VelsaRio
 					string[] fileNames = openFileDialog.FileNames;
 					for (int i = 0; i < fileNames.Length; i++)
 					{
-						string text = fileNames[i];
-						deviceFileTypeIndex = this.GetDeviceFileTypeIndex(text);
+						string filename = fileNames[i];
+						deviceFileTypeIndex = this.GetDeviceFileTypeIndex(filename);
 						if (deviceFileTypeIndex >= arrayList.Count)
 						{
 							System.Windows.Forms.MessageBox.Show("Error File Format!", "Error!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
@@ -1084,7 +1084,7 @@ namespace VelsaRio
 						}
 						fileParserFactory = (FileParserFactory)System.Activator.CreateInstance(System.Type.GetType(arrayList[deviceFileTypeIndex].ToString()));
 						fileParser = fileParserFactory.GetFileParser();
-						fileParser.Execute(text, this, this.languagemode);
+						fileParser.Execute(filename, this, this.languagemode);
 					}
 				}
 				catch (System.Exception ex)
@@ -1284,12 +1284,12 @@ namespace VelsaRio
 
 		private void Mainfrm_OnShowTaskPlan(object sender)
 		{
-			bool flag = false;
+			bool connectedWindowActive = false;
 			if (base.MdiChildren.Length > 0 && base.ActiveMdiChild.GetType().Equals(System.Type.GetType("VelsaRio.HYMonitor")) && ((HYMonitor)base.ActiveMdiChild).InstruHandle > 0)
 			{
-				flag = true;
+				connectedWindowActive = true;
 			}
-			if (!flag)
+			if (!connectedWindowActive)
 			{
 				TaskPlanEditor taskPlanEditor = new TaskPlanEditor(null, this.languagemode, "");
 				taskPlanEditor.ShowDialog(this);
