@@ -13,8 +13,8 @@ namespace VelsaRio
     //------------------spectrum analyzer template infor--------------------------
     public class SaTpbInfor : TpbInfor
     {
-        protected bool flag1;
-        protected bool flag2;
+        protected bool marker1;
+        protected bool marker2;
         protected int unit;
         protected int xunit;
         protected double lowerValue1;
@@ -23,8 +23,8 @@ namespace VelsaRio
         protected double upperValue2;
 
         //begin:added on 20110409  v2.0.0.0
-        private bool iflag1;
-        private bool iflag2;
+        private bool imarker1;
+        private bool imarker2;
         private int iunit;
         private int ixunit;
         private double ilowerValue1;
@@ -38,8 +38,8 @@ namespace VelsaRio
         {
             mode = (int)MeasuringMode.SpectrumAnalyzer;
 
-            flag1 = false;
-            flag2 = false;
+            marker1 = false;
+            marker2 = false;
             unit = 0;
             xunit = 3;
             lowerValue1 = 0;
@@ -48,8 +48,8 @@ namespace VelsaRio
             upperValue2 = 1;
 
             //begin:added on 20110409  v2.0.0.0
-            iflag1 = flag1;
-            iflag2 = flag2;
+            imarker1 = marker1;
+            imarker2 = marker2;
             iunit = unit;
             ixunit = xunit;
             ilowerValue1 = lowerValue1;
@@ -69,8 +69,8 @@ namespace VelsaRio
 
             SaTpbInfor sti = (SaTpbInfor)ti;
 
-            flag1 = sti.flag1;
-            flag2 = sti.flag2;
+            marker1 = sti.marker1;
+            marker2 = sti.marker2;
             unit = sti.unit;
             xunit = sti.xunit;
             lowerValue1 = sti.lowerValue1;
@@ -90,8 +90,8 @@ namespace VelsaRio
             // base.Store and base.Update, so their panels must derive from it too.
             SaLimitsPanel slp = (SaLimitsPanel)ucl;
 
-            flag1 = slp.Marker1Flag;
-            flag2 = slp.Marker2Flag;
+            marker1 = slp.Marker1Flag;
+            marker2 = slp.Marker2Flag;
             unit = slp.AmpUnit;
             xunit = slp.FreqUnit;
             lowerValue1 = slp.LowerValue1;
@@ -104,8 +104,8 @@ namespace VelsaRio
         {
             SaLimitsPanel slp = (SaLimitsPanel)ucl;
 
-            slp.Marker1Flag = flag1;
-            slp.Marker2Flag = flag2;
+            slp.Marker1Flag = marker1;
+            slp.Marker2Flag = marker2;
             slp.AmpUnit = unit;
             slp.FreqUnit = xunit;
             slp.LowerValue1 = lowerValue1;
@@ -159,11 +159,11 @@ namespace VelsaRio
             sm.Read(bytevalue, 0, 4);
 
             //读取测量结果第二线
-            flag2 = (sm.ReadByte() > 0);
+            marker2 = (sm.ReadByte() > 0);
 
             // The Marker2 block comes before the Marker1 block, the same order Write uses.
             // Changing the order in one method but not the other shifts every later field.
-            if (flag2)
+            if (marker2)
             {
                 sm.Read(bytevalue, 0, 8);
                 lowerValue2 = BitConverter.ToDouble(bytevalue, 0);
@@ -173,11 +173,11 @@ namespace VelsaRio
             }
 
             //读取测量结果第一线
-            flag1 = (sm.ReadByte() > 0);
+            marker1 = (sm.ReadByte() > 0);
 
             // When a flag is off, no limit values follow it in the stream, and the fields keep
             // whatever they held before this call.
-            if (flag1)
+            if (marker1)
             {
                 sm.Read(bytevalue, 0, 8);
                 lowerValue1 = BitConverter.ToDouble(bytevalue, 0);
@@ -192,8 +192,8 @@ namespace VelsaRio
             // starts right after them.
             sm.ReadByte(); sm.ReadByte(); sm.ReadByte(); sm.ReadByte(); sm.ReadByte();
             // The limits were stored in dBm and Hz: back to the units they were entered in.
-            if (flag2) { lowerValue2 = CommFunctions.DbmToOtherUnit(lowerValue2, unit, 0); upperValue2 = CommFunctions.DbmToOtherUnit(upperValue2, unit, 0); }
-            if (flag1) { lowerValue1 /= GetFreqValue(1, xunit); upperValue1 /= GetFreqValue(1, xunit); }
+            if (marker2) { lowerValue2 = CommFunctions.DbmToOtherUnit(lowerValue2, unit, 0); upperValue2 = CommFunctions.DbmToOtherUnit(upperValue2, unit, 0); }
+            if (marker1) { lowerValue1 /= GetFreqValue(1, xunit); upperValue1 /= GetFreqValue(1, xunit); }
         }
 
         public override void Write(Stream sm)
@@ -215,9 +215,9 @@ namespace VelsaRio
             pos2 = sm.Position;
 
             //Marker2的结果参数
-            sm.WriteByte((byte)(flag2 ? 1 : 0));
+            sm.WriteByte((byte)(marker2 ? 1 : 0));
 
-            if (flag2)
+            if (marker2)
             {
                 // Amplitude limits are converted to dBm with the current unit before writing; the
                 // unit goes in the first reserved byte and Read converts back with it.
@@ -226,9 +226,9 @@ namespace VelsaRio
             }
 
             //Marker1的结果参数
-            sm.WriteByte((byte)(flag1 ? 1 : 0));
+            sm.WriteByte((byte)(marker1 ? 1 : 0));
 
-            if (flag1)
+            if (marker1)
             {
                 // Frequency limits pass through GetFreqValue with xunit before writing; xunit goes
                 // in the second reserved byte.
@@ -262,10 +262,10 @@ namespace VelsaRio
                 return false;
 
             //判断Marker1
-            if (this.flag1 != iflag1)
+            if (this.marker1 != imarker1)
                 return false;
             //判断Marker2
-            if (this.flag2 != iflag2)
+            if (this.marker2 != imarker2)
                 return false;
             //判断单位
             if (this.unit != iunit)
@@ -297,8 +297,8 @@ namespace VelsaRio
             base.UpdateChange();
 
             //begin:added on 20110409  v2.0.0.0
-            iflag1 = flag1;
-            iflag2 = flag2;
+            imarker1 = marker1;
+            imarker2 = marker2;
             iunit = unit;
             ixunit = xunit;
             ilowerValue1 = lowerValue1;
