@@ -31,21 +31,21 @@ namespace VelsaRio
 
 		private MenuStrip menuStrip1;
 
-		private ToolStripMenuItem toolStripMenuItem1;
+		private ToolStripMenuItem fileToolStripMenuItem;
 
-		private ToolStripMenuItem toolStripMenuItem2;
+		private ToolStripMenuItem viewToolStripMenuItem;
 
-		private ToolStripMenuItem toolStripMenuItem3;
+		private ToolStripMenuItem instrumentsToolStripMenuItem;
 
 		private StatusStrip statusStrip1;
 
-		private ToolStripMenuItem toolStripMenuItem5;
+		private ToolStripMenuItem windowToolStripMenuItem;
 
-		private ToolStripMenuItem closeToolStripMenuItem;
+		private ToolStripMenuItem newToolStripMenuItem;
 
-		private ToolStripMenuItem exitToolStripMenuItem;
+		private ToolStripMenuItem openToolStripMenuItem;
 
-		private ToolStripMenuItem toolStripMenuItem6;
+		private ToolStripMenuItem helpToolStripMenuItem;
 
 		private ToolStrip toolStrip1;
 
@@ -69,7 +69,7 @@ namespace VelsaRio
 
 		private ToolStripMenuItem tileHorizontalToolStripMenuItem;
 
-		private ToolStripMenuItem tilehorizontalToolStripMenuItem1;
+		private ToolStripMenuItem tileVerticalToolStripMenuItem;
 
 		private ToolStripMenuItem helpTopicsToolStripMenuItem;
 
@@ -89,15 +89,15 @@ namespace VelsaRio
 
 		private ToolStripMenuItem exitToolStripMenuItem1;
 
-		private ToolStripMenuItem toolStripMenuItem7;
+		private ToolStripMenuItem keyPadToolStripMenuItem;
 
-		private ToolStripMenuItem toolStripMenuItem8;
+		private ToolStripMenuItem instrumentInformationToolStripMenuItem;
 
 		private ToolStripMenuItem currentConnectionToolStripMenuItem;
 
 		private ToolStripSeparator toolStripSeparator1;
 
-		private ToolStripSeparator importToolStripMenuItem;
+		private ToolStripSeparator toolStripSeparator10;
 
 		private ToolStripSeparator toolStripSeparator2;
 
@@ -129,7 +129,7 @@ namespace VelsaRio
 
 		private ToolStripSeparator toolStripSeparator6;
 
-		private ToolStripMenuItem toolStripMenuItem4;
+		private ToolStripMenuItem importToolStripMenuItem;
 
 		private ToolStripSeparator toolStripSeparator9;
 
@@ -161,11 +161,11 @@ namespace VelsaRio
 
 		private ToolStripMenuItem normalToolStripMenuItem;
 
-		private ToolStripMenuItem blankandwhiteprint;
+		private ToolStripMenuItem blackandwhiteprint;
 
 		private ToolStripMenuItem normalToolStripMenuItem1;
 
-		private ToolStripMenuItem blankandwhitecopy;
+		private ToolStripMenuItem blackandwhitecopy;
 
 		private ToolStripSplitButton toolStripSplitButton2;
 
@@ -189,19 +189,19 @@ namespace VelsaRio
 
 		private ToolStripMenuItem standardChannelToolStripMenuItem;
 
-		private ToolStripMenuItem toolStripMenuItem9;
+		private ToolStripMenuItem stateToolStripMenuItem;
 
-		private ToolStripMenuItem toolStripMenuItem10;
+		private ToolStripMenuItem taskPlanEditorToolStripMenuItem;
 
-		private ToolStripMenuItem toolStripMenuItem11;
+		private ToolStripMenuItem reportToolStripMenuItem;
 
-		private ToolStripMenuItem toolStripMenuItem12;
+		private ToolStripMenuItem kmlConvertorToolStripMenuItem;
 
-		private ToolStripMenuItem toolStripMenuItem13;
+		private ToolStripMenuItem spectrogramFileMergeToolStripMenuItem;
 
-		private ToolStripMenuItem savingToolStripMenuItem;
+		private ToolStripMenuItem economicprint;
 
-		private ToolStripMenuItem savingToolStripMenuItem1;
+		private ToolStripMenuItem economiccopy;
 
 		private ToolStripMenuItem economicToolStripMenuItem;
 
@@ -229,47 +229,47 @@ namespace VelsaRio
 			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Mainfrm));
 			this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-			this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-			this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.newToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.limitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.correctionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.sTDToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.openToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
 			this.saveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.saveAsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.importToolStripMenuItem = new System.Windows.Forms.ToolStripSeparator();
-			this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem9 = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripSeparator10 = new System.Windows.Forms.ToolStripSeparator();
+			this.importToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.stateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.importLimitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.correctionsToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.standardChannelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.printImageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.normalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.blankandwhiteprint = new System.Windows.Forms.ToolStripMenuItem();
-			this.savingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.blackandwhiteprint = new System.Windows.Forms.ToolStripMenuItem();
+			this.economicprint = new System.Windows.Forms.ToolStripMenuItem();
 			this.copyImageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.normalToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-			this.blankandwhitecopy = new System.Windows.Forms.ToolStripMenuItem();
-			this.savingToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem11 = new System.Windows.Forms.ToolStripMenuItem();
+			this.blackandwhitecopy = new System.Windows.Forms.ToolStripMenuItem();
+			this.economiccopy = new System.Windows.Forms.ToolStripMenuItem();
+			this.reportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
 			this.closeToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.closeAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
 			this.exitToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+			this.viewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolBarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.statusBarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
-			this.toolStripMenuItem7 = new System.Windows.Forms.ToolStripMenuItem();
+			this.keyPadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator7 = new System.Windows.Forms.ToolStripSeparator();
-			this.toolStripMenuItem8 = new System.Windows.Forms.ToolStripMenuItem();
+			this.instrumentInformationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
 			this.languageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.englishToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.chineseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+			this.instrumentsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.connectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.disconnectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.disconnectAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -281,16 +281,16 @@ namespace VelsaRio
 			this.upgradeInstrumentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.fileConvertToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.captureAVIToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem10 = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem12 = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem13 = new System.Windows.Forms.ToolStripMenuItem();
+			this.taskPlanEditorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.kmlConvertorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.spectrogramFileMergeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
+			this.windowToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.cascadeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.tileHorizontalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.tilehorizontalToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+			this.tileVerticalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
-			this.toolStripMenuItem6 = new System.Windows.Forms.ToolStripMenuItem();
+			this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.helpTopicsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.statusStrip1 = new System.Windows.Forms.StatusStrip();
@@ -324,14 +324,14 @@ namespace VelsaRio
 			this.menuStrip1.Font = new System.Drawing.Font("Arial", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[]
 			{
-				this.toolStripMenuItem1,
-				this.toolStripMenuItem2,
-				this.toolStripMenuItem3,
-				this.toolStripMenuItem5,
-				this.toolStripMenuItem6
+				this.fileToolStripMenuItem,
+				this.viewToolStripMenuItem,
+				this.instrumentsToolStripMenuItem,
+				this.windowToolStripMenuItem,
+				this.helpToolStripMenuItem
 			});
 			this.menuStrip1.Location = new System.Drawing.Point(0, 0);
-			this.menuStrip1.MdiWindowListItem = this.toolStripMenuItem5;
+			this.menuStrip1.MdiWindowListItem = this.windowToolStripMenuItem;
 			this.menuStrip1.Name = "menuStrip1";
 			this.menuStrip1.Padding = new System.Windows.Forms.Padding(8, 2, 0, 2);
 			this.menuStrip1.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;
@@ -339,38 +339,38 @@ namespace VelsaRio
 			this.menuStrip1.TabIndex = 1;
 			this.menuStrip1.Tag = "-1";
 			this.menuStrip1.Text = "menuStrip1";
-			this.toolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+			this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 			{
-				this.closeToolStripMenuItem,
-				this.exitToolStripMenuItem,
+				this.newToolStripMenuItem,
+				this.openToolStripMenuItem,
 				this.toolStripSeparator1,
 				this.saveToolStripMenuItem,
 				this.saveAsToolStripMenuItem,
+				this.toolStripSeparator10,
 				this.importToolStripMenuItem,
-				this.toolStripMenuItem4,
 				this.printImageToolStripMenuItem,
 				this.copyImageToolStripMenuItem,
-				this.toolStripMenuItem11,
+				this.reportToolStripMenuItem,
 				this.toolStripSeparator2,
 				this.closeToolStripMenuItem1,
 				this.closeAllToolStripMenuItem,
 				this.toolStripSeparator3,
 				this.exitToolStripMenuItem1
 			});
-			this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-			this.toolStripMenuItem1.Size = new System.Drawing.Size(43, 21);
-			this.toolStripMenuItem1.Tag = "0";
-			this.toolStripMenuItem1.Text = "File";
-			this.closeToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+			this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
+			this.fileToolStripMenuItem.Size = new System.Drawing.Size(43, 21);
+			this.fileToolStripMenuItem.Tag = "0";
+			this.fileToolStripMenuItem.Text = "File";
+			this.newToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 			{
 				this.limitToolStripMenuItem,
 				this.correctionsToolStripMenuItem,
 				this.sTDToolStripMenuItem
 			});
-			this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
-			this.closeToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
-			this.closeToolStripMenuItem.Tag = "1";
-			this.closeToolStripMenuItem.Text = "New";
+			this.newToolStripMenuItem.Name = "newToolStripMenuItem";
+			this.newToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
+			this.newToolStripMenuItem.Tag = "1";
+			this.newToolStripMenuItem.Text = "New";
 			this.limitToolStripMenuItem.Name = "limitToolStripMenuItem";
 			this.limitToolStripMenuItem.Size = new System.Drawing.Size(193, 22);
 			this.limitToolStripMenuItem.Text = "Limit";
@@ -383,12 +383,12 @@ namespace VelsaRio
 			this.sTDToolStripMenuItem.Size = new System.Drawing.Size(193, 22);
 			this.sTDToolStripMenuItem.Text = "Standard Channel";
 			this.sTDToolStripMenuItem.Click += new System.EventHandler(this.sTDToolStripMenuItem_Click);
-			this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
-			this.exitToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.O | System.Windows.Forms.Keys.Control;
-			this.exitToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
-			this.exitToolStripMenuItem.Tag = "2";
-			this.exitToolStripMenuItem.Text = "Open";
-			this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
+			this.openToolStripMenuItem.Name = "openToolStripMenuItem";
+			this.openToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.O | System.Windows.Forms.Keys.Control;
+			this.openToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
+			this.openToolStripMenuItem.Tag = "2";
+			this.openToolStripMenuItem.Text = "Open";
+			this.openToolStripMenuItem.Click += new System.EventHandler(this.openToolStripMenuItem_Click);
 			this.toolStripSeparator1.Name = "toolStripSeparator1";
 			this.toolStripSeparator1.Size = new System.Drawing.Size(175, 6);
 			this.saveToolStripMenuItem.Name = "saveToolStripMenuItem";
@@ -401,22 +401,22 @@ namespace VelsaRio
 			this.saveAsToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
 			this.saveAsToolStripMenuItem.Text = "Save as";
 			this.saveAsToolStripMenuItem.Click += new System.EventHandler(this.saveAsToolStripMenuItem_Click);
-			this.importToolStripMenuItem.Name = "importToolStripMenuItem";
-			this.importToolStripMenuItem.Size = new System.Drawing.Size(175, 6);
-			this.toolStripMenuItem4.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+			this.toolStripSeparator10.Name = "toolStripSeparator10";
+			this.toolStripSeparator10.Size = new System.Drawing.Size(175, 6);
+			this.importToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 			{
-				this.toolStripMenuItem9,
+				this.stateToolStripMenuItem,
 				this.importLimitToolStripMenuItem,
 				this.correctionsToolStripMenuItem1,
 				this.standardChannelToolStripMenuItem
 			});
-			this.toolStripMenuItem4.Name = "toolStripMenuItem4";
-			this.toolStripMenuItem4.Size = new System.Drawing.Size(178, 22);
-			this.toolStripMenuItem4.Text = "Import";
-			this.toolStripMenuItem9.Name = "toolStripMenuItem9";
-			this.toolStripMenuItem9.Size = new System.Drawing.Size(193, 22);
-			this.toolStripMenuItem9.Text = "State";
-			this.toolStripMenuItem9.Click += new System.EventHandler(this.toolStripMenuItem9_Click);
+			this.importToolStripMenuItem.Name = "importToolStripMenuItem";
+			this.importToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
+			this.importToolStripMenuItem.Text = "Import";
+			this.stateToolStripMenuItem.Name = "stateToolStripMenuItem";
+			this.stateToolStripMenuItem.Size = new System.Drawing.Size(193, 22);
+			this.stateToolStripMenuItem.Text = "State";
+			this.stateToolStripMenuItem.Click += new System.EventHandler(this.stateToolStripMenuItem_Click);
 			this.importLimitToolStripMenuItem.Name = "importLimitToolStripMenuItem";
 			this.importLimitToolStripMenuItem.Size = new System.Drawing.Size(193, 22);
 			this.importLimitToolStripMenuItem.Text = "Limit";
@@ -432,8 +432,8 @@ namespace VelsaRio
 			this.printImageToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 			{
 				this.normalToolStripMenuItem,
-				this.blankandwhiteprint,
-				this.savingToolStripMenuItem
+				this.blackandwhiteprint,
+				this.economicprint
 			});
 			this.printImageToolStripMenuItem.Name = "printImageToolStripMenuItem";
 			this.printImageToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
@@ -442,19 +442,19 @@ namespace VelsaRio
 			this.normalToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
 			this.normalToolStripMenuItem.Text = "Normal";
 			this.normalToolStripMenuItem.Click += new System.EventHandler(this.normalToolStripMenuItem_Click);
-			this.blankandwhiteprint.Name = "blankandwhiteprint";
-			this.blankandwhiteprint.Size = new System.Drawing.Size(180, 22);
-			this.blankandwhiteprint.Text = "Black-and-white";
-			this.blankandwhiteprint.Click += new System.EventHandler(this.blankandwhiteToolStripMenuItem_Click);
-			this.savingToolStripMenuItem.Name = "savingToolStripMenuItem";
-			this.savingToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
-			this.savingToolStripMenuItem.Text = "Economic";
-			this.savingToolStripMenuItem.Click += new System.EventHandler(this.savingToolStripMenuItem_Click);
+			this.blackandwhiteprint.Name = "blackandwhiteprint";
+			this.blackandwhiteprint.Size = new System.Drawing.Size(180, 22);
+			this.blackandwhiteprint.Text = "Black-and-white";
+			this.blackandwhiteprint.Click += new System.EventHandler(this.blackandwhiteprint_Click);
+			this.economicprint.Name = "economicprint";
+			this.economicprint.Size = new System.Drawing.Size(180, 22);
+			this.economicprint.Text = "Economic";
+			this.economicprint.Click += new System.EventHandler(this.economicprint_Click);
 			this.copyImageToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 			{
 				this.normalToolStripMenuItem1,
-				this.blankandwhitecopy,
-				this.savingToolStripMenuItem1
+				this.blackandwhitecopy,
+				this.economiccopy
 			});
 			this.copyImageToolStripMenuItem.Name = "copyImageToolStripMenuItem";
 			this.copyImageToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
@@ -463,18 +463,18 @@ namespace VelsaRio
 			this.normalToolStripMenuItem1.Size = new System.Drawing.Size(180, 22);
 			this.normalToolStripMenuItem1.Text = "Normal";
 			this.normalToolStripMenuItem1.Click += new System.EventHandler(this.normalToolStripMenuItem1_Click);
-			this.blankandwhitecopy.Name = "blankandwhitecopy";
-			this.blankandwhitecopy.Size = new System.Drawing.Size(180, 22);
-			this.blankandwhitecopy.Text = "Black-and-white";
-			this.blankandwhitecopy.Click += new System.EventHandler(this.blankandwhiteToolStripMenuItem1_Click);
-			this.savingToolStripMenuItem1.Name = "savingToolStripMenuItem1";
-			this.savingToolStripMenuItem1.Size = new System.Drawing.Size(180, 22);
-			this.savingToolStripMenuItem1.Text = "Economic";
-			this.savingToolStripMenuItem1.Click += new System.EventHandler(this.savingToolStripMenuItem1_Click);
-			this.toolStripMenuItem11.Name = "toolStripMenuItem11";
-			this.toolStripMenuItem11.Size = new System.Drawing.Size(178, 22);
-			this.toolStripMenuItem11.Text = "Report";
-			this.toolStripMenuItem11.Click += new System.EventHandler(this.toolStripMenuItem11_Click);
+			this.blackandwhitecopy.Name = "blackandwhitecopy";
+			this.blackandwhitecopy.Size = new System.Drawing.Size(180, 22);
+			this.blackandwhitecopy.Text = "Black-and-white";
+			this.blackandwhitecopy.Click += new System.EventHandler(this.blackandwhitecopy_Click);
+			this.economiccopy.Name = "economiccopy";
+			this.economiccopy.Size = new System.Drawing.Size(180, 22);
+			this.economiccopy.Text = "Economic";
+			this.economiccopy.Click += new System.EventHandler(this.economiccopy_Click);
+			this.reportToolStripMenuItem.Name = "reportToolStripMenuItem";
+			this.reportToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
+			this.reportToolStripMenuItem.Text = "Report";
+			this.reportToolStripMenuItem.Click += new System.EventHandler(this.reportToolStripMenuItem_Click);
 			this.toolStripSeparator2.Name = "toolStripSeparator2";
 			this.toolStripSeparator2.Size = new System.Drawing.Size(175, 6);
 			this.closeToolStripMenuItem1.Name = "closeToolStripMenuItem1";
@@ -493,21 +493,21 @@ namespace VelsaRio
 			this.exitToolStripMenuItem1.Size = new System.Drawing.Size(178, 22);
 			this.exitToolStripMenuItem1.Text = "Exit";
 			this.exitToolStripMenuItem1.Click += new System.EventHandler(this.exitToolStripMenuItem1_Click);
-			this.toolStripMenuItem2.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+			this.viewToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 			{
 				this.toolBarToolStripMenuItem,
 				this.statusBarToolStripMenuItem,
 				this.toolStripSeparator4,
-				this.toolStripMenuItem7,
+				this.keyPadToolStripMenuItem,
 				this.toolStripSeparator7,
-				this.toolStripMenuItem8,
+				this.instrumentInformationToolStripMenuItem,
 				this.toolStripSeparator8,
 				this.languageToolStripMenuItem
 			});
-			this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-			this.toolStripMenuItem2.Size = new System.Drawing.Size(51, 21);
-			this.toolStripMenuItem2.Tag = "3";
-			this.toolStripMenuItem2.Text = "View";
+			this.viewToolStripMenuItem.Name = "viewToolStripMenuItem";
+			this.viewToolStripMenuItem.Size = new System.Drawing.Size(51, 21);
+			this.viewToolStripMenuItem.Tag = "3";
+			this.viewToolStripMenuItem.Text = "View";
 			this.toolBarToolStripMenuItem.Image = Resources.select1;
 			this.toolBarToolStripMenuItem.Name = "toolBarToolStripMenuItem";
 			this.toolBarToolStripMenuItem.Size = new System.Drawing.Size(221, 22);
@@ -522,17 +522,17 @@ namespace VelsaRio
 			this.statusBarToolStripMenuItem.Click += new System.EventHandler(this.statusBarToolStripMenuItem_Click);
 			this.toolStripSeparator4.Name = "toolStripSeparator4";
 			this.toolStripSeparator4.Size = new System.Drawing.Size(218, 6);
-			this.toolStripMenuItem7.Name = "toolStripMenuItem7";
-			this.toolStripMenuItem7.ShortcutKeys = System.Windows.Forms.Keys.K | System.Windows.Forms.Keys.Control;
-			this.toolStripMenuItem7.Size = new System.Drawing.Size(221, 22);
-			this.toolStripMenuItem7.Text = "Key Pad";
-			this.toolStripMenuItem7.Click += new System.EventHandler(this.toolStripMenuItem7_Click);
+			this.keyPadToolStripMenuItem.Name = "keyPadToolStripMenuItem";
+			this.keyPadToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.K | System.Windows.Forms.Keys.Control;
+			this.keyPadToolStripMenuItem.Size = new System.Drawing.Size(221, 22);
+			this.keyPadToolStripMenuItem.Text = "Key Pad";
+			this.keyPadToolStripMenuItem.Click += new System.EventHandler(this.keyPadToolStripMenuItem_Click);
 			this.toolStripSeparator7.Name = "toolStripSeparator7";
 			this.toolStripSeparator7.Size = new System.Drawing.Size(218, 6);
-			this.toolStripMenuItem8.Name = "toolStripMenuItem8";
-			this.toolStripMenuItem8.Size = new System.Drawing.Size(221, 22);
-			this.toolStripMenuItem8.Text = "Instrument Information";
-			this.toolStripMenuItem8.Click += new System.EventHandler(this.toolStripMenuItem8_Click);
+			this.instrumentInformationToolStripMenuItem.Name = "instrumentInformationToolStripMenuItem";
+			this.instrumentInformationToolStripMenuItem.Size = new System.Drawing.Size(221, 22);
+			this.instrumentInformationToolStripMenuItem.Text = "Instrument Information";
+			this.instrumentInformationToolStripMenuItem.Click += new System.EventHandler(this.instrumentInformationToolStripMenuItem_Click);
 			this.toolStripSeparator8.Name = "toolStripSeparator8";
 			this.toolStripSeparator8.Size = new System.Drawing.Size(218, 6);
 			this.languageToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
@@ -555,7 +555,7 @@ namespace VelsaRio
 			this.chineseToolStripMenuItem.Text = "Chinese";
 			this.chineseToolStripMenuItem.Visible = false;
 			this.chineseToolStripMenuItem.Click += new System.EventHandler(this.chineseToolStripMenuItem_Click);
-			this.toolStripMenuItem3.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+			this.instrumentsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 			{
 				this.connectToolStripMenuItem,
 				this.disconnectToolStripMenuItem,
@@ -564,15 +564,15 @@ namespace VelsaRio
 				this.currentConnectionToolStripMenuItem,
 				this.toolStripSeparator5,
 				this.utilityToolStripMenuItem,
-				this.toolStripMenuItem10,
-				this.toolStripMenuItem12,
-				this.toolStripMenuItem13,
+				this.taskPlanEditorToolStripMenuItem,
+				this.kmlConvertorToolStripMenuItem,
+				this.spectrogramFileMergeToolStripMenuItem,
 				this.optionsToolStripMenuItem
 			});
-			this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-			this.toolStripMenuItem3.Size = new System.Drawing.Size(97, 21);
-			this.toolStripMenuItem3.Tag = "9";
-			this.toolStripMenuItem3.Text = "Instruments";
+			this.instrumentsToolStripMenuItem.Name = "instrumentsToolStripMenuItem";
+			this.instrumentsToolStripMenuItem.Size = new System.Drawing.Size(97, 21);
+			this.instrumentsToolStripMenuItem.Tag = "9";
+			this.instrumentsToolStripMenuItem.Text = "Instruments";
 			this.connectToolStripMenuItem.Name = "connectToolStripMenuItem";
 			this.connectToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.N | System.Windows.Forms.Keys.Control;
 			this.connectToolStripMenuItem.Size = new System.Drawing.Size(232, 22);
@@ -626,33 +626,33 @@ namespace VelsaRio
 			this.captureAVIToolStripMenuItem.Text = "Capture AVI";
 			this.captureAVIToolStripMenuItem.Visible = false;
 			this.captureAVIToolStripMenuItem.Click += new System.EventHandler(this.captureAVIToolStripMenuItem_Click);
-			this.toolStripMenuItem10.Name = "toolStripMenuItem10";
-			this.toolStripMenuItem10.Size = new System.Drawing.Size(232, 22);
-			this.toolStripMenuItem10.Text = "Task Plan Editor";
-			this.toolStripMenuItem10.Click += new System.EventHandler(this.toolStripMenuItem10_Click);
-			this.toolStripMenuItem12.Name = "toolStripMenuItem12";
-			this.toolStripMenuItem12.Size = new System.Drawing.Size(232, 22);
-			this.toolStripMenuItem12.Text = "KML Convertor";
-			this.toolStripMenuItem12.Click += new System.EventHandler(this.toolStripMenuItem12_Click);
-			this.toolStripMenuItem13.Name = "toolStripMenuItem13";
-			this.toolStripMenuItem13.Size = new System.Drawing.Size(232, 22);
-			this.toolStripMenuItem13.Text = "Spectrogram File Merge";
-			this.toolStripMenuItem13.Click += new System.EventHandler(this.toolStripMenuItem13_Click);
+			this.taskPlanEditorToolStripMenuItem.Name = "taskPlanEditorToolStripMenuItem";
+			this.taskPlanEditorToolStripMenuItem.Size = new System.Drawing.Size(232, 22);
+			this.taskPlanEditorToolStripMenuItem.Text = "Task Plan Editor";
+			this.taskPlanEditorToolStripMenuItem.Click += new System.EventHandler(this.taskPlanEditorToolStripMenuItem_Click);
+			this.kmlConvertorToolStripMenuItem.Name = "kmlConvertorToolStripMenuItem";
+			this.kmlConvertorToolStripMenuItem.Size = new System.Drawing.Size(232, 22);
+			this.kmlConvertorToolStripMenuItem.Text = "KML Convertor";
+			this.kmlConvertorToolStripMenuItem.Click += new System.EventHandler(this.kmlConvertorToolStripMenuItem_Click);
+			this.spectrogramFileMergeToolStripMenuItem.Name = "spectrogramFileMergeToolStripMenuItem";
+			this.spectrogramFileMergeToolStripMenuItem.Size = new System.Drawing.Size(232, 22);
+			this.spectrogramFileMergeToolStripMenuItem.Text = "Spectrogram File Merge";
+			this.spectrogramFileMergeToolStripMenuItem.Click += new System.EventHandler(this.spectrogramFileMergeToolStripMenuItem_Click);
 			this.optionsToolStripMenuItem.Name = "optionsToolStripMenuItem";
 			this.optionsToolStripMenuItem.Size = new System.Drawing.Size(232, 22);
 			this.optionsToolStripMenuItem.Text = "Options";
 			this.optionsToolStripMenuItem.Click += new System.EventHandler(this.optionsToolStripMenuItem_Click);
-			this.toolStripMenuItem5.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+			this.windowToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 			{
 				this.cascadeToolStripMenuItem,
 				this.tileHorizontalToolStripMenuItem,
-				this.tilehorizontalToolStripMenuItem1,
+				this.tileVerticalToolStripMenuItem,
 				this.toolStripSeparator9
 			});
-			this.toolStripMenuItem5.Name = "toolStripMenuItem5";
-			this.toolStripMenuItem5.Size = new System.Drawing.Size(73, 21);
-			this.toolStripMenuItem5.Tag = "14";
-			this.toolStripMenuItem5.Text = "Window";
+			this.windowToolStripMenuItem.Name = "windowToolStripMenuItem";
+			this.windowToolStripMenuItem.Size = new System.Drawing.Size(73, 21);
+			this.windowToolStripMenuItem.Tag = "14";
+			this.windowToolStripMenuItem.Text = "Window";
 			this.cascadeToolStripMenuItem.Name = "cascadeToolStripMenuItem";
 			this.cascadeToolStripMenuItem.Size = new System.Drawing.Size(141, 22);
 			this.cascadeToolStripMenuItem.Tag = "15";
@@ -663,22 +663,22 @@ namespace VelsaRio
 			this.tileHorizontalToolStripMenuItem.Tag = "16";
 			this.tileHorizontalToolStripMenuItem.Text = "Horizontal";
 			this.tileHorizontalToolStripMenuItem.Click += new System.EventHandler(this.tileHorizontalToolStripMenuItem_Click);
-			this.tilehorizontalToolStripMenuItem1.Name = "tilehorizontalToolStripMenuItem1";
-			this.tilehorizontalToolStripMenuItem1.Size = new System.Drawing.Size(141, 22);
-			this.tilehorizontalToolStripMenuItem1.Tag = "17";
-			this.tilehorizontalToolStripMenuItem1.Text = "Vertical";
-			this.tilehorizontalToolStripMenuItem1.Click += new System.EventHandler(this.tilehorizontalToolStripMenuItem1_Click);
+			this.tileVerticalToolStripMenuItem.Name = "tileVerticalToolStripMenuItem";
+			this.tileVerticalToolStripMenuItem.Size = new System.Drawing.Size(141, 22);
+			this.tileVerticalToolStripMenuItem.Tag = "17";
+			this.tileVerticalToolStripMenuItem.Text = "Vertical";
+			this.tileVerticalToolStripMenuItem.Click += new System.EventHandler(this.tileVerticalToolStripMenuItem_Click);
 			this.toolStripSeparator9.Name = "toolStripSeparator9";
 			this.toolStripSeparator9.Size = new System.Drawing.Size(138, 6);
-			this.toolStripMenuItem6.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+			this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 			{
 				this.helpTopicsToolStripMenuItem,
 				this.aboutToolStripMenuItem
 			});
-			this.toolStripMenuItem6.Name = "toolStripMenuItem6";
-			this.toolStripMenuItem6.Size = new System.Drawing.Size(49, 21);
-			this.toolStripMenuItem6.Tag = "18";
-			this.toolStripMenuItem6.Text = "Help";
+			this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
+			this.helpToolStripMenuItem.Size = new System.Drawing.Size(49, 21);
+			this.helpToolStripMenuItem.Tag = "18";
+			this.helpToolStripMenuItem.Text = "Help";
 			this.helpTopicsToolStripMenuItem.Name = "helpTopicsToolStripMenuItem";
 			this.helpTopicsToolStripMenuItem.Size = new System.Drawing.Size(135, 22);
 			this.helpTopicsToolStripMenuItem.Tag = "19";
@@ -900,16 +900,11 @@ namespace VelsaRio
 			Mainfrm.SysPath = System.Windows.Forms.Application.StartupPath;
 			this.languagemode = System.Convert.ToInt16(InstruFile.ReadXmlLine(Mainfrm.SysPath + "\\language.xml", "//history/LangItem"));
 			this.country = InstruFile.ReadXmlFile(Mainfrm.SysPath + "\\language.xml", "//country/LangItem");
-			Mainfrm.Vocabulary = InstruFile.ReadXmlFile(Mainfrm.SysPath + "\\language.xml", this.GetLanguageZone((int)this.languagemode));
+			Mainfrm.Vocabulary = InstruFile.ReadXmlFile(Mainfrm.SysPath + "\\language.xml", this.GetLanguageZone(this.languagemode));
 			Mainfrm.Commands = InstruFile.ReadXmlFile(Mainfrm.SysPath + "\\scpi.xml", "//km/scpiitem");
 			Mainfrm.Errors = InstruFile.ReadXmlFile(Mainfrm.SysPath + "\\errorlist.xml", "//errorlist/item");
 			ArrayList arrayList = InstruFile.ReadXmlFile(Mainfrm.SysPath + "\\device.xml", "//kmfileext/item");
-			string text = arrayList[0].ToString();
-			char[] separator = new char[]
-			{
-				','
-			};
-			Mainfrm.OpenFormats = text.Split(separator);
+			Mainfrm.OpenFormats = arrayList[0].ToString().Split(',');
 			arrayList = InstruFile.ReadXmlFile(Mainfrm.SysPath + "\\device.xml", "//options/item");
 			Options.SelectAreaMode = System.Convert.ToInt32(arrayList[0]);
 			Options.FontSize = System.Convert.ToInt32(arrayList[1]);
@@ -922,28 +917,28 @@ namespace VelsaRio
 
 		private void ChooseLanguage(short mode)
 		{
-			if ((int)this.languagemode == (int)mode)
+			if (this.languagemode == mode)
 			{
 				return;
 			}
 			this.languagemode = mode;
 			Mainfrm.Vocabulary.Clear();
-			Mainfrm.Vocabulary = InstruFile.ReadXmlFile(Mainfrm.SysPath + "\\language.xml", this.GetLanguageZone((int)this.languagemode));
+			Mainfrm.Vocabulary = InstruFile.ReadXmlFile(Mainfrm.SysPath + "\\language.xml", this.GetLanguageZone(this.languagemode));
 			MulitLanguageEvent.Instance().SendMessage(this.languagemode);
 		}
 
 		private int GetDeviceFileTypeIndex(string path)
 		{
-			byte[] array = new byte[18];
-			string text = "";
+			byte[] head = new byte[18];
+			string headText = "";
 			System.IO.Stream stream = System.IO.File.OpenRead(path);
-			stream.Read(array, 0, 18);
+			stream.Read(head, 0, 18);
 			stream.Close();
 			for (int i = 0; i < 18; i++)
 			{
-				text += (char)array[i];
+				headText += (char)head[i];
 			}
-			if (text.Contains("AGILENT-N9320B") || text.Contains("[DESCRIPTION]"))
+			if (headText.Contains("AGILENT-N9320B") || headText.Contains("[DESCRIPTION]"))
 			{
 				return 0;
 			}
@@ -952,37 +947,37 @@ namespace VelsaRio
 
 		private void NewLimitFile()
 		{
-			int num = 0;
-			int num2 = 0;
+			int i = 0;
+			int count = 0;
 			NewDiag newDiag = new NewDiag();
 			if (newDiag.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
 				if (newDiag.radioButton1.Checked)
 				{
-					num = 0;
-					while (num < base.MdiChildren.Length)
+					i = 0;
+					while (i < base.MdiChildren.Length)
 					{
-						if (base.MdiChildren[num].GetType().Equals(System.Type.GetType("VelsaRio.MaskEditor")))
+						if (base.MdiChildren[i].GetType().Equals(System.Type.GetType("VelsaRio.MaskEditor")))
 						{
-							num2++;
+							count++;
 						}
-						num++;
+						i++;
 					}
-					MaskEditor maskEditor = new MaskEditor((int)this.languagemode, num2);
+					MaskEditor maskEditor = new MaskEditor(this.languagemode, count);
 					maskEditor.MdiParent = this;
 					maskEditor.Show();
 					return;
 				}
-				num = 0;
-				while (num < base.MdiChildren.Length)
+				i = 0;
+				while (i < base.MdiChildren.Length)
 				{
-					if (base.MdiChildren[num].GetType().Equals(System.Type.GetType("VelsaRio.HyMaskEditor")))
+					if (base.MdiChildren[i].GetType().Equals(System.Type.GetType("VelsaRio.HyMaskEditor")))
 					{
-						num2++;
+						count++;
 					}
-					num++;
+					i++;
 				}
-				HyMaskEditor hyMaskEditor = new HyMaskEditor((int)this.languagemode, num2);
+				HyMaskEditor hyMaskEditor = new HyMaskEditor(this.languagemode, count);
 				hyMaskEditor.MdiParent = this;
 				hyMaskEditor.Show();
 			}
@@ -990,37 +985,37 @@ namespace VelsaRio
 
 		private void NewCorrectionsFile()
 		{
-			int num = 0;
-			int num2 = 0;
+			int i = 0;
+			int count = 0;
 			NewDiag newDiag = new NewDiag();
 			if (newDiag.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
 				if (newDiag.radioButton1.Checked)
 				{
-					num = 0;
-					while (num < base.MdiChildren.Length)
+					i = 0;
+					while (i < base.MdiChildren.Length)
 					{
-						if (base.MdiChildren[num].GetType().Equals(System.Type.GetType("VelsaRio.CorrectionsEditor")))
+						if (base.MdiChildren[i].GetType().Equals(System.Type.GetType("VelsaRio.CorrectionsEditor")))
 						{
-							num2++;
+							count++;
 						}
-						num++;
+						i++;
 					}
-					CorrectionsEditor correctionsEditor = new CorrectionsEditor(num2, (int)this.languagemode);
+					CorrectionsEditor correctionsEditor = new CorrectionsEditor(count, this.languagemode);
 					correctionsEditor.MdiParent = this;
 					correctionsEditor.Show();
 					return;
 				}
-				num = 0;
-				while (num < base.MdiChildren.Length)
+				i = 0;
+				while (i < base.MdiChildren.Length)
 				{
-					if (base.MdiChildren[num].GetType().Equals(System.Type.GetType("VelsaRio.AntennaEditor")))
+					if (base.MdiChildren[i].GetType().Equals(System.Type.GetType("VelsaRio.AntennaEditor")))
 					{
-						num2++;
+						count++;
 					}
-					num++;
+					i++;
 				}
-				AntennaEditor antennaEditor = new AntennaEditor(new CorrectionsFile(), num2, (int)this.languagemode);
+				AntennaEditor antennaEditor = new AntennaEditor(new CorrectionsFile(), count, this.languagemode);
 				antennaEditor.MdiParent = this;
 				antennaEditor.Show();
 			}
@@ -1028,36 +1023,34 @@ namespace VelsaRio
 
 		private void NewStdFile()
 		{
-			int num = 0;
-			int num2 = 0;
-			num = 0;
-			while (num < base.MdiChildren.Length)
+			int i = 0;
+			int count = 0;
+			while (i < base.MdiChildren.Length)
 			{
-				if (base.MdiChildren[num].GetType().Equals(System.Type.GetType("VelsaRio.StdEditor")))
+				if (base.MdiChildren[i].GetType().Equals(System.Type.GetType("VelsaRio.StdEditor")))
 				{
-					num2++;
+					count++;
 				}
-				num++;
+				i++;
 			}
-			StdEditor stdEditor = new StdEditor((int)this.languagemode, num2);
+			StdEditor stdEditor = new StdEditor(this.languagemode, count);
 			stdEditor.MdiParent = this;
 			stdEditor.Show();
 		}
 
 		private void NewAntFile()
 		{
-			int num = 0;
-			int num2 = 0;
-			num = 0;
-			while (num < base.MdiChildren.Length)
+			int i = 0;
+			int count = 0;
+			while (i < base.MdiChildren.Length)
 			{
-				if (base.MdiChildren[num].GetType().Equals(System.Type.GetType("VelsaRio.AntennaEditor")))
+				if (base.MdiChildren[i].GetType().Equals(System.Type.GetType("VelsaRio.AntennaEditor")))
 				{
-					num2++;
+					count++;
 				}
-				num++;
+				i++;
 			}
-			AntennaEditor antennaEditor = new AntennaEditor(new AntennaFile(), num2, (int)this.languagemode);
+			AntennaEditor antennaEditor = new AntennaEditor(new AntennaFile(), count, this.languagemode);
 			antennaEditor.MdiParent = this;
 			antennaEditor.Show();
 		}
@@ -1082,8 +1075,8 @@ namespace VelsaRio
 					string[] fileNames = openFileDialog.FileNames;
 					for (int i = 0; i < fileNames.Length; i++)
 					{
-						string text = fileNames[i];
-						deviceFileTypeIndex = this.GetDeviceFileTypeIndex(text);
+						string filename = fileNames[i];
+						deviceFileTypeIndex = this.GetDeviceFileTypeIndex(filename);
 						if (deviceFileTypeIndex >= arrayList.Count)
 						{
 							System.Windows.Forms.MessageBox.Show("Error File Format!", "Error!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
@@ -1091,7 +1084,7 @@ namespace VelsaRio
 						}
 						fileParserFactory = (FileParserFactory)System.Activator.CreateInstance(System.Type.GetType(arrayList[deviceFileTypeIndex].ToString()));
 						fileParser = fileParserFactory.GetFileParser();
-						fileParser.Execute(text, this, (int)this.languagemode);
+						fileParser.Execute(filename, this, this.languagemode);
 					}
 				}
 				catch (System.Exception ex)
@@ -1132,27 +1125,27 @@ namespace VelsaRio
 		{
 			if (mode == 0)
 			{
-				this.toolStripMenuItem4.Enabled = false;
-				this.toolStripMenuItem9.Visible = false;
+				this.importToolStripMenuItem.Enabled = false;
+				this.stateToolStripMenuItem.Visible = false;
 				this.importLimitToolStripMenuItem.Visible = false;
 				this.correctionsToolStripMenuItem1.Visible = false;
 				this.standardChannelToolStripMenuItem.Visible = false;
-				this.toolStripMenuItem7.Enabled = true;
-				this.toolStripMenuItem8.Enabled = true;
+				this.keyPadToolStripMenuItem.Enabled = true;
+				this.instrumentInformationToolStripMenuItem.Enabled = true;
 				this.utilityToolStripMenuItem.Enabled = false;
 				this.printImageToolStripMenuItem.Enabled = true;
 				this.normalToolStripMenuItem.Visible = true;
-				this.blankandwhiteprint.Visible = true;
+				this.blackandwhiteprint.Visible = true;
 				this.copyImageToolStripMenuItem.Enabled = true;
 				this.normalToolStripMenuItem1.Visible = true;
-				this.blankandwhitecopy.Visible = true;
+				this.blackandwhitecopy.Visible = true;
 				this.saveToolStripMenuItem.Enabled = true;
 				this.saveAsToolStripMenuItem.Enabled = true;
 				this.closeAllToolStripMenuItem.Enabled = true;
 				this.closeToolStripMenuItem1.Enabled = true;
 				this.disconnectToolStripMenuItem.Enabled = false;
 				this.disconnectAllToolStripMenuItem.Enabled = false;
-				this.toolStripMenuItem11.Enabled = true;
+				this.reportToolStripMenuItem.Enabled = true;
 				this.tlsSave.Enabled = true;
 				this.toolStripSplitButton2.Enabled = true;
 				this.toolStripSplitButton3.Enabled = true;
@@ -1162,27 +1155,27 @@ namespace VelsaRio
 			}
 			if (mode == 1)
 			{
-				this.toolStripMenuItem4.Enabled = true;
-				this.toolStripMenuItem9.Visible = true;
+				this.importToolStripMenuItem.Enabled = true;
+				this.stateToolStripMenuItem.Visible = true;
 				this.importLimitToolStripMenuItem.Visible = true;
 				this.correctionsToolStripMenuItem1.Visible = true;
 				this.standardChannelToolStripMenuItem.Visible = true;
-				this.toolStripMenuItem7.Enabled = true;
-				this.toolStripMenuItem8.Enabled = true;
+				this.keyPadToolStripMenuItem.Enabled = true;
+				this.instrumentInformationToolStripMenuItem.Enabled = true;
 				this.utilityToolStripMenuItem.Enabled = true;
 				this.printImageToolStripMenuItem.Enabled = true;
 				this.normalToolStripMenuItem.Visible = true;
-				this.blankandwhiteprint.Visible = true;
+				this.blackandwhiteprint.Visible = true;
 				this.copyImageToolStripMenuItem.Enabled = true;
 				this.normalToolStripMenuItem1.Visible = true;
-				this.blankandwhitecopy.Visible = true;
+				this.blackandwhitecopy.Visible = true;
 				this.saveToolStripMenuItem.Enabled = true;
 				this.saveAsToolStripMenuItem.Enabled = true;
 				this.closeAllToolStripMenuItem.Enabled = true;
 				this.closeToolStripMenuItem1.Enabled = true;
 				this.disconnectToolStripMenuItem.Enabled = true;
 				this.disconnectAllToolStripMenuItem.Enabled = true;
-				this.toolStripMenuItem11.Enabled = true;
+				this.reportToolStripMenuItem.Enabled = true;
 				this.upgradeInstrumentToolStripMenuItem.Visible = true;
 				this.tlsSave.Enabled = true;
 				this.toolStripSplitButton2.Enabled = true;
@@ -1193,27 +1186,27 @@ namespace VelsaRio
 			}
 			if (mode == 2)
 			{
-				this.toolStripMenuItem4.Enabled = false;
-				this.toolStripMenuItem9.Visible = false;
+				this.importToolStripMenuItem.Enabled = false;
+				this.stateToolStripMenuItem.Visible = false;
 				this.importLimitToolStripMenuItem.Visible = false;
 				this.correctionsToolStripMenuItem1.Visible = false;
 				this.standardChannelToolStripMenuItem.Visible = false;
-				this.toolStripMenuItem7.Enabled = false;
-				this.toolStripMenuItem8.Enabled = false;
+				this.keyPadToolStripMenuItem.Enabled = false;
+				this.instrumentInformationToolStripMenuItem.Enabled = false;
 				this.utilityToolStripMenuItem.Enabled = false;
 				this.printImageToolStripMenuItem.Enabled = false;
 				this.normalToolStripMenuItem.Visible = false;
-				this.blankandwhiteprint.Visible = false;
+				this.blackandwhiteprint.Visible = false;
 				this.copyImageToolStripMenuItem.Enabled = false;
 				this.normalToolStripMenuItem1.Visible = false;
-				this.blankandwhitecopy.Visible = false;
+				this.blackandwhitecopy.Visible = false;
 				this.saveToolStripMenuItem.Enabled = false;
 				this.saveAsToolStripMenuItem.Enabled = false;
 				this.closeAllToolStripMenuItem.Enabled = true;
 				this.closeToolStripMenuItem1.Enabled = true;
 				this.disconnectToolStripMenuItem.Enabled = false;
 				this.disconnectAllToolStripMenuItem.Enabled = false;
-				this.toolStripMenuItem11.Enabled = false;
+				this.reportToolStripMenuItem.Enabled = false;
 				this.tlsSave.Enabled = false;
 				this.toolStripSplitButton2.Enabled = false;
 				this.toolStripSplitButton3.Enabled = false;
@@ -1223,27 +1216,27 @@ namespace VelsaRio
 			}
 			if (mode == 3)
 			{
-				this.toolStripMenuItem4.Enabled = true;
-				this.toolStripMenuItem9.Visible = true;
+				this.importToolStripMenuItem.Enabled = true;
+				this.stateToolStripMenuItem.Visible = true;
 				this.importLimitToolStripMenuItem.Visible = true;
 				this.correctionsToolStripMenuItem1.Visible = true;
 				this.standardChannelToolStripMenuItem.Visible = true;
-				this.toolStripMenuItem7.Enabled = true;
-				this.toolStripMenuItem8.Enabled = true;
+				this.keyPadToolStripMenuItem.Enabled = true;
+				this.instrumentInformationToolStripMenuItem.Enabled = true;
 				this.utilityToolStripMenuItem.Enabled = true;
 				this.printImageToolStripMenuItem.Enabled = true;
 				this.normalToolStripMenuItem.Visible = true;
-				this.blankandwhiteprint.Visible = true;
+				this.blackandwhiteprint.Visible = true;
 				this.copyImageToolStripMenuItem.Enabled = true;
 				this.normalToolStripMenuItem1.Visible = true;
-				this.blankandwhitecopy.Visible = true;
+				this.blackandwhitecopy.Visible = true;
 				this.saveToolStripMenuItem.Enabled = true;
 				this.saveAsToolStripMenuItem.Enabled = true;
 				this.closeAllToolStripMenuItem.Enabled = true;
 				this.closeToolStripMenuItem1.Enabled = true;
 				this.disconnectToolStripMenuItem.Enabled = true;
 				this.disconnectAllToolStripMenuItem.Enabled = true;
-				this.toolStripMenuItem11.Enabled = true;
+				this.reportToolStripMenuItem.Enabled = true;
 				this.upgradeInstrumentToolStripMenuItem.Visible = false;
 				this.tlsSave.Enabled = true;
 				this.toolStripSplitButton2.Enabled = true;
@@ -1252,9 +1245,9 @@ namespace VelsaRio
 				this.tlsDisconnect.Enabled = true;
 				return;
 			}
-			this.toolStripMenuItem4.Enabled = false;
-			this.toolStripMenuItem7.Enabled = false;
-			this.toolStripMenuItem8.Enabled = false;
+			this.importToolStripMenuItem.Enabled = false;
+			this.keyPadToolStripMenuItem.Enabled = false;
+			this.instrumentInformationToolStripMenuItem.Enabled = false;
 			this.utilityToolStripMenuItem.Enabled = false;
 			this.printImageToolStripMenuItem.Enabled = false;
 			this.copyImageToolStripMenuItem.Enabled = false;
@@ -1264,7 +1257,7 @@ namespace VelsaRio
 			this.closeToolStripMenuItem1.Enabled = false;
 			this.disconnectToolStripMenuItem.Enabled = false;
 			this.disconnectAllToolStripMenuItem.Enabled = false;
-			this.toolStripMenuItem11.Enabled = false;
+			this.reportToolStripMenuItem.Enabled = false;
 			this.tlsSave.Enabled = false;
 			this.toolStripSplitButton2.Enabled = false;
 			this.toolStripSplitButton3.Enabled = false;
@@ -1291,14 +1284,14 @@ namespace VelsaRio
 
 		private void Mainfrm_OnShowTaskPlan(object sender)
 		{
-			bool flag = false;
+			bool connectedWindowActive = false;
 			if (base.MdiChildren.Length > 0 && base.ActiveMdiChild.GetType().Equals(System.Type.GetType("VelsaRio.HYMonitor")) && ((HYMonitor)base.ActiveMdiChild).InstruHandle > 0)
 			{
-				flag = true;
+				connectedWindowActive = true;
 			}
-			if (!flag)
+			if (!connectedWindowActive)
 			{
-				TaskPlanEditor taskPlanEditor = new TaskPlanEditor(null, (int)this.languagemode, "");
+				TaskPlanEditor taskPlanEditor = new TaskPlanEditor(null, this.languagemode, "");
 				taskPlanEditor.ShowDialog(this);
 			}
 		}
@@ -1332,7 +1325,7 @@ namespace VelsaRio
 			this.NewStdFile();
 		}
 
-		private void exitToolStripMenuItem_Click(object sender, System.EventArgs e)
+		private void openToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			this.OpenFile();
 		}
@@ -1347,14 +1340,14 @@ namespace VelsaRio
 			SaveAsEvent.Instance().SendMessage();
 		}
 
-		private void toolStripMenuItem9_Click(object sender, System.EventArgs e)
+		private void stateToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			this.ImportFile("State(*.STA)|*.STA");
 		}
 
 		private void importLimitToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			ImportLimits importLimits = new ImportLimits((int)this.languagemode);
+			ImportLimits importLimits = new ImportLimits(this.languagemode);
 			importLimits.ShowDialog(this);
 		}
 
@@ -1373,12 +1366,12 @@ namespace VelsaRio
 			PrintEvent.Instance().SendMessage(0);
 		}
 
-		private void blankandwhiteToolStripMenuItem_Click(object sender, System.EventArgs e)
+		private void blackandwhiteprint_Click(object sender, System.EventArgs e)
 		{
 			PrintEvent.Instance().SendMessage(1);
 		}
 
-		private void savingToolStripMenuItem_Click(object sender, System.EventArgs e)
+		private void economicprint_Click(object sender, System.EventArgs e)
 		{
 			PrintEvent.Instance().SendMessage(2);
 		}
@@ -1388,17 +1381,17 @@ namespace VelsaRio
 			CopyImageEvent.Instance().SendMessage(0);
 		}
 
-		private void blankandwhiteToolStripMenuItem1_Click(object sender, System.EventArgs e)
+		private void blackandwhitecopy_Click(object sender, System.EventArgs e)
 		{
 			CopyImageEvent.Instance().SendMessage(1);
 		}
 
-		private void savingToolStripMenuItem1_Click(object sender, System.EventArgs e)
+		private void economiccopy_Click(object sender, System.EventArgs e)
 		{
 			CopyImageEvent.Instance().SendMessage(2);
 		}
 
-		private void toolStripMenuItem11_Click(object sender, System.EventArgs e)
+		private void reportToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			ReportEvent.Instance().SendMessage();
 		}
@@ -1442,12 +1435,12 @@ namespace VelsaRio
 			this.statusBarToolStripMenuItem.Image = this.imageList1.Images[0];
 		}
 
-		private void toolStripMenuItem7_Click(object sender, System.EventArgs e)
+		private void keyPadToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			KeyPadEvent.Instance().SendMessage();
 		}
 
-		private void toolStripMenuItem8_Click(object sender, System.EventArgs e)
+		private void instrumentInformationToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			InformationEvent.Instance().SendMessage();
 		}
@@ -1464,7 +1457,7 @@ namespace VelsaRio
 
 		private void connectToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			Select_instr select_instr = new Select_instr((int)this.languagemode, this);
+			Select_instr select_instr = new Select_instr(this.languagemode, this);
 			select_instr.ShowDialog(this);
 		}
 
@@ -1480,7 +1473,7 @@ namespace VelsaRio
 
 		private void currentConnectionToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			CurrentConnection currentConnection = new CurrentConnection((int)this.languagemode);
+			CurrentConnection currentConnection = new CurrentConnection(this.languagemode);
 			currentConnection.ShowDialog(this);
 		}
 
@@ -1502,12 +1495,12 @@ namespace VelsaRio
 		{
 		}
 
-		private void toolStripMenuItem10_Click(object sender, System.EventArgs e)
+		private void taskPlanEditorToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			ShowTaskPlanEvent.Instance().SendMessage();
 		}
 
-		private void toolStripMenuItem12_Click(object sender, System.EventArgs e)
+		private void kmlConvertorToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			System.Windows.Forms.OpenFileDialog openFileDialog = new System.Windows.Forms.OpenFileDialog();
 			openFileDialog.Filter = "CSV(*.csv)|*.csv";
@@ -1517,20 +1510,20 @@ namespace VelsaRio
 			openFileDialog.AddExtension = true;
 			if (openFileDialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
 			{
-				CSVtoKMLForm cSVtoKMLForm = new CSVtoKMLForm(openFileDialog.FileName, (int)this.languagemode);
+				CSVtoKMLForm cSVtoKMLForm = new CSVtoKMLForm(openFileDialog.FileName, this.languagemode);
 				cSVtoKMLForm.ShowDialog(this);
 			}
 		}
 
-		private void toolStripMenuItem13_Click(object sender, System.EventArgs e)
+		private void spectrogramFileMergeToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			FileMerge fileMerge = new FileMerge((int)this.languagemode);
+			FileMerge fileMerge = new FileMerge(this.languagemode);
 			fileMerge.ShowDialog(this);
 		}
 
 		private void optionsToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			Options options = new Options((int)this.languagemode);
+			Options options = new Options(this.languagemode);
 			options.ShowDialog(this);
 		}
 
@@ -1544,7 +1537,7 @@ namespace VelsaRio
 			base.LayoutMdi(System.Windows.Forms.MdiLayout.TileHorizontal);
 		}
 
-		private void tilehorizontalToolStripMenuItem1_Click(object sender, System.EventArgs e)
+		private void tileVerticalToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			base.LayoutMdi(System.Windows.Forms.MdiLayout.TileVertical);
 		}
@@ -1627,7 +1620,7 @@ namespace VelsaRio
 
 		private void tslConnect_Click(object sender, System.EventArgs e)
 		{
-			Select_instr select_instr = new Select_instr((int)this.languagemode, this);
+			Select_instr select_instr = new Select_instr(this.languagemode, this);
 			select_instr.ShowDialog(this);
 		}
 

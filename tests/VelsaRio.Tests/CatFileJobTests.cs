@@ -71,7 +71,7 @@ namespace VelsaRio.Tests
             string sta = SaveAs(f, ".STA");
             ins.CatStart = 200e6;
             Until(() => Para(live).Startfreq == 200e6);
-            EditorJobTests.Import(f, "toolStripMenuItem9", sta);
+            EditorJobTests.Import(f, "stateToolStripMenuItem", sta);
             Until(() => Para(live).Startfreq == 100e6);
             Assert.Contains(ins.Log, c => c.StartsWith("mmemory:load 0," + Path.GetFileName(sta) + ","));
             Assert.Equal(new[] { 100e6, 100e6 }, new[] { ins.CatStart, Para(live).Startfreq });
@@ -96,10 +96,10 @@ namespace VelsaRio.Tests
         {
             Mainfrm f = new Mainfrm();
             HYMonitor live = Live(f, out Instrument ins);
-            foreach (string copy in new[] { "normalToolStripMenuItem1", "blankandwhitecopy", "savingToolStripMenuItem1" })
+            foreach (string copy in new[] { "normalToolStripMenuItem1", "blackandwhitecopy", "economiccopy" })
             {
                 Clipboard.Clear();
-                Item(f, "toolStripMenuItem1", "copyImageToolStripMenuItem", copy).PerformClick();
+                Item(f, "fileToolStripMenuItem", "copyImageToolStripMenuItem", copy).PerformClick();
                 Assert.True(Clipboard.ContainsImage());
             }
             Pump(300);
@@ -113,20 +113,20 @@ namespace VelsaRio.Tests
         {
             Mainfrm f = new Mainfrm();
             HYMonitor live = Live(f, out Instrument ins);
-            string[] print = { "normalToolStripMenuItem", "blankandwhiteprint", "savingToolStripMenuItem" };
+            string[] print = { "normalToolStripMenuItem", "blackandwhiteprint", "economicprint" };
             for (int type = 0; type < 3; type++)
             {
                 PreviewPrintController printer = new PreviewPrintController();
                 Field<PrintDocument>(live, "printDocument1").PrintController = printer;
                 Answer("Print", d => Controls(d).OfType<Button>().First(b => b.Text == "Print" || b.Text == "OK").PerformClick());
-                Item(f, "toolStripMenuItem1", "printImageToolStripMenuItem", print[type]).PerformClick();
+                Item(f, "fileToolStripMenuItem", "printImageToolStripMenuItem", print[type]).PerformClick();
                 Bitmap page = (Bitmap)printer.GetPreviewPageInfo().Single().Image;
                 page.Save(Temp("-cat" + type + ".png"));
                 AssertStyle(page.Clone(new Rectangle(page.Width / 8, page.Height / 8, page.Width / 2, page.Height / 8), page.PixelFormat), type);
             }
             string htm = Temp(".htm");
             FileDialog("Report", htm);
-            Item(f, "toolStripMenuItem1", "toolStripMenuItem11").PerformClick();
+            Item(f, "fileToolStripMenuItem", "reportToolStripMenuItem").PerformClick();
             string report = File.ReadAllText(htm);
             Assert.Contains("<h1>" + live.Text + "</h1>", report);
             Assert.Contains("Serial number: SN000123", report);
