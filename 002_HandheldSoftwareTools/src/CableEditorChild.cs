@@ -796,11 +796,9 @@ namespace Handheld_Software_Tools
             //check the decimal point,remove the first one if exists
             if (value.IndexOf('.') >= 0) value = value.Remove(value.IndexOf('.'), 1);
 
-            char ch;
             foreach (char c in value.ToCharArray())
             {
-                ch = c;
-                if (ch > '9')
+                if (c > '9')
                 {
                     return true;
                 }
