@@ -146,53 +146,53 @@ namespace Handheld_Software_Tools
                 }
                 if (sr.Peek() != -1)//跳过FileType一行
                     sr.ReadLine();
-                bool flag = false;
+                bool hasLine = false;
                 if (sr.Peek() != -1)
                 {
                     strText = sr.ReadLine();
-                    flag = true;
+                    hasLine = true;
                 }
-                while (flag)
+                while (hasLine)
                 {
-                    string[] data1 = new string[5];
+                    string[] cells = new string[5];
                     // A "[name]" line opens a section. Lines outside any section are skipped by
                     // the else branch.
                     if (strText.StartsWith("[") && strText.EndsWith("]"))
                     {
-                        data1[0] = strText.Substring(1, strText.Length - 2);
-                        flag = false;
+                        cells[0] = strText.Substring(1, strText.Length - 2);
+                        hasLine = false;
                         // Reads key lines until the next "[...]" line. That line is kept in
-                        // strText, and flag stays true so the outer loop starts a new section from
-                        // it. At end of file flag is false and the loop ends after this row is
+                        // strText, and hasLine stays true so the outer loop starts a new section from
+                        // it. At end of file hasLine is false and the loop ends after this row is
                         // added.
                         while (sr.Peek() != -1)
                         {
-                            flag = true;
+                            hasLine = true;
                             strText = sr.ReadLine();
                             if (strText.StartsWith("[") && strText.EndsWith("]"))
                             {
                                 break;
                             }
-                            flag = false;
+                            hasLine = false;
                             // Keys are matched by prefix, and the value is everything after the
                             // first '='. A key missing from a section leaves that cell null.
-                            if (strText.StartsWith("PropagationVelocity")) data1[1] = strText.Substring(strText.IndexOf("=") + 1);
-                            if (strText.StartsWith("InsertionLoss")) data1[2] = strText.Substring(strText.IndexOf("=") + 1);
-                            if (strText.StartsWith("Frequency")) data1[3] = strText.Substring(strText.IndexOf("=") + 1);
-                            if (strText.StartsWith("Description")) data1[4] = strText.Substring(strText.IndexOf("=") + 1);
+                            if (strText.StartsWith("PropagationVelocity")) cells[1] = strText.Substring(strText.IndexOf("=") + 1);
+                            if (strText.StartsWith("InsertionLoss")) cells[2] = strText.Substring(strText.IndexOf("=") + 1);
+                            if (strText.StartsWith("Frequency")) cells[3] = strText.Substring(strText.IndexOf("=") + 1);
+                            if (strText.StartsWith("Description")) cells[4] = strText.Substring(strText.IndexOf("=") + 1);
                         }
-                        rows.Add(data1);
+                        rows.Add(cells);
                     }
                     else
                     {
                         if (sr.Peek() != -1)
                         {
                             strText = sr.ReadLine();
-                            flag = true;
+                            hasLine = true;
                         }
                         else
                         {
-                            flag = false;
+                            hasLine = false;
                         }
                     }
                 }
