@@ -294,7 +294,7 @@ namespace Handheld_Software_Tools
                     sw.WriteLine("[Cable File]");
                     
                     sw.WriteLine("FileType=COAX");
-                    bool nullFlag;
+                    bool hasValue;
                     string[] cellValue;
                     // A row is written when any of its five cells is non-empty. Each cell that is
                     // empty is written as "Key=" with nothing after it.
@@ -302,17 +302,17 @@ namespace Handheld_Software_Tools
                     {
                         if (row != null)
                         {
-                            nullFlag = false;
+                            hasValue = false;
                             cellValue = new string[5];
                             for (i = 0; i < 5; i++)
                             {
                                 if (row.Cells[i].EditedFormattedValue != null && row.Cells[i].EditedFormattedValue.ToString().Length > 0)
                                 {
                                     cellValue[i] = row.Cells[i].EditedFormattedValue.ToString();
-                                    nullFlag = true;
+                                    hasValue = true;
                                 }
                             }
-                            if (nullFlag)
+                            if (hasValue)
                             {
                                 sw.WriteLine("[" + cellValue[0] + "]");
                                 sw.WriteLine("PropagationVelocity=" + cellValue[1]);
