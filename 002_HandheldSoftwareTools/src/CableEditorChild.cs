@@ -216,7 +216,7 @@ namespace Handheld_Software_Tools
                 try
                 {
                     dataGridView1.EndEdit();
-                    int rowsCountSelected = 0;
+                    int cableCount = 0;
                     int i = 0;
                     // Only the rows before the first row with an empty name are validated. Saving
                     // below still writes every row that has any non-empty cell.
@@ -226,10 +226,10 @@ namespace Handheld_Software_Tools
                         {
                             break;
                         }
-                        rowsCountSelected++;
+                        cableCount++;
                     }                    
                     int j;
-                    for (i = 0; i < rowsCountSelected; i++)
+                    for (i = 0; i < cableCount; i++)
                     {
                         for (j = 1; j < 4; j++)
                         {
@@ -885,7 +885,7 @@ namespace Handheld_Software_Tools
                     return;
                 }
                 // The cable count is the number of rows before the first row with an empty name.
-                int rowsCountSelected = 0;
+                int cableCount = 0;
                 int result;
                 for (int i = 0; i < dataGridView1.RowCount; i++)
                 {
@@ -893,13 +893,13 @@ namespace Handheld_Software_Tools
                     {
                         break;
                     }
-                    rowsCountSelected++;
+                    cableCount++;
                 }
-                if (rowsCountSelected > 0)
+                if (cableCount > 0)
                 {
                     int i;
                     int j;
-                    for (i = 0; i < rowsCountSelected; i++)
+                    for (i = 0; i < cableCount; i++)
                     {
                         for (j = 1; j < 4; j++)
                         {
@@ -948,14 +948,14 @@ namespace Handheld_Software_Tools
                     // line, then a 38-byte header record, then one 38-byte record per named row.
                     // The count and size include the header record. For 3 cables the line reads
                     // "SendFILE 4,152, CABLCUST".
-                    string cmdString = "SendFILE " + Convert.ToString(rowsCountSelected + 1) + "," + Convert.ToString((rowsCountSelected + 1) * 38) + ", CABLCUST";
+                    string cmdString = "SendFILE " + Convert.ToString(cableCount + 1) + "," + Convert.ToString((cableCount + 1) * 38) + ", CABLCUST";
                     string fileName = System.IO.Path.GetFileNameWithoutExtension(this.Text);
                     string unit1 = "Velo";
                     string unit2 = "Loss";
                     // Buffer size is the command bytes, plus (rows + 1) * 38 record bytes, plus 1
                     // for the LF that ends the command line. For 3 rows and a 24-byte command that
                     // is 24 + 152 + 1 = 177 bytes.
-                    byte[] sendValue = new byte[Encoding.ASCII.GetBytes(cmdString).Length + (rowsCountSelected + 1) * 38 + 1];
+                    byte[] sendValue = new byte[Encoding.ASCII.GetBytes(cmdString).Length + (cableCount + 1) * 38 + 1];
                     byte[] temp;
                     int k;
                     for (i = 0; i < Encoding.ASCII.GetBytes(cmdString).Length; i++)
@@ -990,7 +990,7 @@ namespace Handheld_Software_Tools
                     // starts at k + 38 * i.
                     k = i + 39;
                     temp = new byte[38];
-                    // Stops at the first row with no name, which matches rowsCountSelected. Only
+                    // Stops at the first row with no name, which matches cableCount. Only
                     // name, velocity factor and loss are sent; frequency and description never
                     // leave the editor.
                     for (i = 0; i < dataGridView1.RowCount; i++)
