@@ -154,7 +154,7 @@ namespace Handheld_Software_Tools
                 }
                 while (hasLine)
                 {
-                    string[] cells = new string[5];
+                    string[] cells = new string[ColumnCount];
                     // A "[name]" line opens a section. Lines outside any section are skipped by
                     // the else branch.
                     if (strText.StartsWith("[") && strText.EndsWith("]"))
@@ -303,8 +303,8 @@ namespace Handheld_Software_Tools
                         if (row != null)
                         {
                             hasValue = false;
-                            cellValue = new string[5];
-                            for (i = 0; i < 5; i++)
+                            cellValue = new string[ColumnCount];
+                            for (i = 0; i < ColumnCount; i++)
                             {
                                 if (row.Cells[i].EditedFormattedValue != null && row.Cells[i].EditedFormattedValue.ToString().Length > 0)
                                 {
@@ -622,7 +622,7 @@ namespace Handheld_Software_Tools
                 }
                 else
                 {
-                    for (int i = 0; i < 5; i++)
+                    for (int i = 0; i < ColumnCount; i++)
                     {
                         dataGridView1.Rows[e.RowIndex].Cells[i].Selected = true;
                     }
