@@ -66,7 +66,7 @@ namespace Handheld_Software_Tools
 
         public class ConvertFileEvent
         {
-            public static ConvertFileEvent sfe = null;
+            public static ConvertFileEvent cfe = null;
             //定义委托
             public delegate void ConvertFileHandler(object sender, MessageEventArgs.SaveFileEventArgs e);
             //定义事件
@@ -74,9 +74,9 @@ namespace Handheld_Software_Tools
             //创建一个实例
             public static ConvertFileEvent Instance()
             {
-                if (sfe == null)
-                    sfe = new ConvertFileEvent();
-                return sfe;
+                if (cfe == null)
+                    cfe = new ConvertFileEvent();
+                return cfe;
             }
             //触发事件
             public void SendMessage(bool flag)
@@ -434,7 +434,7 @@ namespace Handheld_Software_Tools
 
         public class ChangeDisplayModeEvent
         {
-            public static ChangeDisplayModeEvent sllev = null;
+            public static ChangeDisplayModeEvent cdme = null;
             //定义委托
             public delegate void ChangeDisplayModeHandler(object sender, MessageEventArgs.DisplaySmithArgs e);
             //定义事件
@@ -442,16 +442,14 @@ namespace Handheld_Software_Tools
             //创建一个实例
             public static ChangeDisplayModeEvent Instance()
             {
-                if (sllev == null)
-                    sllev = new ChangeDisplayModeEvent();
-                return sllev;
+                if (cdme == null)
+                    cdme = new ChangeDisplayModeEvent();
+                return cdme;
             }
             //触发事件
             public void SendMessage(Int32 type)
             {
-                // ChangeDisplayModeEvent also wraps its type in DisplaySmithArgs. Its field is
-                // named sllev like SingleLimitEvent's, but each class owns its own static, so the
-                // two instances are separate.
+                // ChangeDisplayModeEvent also wraps its type in DisplaySmithArgs.
                 MessageEventArgs.DisplaySmithArgs e = new MessageEventArgs.DisplaySmithArgs(type);
                 if (OnChangeDisplayMode != null)
                 {
@@ -1174,7 +1172,7 @@ namespace Handheld_Software_Tools
 
         public class STraceOverlayEvent
         {
-            public static STraceOverlayEvent slse = null;
+            public static STraceOverlayEvent stoe = null;
             //定义委托
             public delegate void STraceOverlayHandler(object sender, EventArgs e);
             //定义事件
@@ -1182,9 +1180,9 @@ namespace Handheld_Software_Tools
             //创建一个实例
             public static STraceOverlayEvent Instance()
             {
-                if (slse == null)
-                    slse = new STraceOverlayEvent();
-                return slse;
+                if (stoe == null)
+                    stoe = new STraceOverlayEvent();
+                return stoe;
             }
             //触发事件
             public void SendMessage()
@@ -1254,7 +1252,7 @@ namespace Handheld_Software_Tools
 
         public class CloseAClEvent
         {
-            public static CloseAClEvent sace = null;
+            public static CloseAClEvent cace = null;
             //定义委托
             public delegate void CloseAClHandler(object sender, EventArgs e);
             //定义事件
@@ -1262,9 +1260,9 @@ namespace Handheld_Software_Tools
             //创建一个实例
             public static CloseAClEvent Instance()
             {
-                if (sace == null)
-                    sace = new CloseAClEvent();
-                return sace;
+                if (cace == null)
+                    cace = new CloseAClEvent();
+                return cace;
             }
             //触发事件
             public void SendMessage()
@@ -1368,7 +1366,7 @@ namespace Handheld_Software_Tools
             /// From here on the instance field is private, so Instance() is the only way to reach
             /// the object and it cannot be replaced from outside.
             /// </summary>
-            private static UploadCbPlotEvent ucfe = null;
+            private static UploadCbPlotEvent ucpe = null;
             //定义委托
             public delegate void UploadCbPlotHandler(object sender, EventArgs e);
             //定义事件
@@ -1376,9 +1374,9 @@ namespace Handheld_Software_Tools
             //创建一个实例
             public static UploadCbPlotEvent Instance()
             {
-                if (ucfe == null)
-                    ucfe = new UploadCbPlotEvent();
-                return ucfe;
+                if (ucpe == null)
+                    ucpe = new UploadCbPlotEvent();
+                return ucpe;
             }
             //触发事件
             public void SendMessage()
@@ -1428,7 +1426,7 @@ namespace Handheld_Software_Tools
 
         public class UpdateEvent
         {
-            private static UpdateEvent ucfe = null;
+            private static UpdateEvent ue = null;
             //定义委托
             public delegate void UpdateHandler(object sender, EventArgs e);
             //定义事件
@@ -1436,9 +1434,9 @@ namespace Handheld_Software_Tools
             //创建一个实例
             public static UpdateEvent Instance()
             {
-                if (ucfe == null)
-                    ucfe = new UpdateEvent();
-                return ucfe;
+                if (ue == null)
+                    ue = new UpdateEvent();
+                return ue;
             }
             //触发事件
             public void SendMessage()
@@ -1482,7 +1480,7 @@ namespace Handheld_Software_Tools
 
         public class TitleInforEvent
         {
-            private static TitleInforEvent drre = null;
+            private static TitleInforEvent tie = null;
             //定义委托
             public delegate void TitleInforHandler(object sender, MessageEventArgs.TitleArgs e);
             //定义事件
@@ -1490,9 +1488,9 @@ namespace Handheld_Software_Tools
             //创建一个实例
             public static TitleInforEvent Instance()
             {
-                if (drre == null)
-                    drre = new TitleInforEvent();
-                return drre;
+                if (tie == null)
+                    tie = new TitleInforEvent();
+                return tie;
             }
             //触发事件
             public void SendMessage(int n)
@@ -1596,7 +1594,7 @@ namespace Handheld_Software_Tools
 
         public class ShieldMenuEvent
         {
-            private static ShieldMenuEvent kte = null;
+            private static ShieldMenuEvent smev = null;
             //定义委托
             public delegate void ShieldMenuHandler(object sender, MessageEventArgs.ShieldMenuArgs sme);
             //定义事件
@@ -1604,9 +1602,9 @@ namespace Handheld_Software_Tools
             //创建一个实例
             public static ShieldMenuEvent Instance()
             {
-                if (kte == null)
-                    kte = new ShieldMenuEvent();
-                return kte;
+                if (smev == null)
+                    smev = new ShieldMenuEvent();
+                return smev;
             }
             //触发事件
             public void SendMessage(bool type)
