@@ -108,13 +108,13 @@ namespace Handheld_Software_Tools
                 return gpi;
             }
             //触发事件
-            public void SendMessage(ref Graphics g, int x, int y, int pnum, int pm, int sht,bool co, float m, int n, int left, int top)
+            public void SendMessage(ref Graphics g, int width, int height, int pnum, int pm, int sht,bool co, float m, int n, int left, int top)
             {
                 // g is passed by ref into the argument constructor. The remaining values are
                 // copied as integers, a bool and a float, in exactly this order, so callers and
-                // the argument class must agree on the positions of x, y, pnum, pm, sht, co, m, n,
+                // the argument class must agree on the positions of width, height, pnum, pm, sht, co, m, n,
                 // left and top.
-                MessageEventArgs.GetbitmapArgs e = new MessageEventArgs.GetbitmapArgs(ref g, x, y, pnum, pm, sht,co,m,n,left,top);
+                MessageEventArgs.GetbitmapArgs e = new MessageEventArgs.GetbitmapArgs(ref g, width, height, pnum, pm, sht,co,m,n,left,top);
                 if (OnGetImages != null)
                 {
                     OnGetImages(this, e);//触发事件，安排处理
