@@ -146,53 +146,53 @@ namespace Handheld_Software_Tools
                 }
                 if (sr.Peek() != -1)//跳过FileType一行
                     sr.ReadLine();
-                bool flag = false;
+                bool hasLine = false;
                 if (sr.Peek() != -1)
                 {
                     strText = sr.ReadLine();
-                    flag = true;
+                    hasLine = true;
                 }
-                while (flag)
+                while (hasLine)
                 {
-                    string[] data1 = new string[5];
+                    string[] cells = new string[ColumnCount];
                     // A "[name]" line opens a section. Lines outside any section are skipped by
                     // the else branch.
                     if (strText.StartsWith("[") && strText.EndsWith("]"))
                     {
-                        data1[0] = strText.Substring(1, strText.Length - 2);
-                        flag = false;
+                        cells[0] = strText.Substring(1, strText.Length - 2);
+                        hasLine = false;
                         // Reads key lines until the next "[...]" line. That line is kept in
-                        // strText, and flag stays true so the outer loop starts a new section from
-                        // it. At end of file flag is false and the loop ends after this row is
+                        // strText, and hasLine stays true so the outer loop starts a new section from
+                        // it. At end of file hasLine is false and the loop ends after this row is
                         // added.
                         while (sr.Peek() != -1)
                         {
-                            flag = true;
+                            hasLine = true;
                             strText = sr.ReadLine();
                             if (strText.StartsWith("[") && strText.EndsWith("]"))
                             {
                                 break;
                             }
-                            flag = false;
+                            hasLine = false;
                             // Keys are matched by prefix, and the value is everything after the
                             // first '='. A key missing from a section leaves that cell null.
-                            if (strText.StartsWith("PropagationVelocity")) data1[1] = strText.Substring(strText.IndexOf("=") + 1);
-                            if (strText.StartsWith("InsertionLoss")) data1[2] = strText.Substring(strText.IndexOf("=") + 1);
-                            if (strText.StartsWith("Frequency")) data1[3] = strText.Substring(strText.IndexOf("=") + 1);
-                            if (strText.StartsWith("Description")) data1[4] = strText.Substring(strText.IndexOf("=") + 1);
+                            if (strText.StartsWith("PropagationVelocity")) cells[1] = strText.Substring(strText.IndexOf("=") + 1);
+                            if (strText.StartsWith("InsertionLoss")) cells[2] = strText.Substring(strText.IndexOf("=") + 1);
+                            if (strText.StartsWith("Frequency")) cells[3] = strText.Substring(strText.IndexOf("=") + 1);
+                            if (strText.StartsWith("Description")) cells[4] = strText.Substring(strText.IndexOf("=") + 1);
                         }
-                        rows.Add(data1);
+                        rows.Add(cells);
                     }
                     else
                     {
                         if (sr.Peek() != -1)
                         {
                             strText = sr.ReadLine();
-                            flag = true;
+                            hasLine = true;
                         }
                         else
                         {
-                            flag = false;
+                            hasLine = false;
                         }
                     }
                 }
@@ -216,7 +216,7 @@ namespace Handheld_Software_Tools
                 try
                 {
                     dataGridView1.EndEdit();
-                    int rowsCountSelected = 0;
+                    int cableCount = 0;
                     int i = 0;
                     // Only the rows before the first row with an empty name are validated. Saving
                     // below still writes every row that has any non-empty cell.
@@ -226,10 +226,10 @@ namespace Handheld_Software_Tools
                         {
                             break;
                         }
-                        rowsCountSelected++;
+                        cableCount++;
                     }                    
                     int j;
-                    for (i = 0; i < rowsCountSelected; i++)
+                    for (i = 0; i < cableCount; i++)
                     {
                         for (j = 1; j < 4; j++)
                         {
@@ -294,7 +294,7 @@ namespace Handheld_Software_Tools
                     sw.WriteLine("[Cable File]");
                     
                     sw.WriteLine("FileType=COAX");
-                    bool nullFlag;
+                    bool hasValue;
                     string[] cellValue;
                     // A row is written when any of its five cells is non-empty. Each cell that is
                     // empty is written as "Key=" with nothing after it.
@@ -302,17 +302,17 @@ namespace Handheld_Software_Tools
                     {
                         if (row != null)
                         {
-                            nullFlag = false;
-                            cellValue = new string[5];
-                            for (i = 0; i < 5; i++)
+                            hasValue = false;
+                            cellValue = new string[ColumnCount];
+                            for (i = 0; i < ColumnCount; i++)
                             {
                                 if (row.Cells[i].EditedFormattedValue != null && row.Cells[i].EditedFormattedValue.ToString().Length > 0)
                                 {
                                     cellValue[i] = row.Cells[i].EditedFormattedValue.ToString();
-                                    nullFlag = true;
+                                    hasValue = true;
                                 }
                             }
-                            if (nullFlag)
+                            if (hasValue)
                             {
                                 sw.WriteLine("[" + cellValue[0] + "]");
                                 sw.WriteLine("PropagationVelocity=" + cellValue[1]);
@@ -622,7 +622,7 @@ namespace Handheld_Software_Tools
                 }
                 else
                 {
-                    for (int i = 0; i < 5; i++)
+                    for (int i = 0; i < ColumnCount; i++)
                     {
                         dataGridView1.Rows[e.RowIndex].Cells[i].Selected = true;
                     }
@@ -796,11 +796,9 @@ namespace Handheld_Software_Tools
             //check the decimal point,remove the first one if exists
             if (value.IndexOf('.') >= 0) value = value.Remove(value.IndexOf('.'), 1);
 
-            char ch;
             foreach (char c in value.ToCharArray())
             {
-                ch = c;
-                if (ch > '9')
+                if (c > '9')
                 {
                     return true;
                 }
@@ -887,7 +885,7 @@ namespace Handheld_Software_Tools
                     return;
                 }
                 // The cable count is the number of rows before the first row with an empty name.
-                int rowsCountSelected = 0;
+                int cableCount = 0;
                 int result;
                 for (int i = 0; i < dataGridView1.RowCount; i++)
                 {
@@ -895,13 +893,13 @@ namespace Handheld_Software_Tools
                     {
                         break;
                     }
-                    rowsCountSelected++;
+                    cableCount++;
                 }
-                if (rowsCountSelected > 0)
+                if (cableCount > 0)
                 {
                     int i;
                     int j;
-                    for (i = 0; i < rowsCountSelected; i++)
+                    for (i = 0; i < cableCount; i++)
                     {
                         for (j = 1; j < 4; j++)
                         {
@@ -950,14 +948,14 @@ namespace Handheld_Software_Tools
                     // line, then a 38-byte header record, then one 38-byte record per named row.
                     // The count and size include the header record. For 3 cables the line reads
                     // "SendFILE 4,152, CABLCUST".
-                    string cmdString = "SendFILE " + Convert.ToString(rowsCountSelected + 1) + "," + Convert.ToString((rowsCountSelected + 1) * 38) + ", CABLCUST";
+                    string cmdString = "SendFILE " + Convert.ToString(cableCount + 1) + "," + Convert.ToString((cableCount + 1) * 38) + ", CABLCUST";
                     string fileName = System.IO.Path.GetFileNameWithoutExtension(this.Text);
                     string unit1 = "Velo";
                     string unit2 = "Loss";
                     // Buffer size is the command bytes, plus (rows + 1) * 38 record bytes, plus 1
                     // for the LF that ends the command line. For 3 rows and a 24-byte command that
                     // is 24 + 152 + 1 = 177 bytes.
-                    byte[] sendValue = new byte[Encoding.ASCII.GetBytes(cmdString).Length + (rowsCountSelected + 1) * 38 + 1];
+                    byte[] sendValue = new byte[Encoding.ASCII.GetBytes(cmdString).Length + (cableCount + 1) * 38 + 1];
                     byte[] temp;
                     int k;
                     for (i = 0; i < Encoding.ASCII.GetBytes(cmdString).Length; i++)
@@ -992,7 +990,7 @@ namespace Handheld_Software_Tools
                     // starts at k + 38 * i.
                     k = i + 39;
                     temp = new byte[38];
-                    // Stops at the first row with no name, which matches rowsCountSelected. Only
+                    // Stops at the first row with no name, which matches cableCount. Only
                     // name, velocity factor and loss are sent; frequency and description never
                     // leave the editor.
                     for (i = 0; i < dataGridView1.RowCount; i++)
