@@ -193,7 +193,7 @@ namespace Handheld_Software_Tools
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem2;
         private System.Windows.Forms.ToolStripMenuItem limitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem displayModeToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5;
+        private System.Windows.Forms.ToolStripMenuItem headerInformationToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem3;
         private System.Windows.Forms.ToolStripMenuItem traceInformationToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem4;
@@ -4549,7 +4549,7 @@ namespace Handheld_Software_Tools
         /// </summary>
         /// <param name="o"></param>
         /// <param name="e"></param>
-        private void toolStripMenuItem5_Click(object sender, EventArgs e)
+        private void headerInformationToolStripMenuItem_Click(object sender, EventArgs e)
         {
             OpenPlotperties(0);
         }
@@ -4615,7 +4615,7 @@ namespace Handheld_Software_Tools
             this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripSeparator();
             this.limitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.displayModeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.headerInformationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripSeparator();
             this.traceInformationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripSeparator();
@@ -4653,7 +4653,7 @@ namespace Handheld_Software_Tools
             this.toolStripMenuItem2,
             this.limitToolStripMenuItem,
             this.displayModeToolStripMenuItem,
-            this.toolStripMenuItem5,
+            this.headerInformationToolStripMenuItem,
             this.toolStripMenuItem3,
             this.traceInformationToolStripMenuItem,
             this.toolStripMenuItem4,
@@ -4706,12 +4706,12 @@ namespace Handheld_Software_Tools
             this.displayModeToolStripMenuItem.Text = "&Display Mode";
             this.displayModeToolStripMenuItem.Click += new System.EventHandler(this.displayModeToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem5
+            // headerInformationToolStripMenuItem
             // 
-            this.toolStripMenuItem5.Name = "toolStripMenuItem5";
-            this.toolStripMenuItem5.Size = new System.Drawing.Size(178, 22);
-            this.toolStripMenuItem5.Text = "&Header Information";
-            this.toolStripMenuItem5.Click += new System.EventHandler(this.toolStripMenuItem5_Click);
+            this.headerInformationToolStripMenuItem.Name = "headerInformationToolStripMenuItem";
+            this.headerInformationToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
+            this.headerInformationToolStripMenuItem.Text = "&Header Information";
+            this.headerInformationToolStripMenuItem.Click += new System.EventHandler(this.headerInformationToolStripMenuItem_Click);
             // 
             // toolStripMenuItem3
             // 
