@@ -2099,7 +2099,7 @@ namespace Handheld_Software_Tools
             MessageEvent.DisplayToChildEvent.Instance().OnDisplayToChild -= new MessageEvent.DisplayToChildEvent.DisplayToChildHandler(OnDisplayToChild);
             MessageEvent.DrawMarkersOnceEvent.Instance().OnDrawMarkersOnce -= new MessageEvent.DrawMarkersOnceEvent.DrawMarkersOnceHandler(OnDrawMarkersOnce);
             MessageEvent.ViewmenuEvent.Instance().OnViewmenu -= new MessageEvent.ViewmenuEvent.ViewmenuHandler(OnViewmenu);
-            MessageEvent.ChangeGraphTitleEvent.Instance().OnChangeGraphTitle -= new MessageEvent.ChangeGraphTitleEvent.ChangeGraphTitleHandler(OnChangeMainTile);
+            MessageEvent.ChangeGraphTitleEvent.Instance().OnChangeGraphTitle -= new MessageEvent.ChangeGraphTitleEvent.ChangeGraphTitleHandler(OnChangeMainTitle);
             MessageEvent.ChangeDTFUnitEvent.Instance().OnChangeDTFUnit -= new MessageEvent.ChangeDTFUnitEvent.ChangeDTFUnitHandler(OnChangeDTFUnit);
             MessageEvent.SavePlotClosingEvent.Instance().OnSavePlotClosing -= new MessageEvent.SavePlotClosingEvent.SavePlotClosingHandler(OnSavePlotClosing);
             MessageEvent.PrintHeadInforEvent.Instance().OnPrintHeadInfor -= new MessageEvent.PrintHeadInforEvent.PrintHeadInforHandler(OnPrintHeadInfor);
@@ -3484,7 +3484,7 @@ namespace Handheld_Software_Tools
         /// </summary>
         /// <param name="o"></param>
         /// <param name="e"></param>
-        private void OnChangeMainTile(object o, MessageEventArgs.ChangeGraphTitleArgs e)
+        private void OnChangeMainTitle(object o, MessageEventArgs.ChangeGraphTitleArgs e)
         {
             if (this.Equals(this.MdiParent.ActiveMdiChild))
             {
@@ -3879,7 +3879,7 @@ namespace Handheld_Software_Tools
             MessageEvent.DisplayToChildEvent.Instance().OnDisplayToChild += new MessageEvent.DisplayToChildEvent.DisplayToChildHandler(OnDisplayToChild);
             MessageEvent.DrawMarkersOnceEvent.Instance().OnDrawMarkersOnce += new MessageEvent.DrawMarkersOnceEvent.DrawMarkersOnceHandler(OnDrawMarkersOnce);
             MessageEvent.ViewmenuEvent.Instance().OnViewmenu += new MessageEvent.ViewmenuEvent.ViewmenuHandler(OnViewmenu);
-            MessageEvent.ChangeGraphTitleEvent.Instance().OnChangeGraphTitle += new MessageEvent.ChangeGraphTitleEvent.ChangeGraphTitleHandler(OnChangeMainTile);
+            MessageEvent.ChangeGraphTitleEvent.Instance().OnChangeGraphTitle += new MessageEvent.ChangeGraphTitleEvent.ChangeGraphTitleHandler(OnChangeMainTitle);
             MessageEvent.ChangeDTFUnitEvent.Instance().OnChangeDTFUnit += new MessageEvent.ChangeDTFUnitEvent.ChangeDTFUnitHandler(OnChangeDTFUnit);
             MessageEvent.SavePlotClosingEvent.Instance().OnSavePlotClosing += new MessageEvent.SavePlotClosingEvent.SavePlotClosingHandler(OnSavePlotClosing);
             MessageEvent.PrintHeadInforEvent.Instance().OnPrintHeadInfor += new MessageEvent.PrintHeadInforEvent.PrintHeadInforHandler(OnPrintHeadInfor);
