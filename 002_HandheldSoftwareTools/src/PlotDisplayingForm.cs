@@ -2874,28 +2874,28 @@ namespace Handheld_Software_Tools
             float maxvalue, minvalue;
             if (e.AMswitch)
             {
-                maxvalue = ds[0].Magitude;
                 minvalue = ds[0].Magitude;
+                maxvalue = ds[0].Magitude;
                 int j = 0;
                 for (j = 1; j < ds.Length; j++)
                 {
-                    if (ds[j].Magitude < maxvalue)
-                        maxvalue = ds[j].Magitude;
-                    else if (ds[j].Magitude > minvalue)
+                    if (ds[j].Magitude < minvalue)
                         minvalue = ds[j].Magitude;
+                    else if (ds[j].Magitude > maxvalue)
+                        maxvalue = ds[j].Magitude;
                 }
                 if (ColorIndex == 1)
                 {
                     // The margin scales with the value's own sign. For example, a lowest value of
                     // -30 gives mb.min -45, and a highest value of -2 gives mb.max -1.
-                    if (maxvalue > 0)
-                        mb.min = maxvalue * 0.5f;
-                    else
-                        mb.min = maxvalue * 1.5f;
                     if (minvalue > 0)
-                        mb.max = minvalue * 1.5f;
+                        mb.min = minvalue * 0.5f;
                     else
-                        mb.max = minvalue * 0.5f;
+                        mb.min = minvalue * 1.5f;
+                    if (maxvalue > 0)
+                        mb.max = maxvalue * 1.5f;
+                    else
+                        mb.max = maxvalue * 0.5f;
                     // A trace all at 0 would give a zero-height axis, as in Initial.
                     if (mb.min == mb.max)
                     {
@@ -2906,39 +2906,39 @@ namespace Handheld_Software_Tools
                 {
                     for (int k = 0; k < overplotds1.Length; k++)
                     {
-                        if (overplotds1[k].Magitude < maxvalue)
-                            maxvalue = overplotds1[k].Magitude;
-                        else if (overplotds1[k].Magitude > minvalue)
+                        if (overplotds1[k].Magitude < minvalue)
                             minvalue = overplotds1[k].Magitude;
+                        else if (overplotds1[k].Magitude > maxvalue)
+                            maxvalue = overplotds1[k].Magitude;
                     }
                     if (ColorIndex > 2)
                     {
                         for (int k = 0; k < overplotds2.Length; k++)
                         {
-                            if (overplotds2[k].Magitude < maxvalue)
-                                maxvalue = overplotds2[k].Magitude;
-                            else if (overplotds2[k].Magitude > minvalue)
+                            if (overplotds2[k].Magitude < minvalue)
                                 minvalue = overplotds2[k].Magitude;
+                            else if (overplotds2[k].Magitude > maxvalue)
+                                maxvalue = overplotds2[k].Magitude;
                         }
                         if (ColorIndex > 3)
                         {
                             for (int k = 0; k < overplotds3.Length; k++)
                             {
-                                if (overplotds3[k].Magitude < maxvalue)
-                                    maxvalue = overplotds3[k].Magitude;
-                                else if (overplotds3[k].Magitude > minvalue)
+                                if (overplotds3[k].Magitude < minvalue)
                                     minvalue = overplotds3[k].Magitude;
+                                else if (overplotds3[k].Magitude > maxvalue)
+                                    maxvalue = overplotds3[k].Magitude;
                             }
                         }
                     }
-                    if (maxvalue > 0)
-                       mb.min = maxvalue*0.5f;
-                    else
-                        mb.min = maxvalue*1.5f;
                     if (minvalue > 0)
-                        mb.max = minvalue*1.5f;
+                       mb.min = minvalue*0.5f;
                     else
-                        mb.max = minvalue*0.5f;
+                        mb.min = minvalue*1.5f;
+                    if (maxvalue > 0)
+                        mb.max = maxvalue*1.5f;
+                    else
+                        mb.max = maxvalue*0.5f;
                     if (mb.min == mb.max)
                     {
                         mb.max++; mb.min--;
