@@ -2678,7 +2678,7 @@ namespace Handheld_Software_Tools
                 // the constructor, so this form keeps its own values.
                 string mtitle=infoStruct.zMtitle;
                 string dbname = infoStruct.DBName;
-                float maxvalue;
+                float value;
                 infoStruct.DBName = "";
                 infoStruct.zMtitle = "Smith Chart";
                 infoStruct.FileName = "Smith_Chart"+Mainform.UnsaveSmp;
@@ -2691,18 +2691,18 @@ namespace Handheld_Software_Tools
                     infoStruct.zMagitudeRange1 = Min;
                     infoStruct.zMagitudeRange2 = Max;
                     
-                    maxvalue = mb.first + Xcoordinate[0] * (mb.last - mb.first);
-                    infoStruct.Marker1Value = (maxvalue - cmb.first) / (cmb.last - cmb.first);
-                    maxvalue = mb.first + Xcoordinate[1] * (mb.last - mb.first);
-                    infoStruct.Marker2Value = (maxvalue - cmb.first) / (cmb.last - cmb.first);
-                    maxvalue = mb.first + Xcoordinate[2] * (mb.last - mb.first);
-                    infoStruct.Marker3Value = (maxvalue - cmb.first) / (cmb.last - cmb.first);
-                    maxvalue = mb.first + Xcoordinate[3] * (mb.last - mb.first);
-                    infoStruct.Marker4Value = (maxvalue - cmb.first) / (cmb.last - cmb.first);
-                    maxvalue = mb.first + Xcoordinate[4] * (mb.last - mb.first);
-                    infoStruct.Marker5Value = (maxvalue - cmb.first) / (cmb.last - cmb.first);
-                    maxvalue = mb.first + Xcoordinate[5] * (mb.last - mb.first);
-                    infoStruct.Marker6Value = (maxvalue - cmb.first) / (cmb.last - cmb.first);
+                    value = mb.first + Xcoordinate[0] * (mb.last - mb.first);
+                    infoStruct.Marker1Value = (value - cmb.first) / (cmb.last - cmb.first);
+                    value = mb.first + Xcoordinate[1] * (mb.last - mb.first);
+                    infoStruct.Marker2Value = (value - cmb.first) / (cmb.last - cmb.first);
+                    value = mb.first + Xcoordinate[2] * (mb.last - mb.first);
+                    infoStruct.Marker3Value = (value - cmb.first) / (cmb.last - cmb.first);
+                    value = mb.first + Xcoordinate[3] * (mb.last - mb.first);
+                    infoStruct.Marker4Value = (value - cmb.first) / (cmb.last - cmb.first);
+                    value = mb.first + Xcoordinate[4] * (mb.last - mb.first);
+                    infoStruct.Marker5Value = (value - cmb.first) / (cmb.last - cmb.first);
+                    value = mb.first + Xcoordinate[5] * (mb.last - mb.first);
+                    infoStruct.Marker6Value = (value - cmb.first) / (cmb.last - cmb.first);
                   
                 }
                 SmithPlotfrm smithplot = new SmithPlotfrm(GetRealData(ds, DisplayType), infoStruct);
