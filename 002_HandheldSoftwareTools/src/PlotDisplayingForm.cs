@@ -44,8 +44,8 @@ namespace Handheld_Software_Tools
         private System.Drawing.Rectangle r, r1;   //the rectangle used to mark the movement scope
         private int sx = 0;   //the current X coordidate position
         private int sy = 0;   //the current Y coordinate position
-        private int XC;   //the current moving legend number
-        private int YC;  //the current moving legend number
+        private int DragMarkerIndex;   //the current moving legend number
+        private int DragLimitIndex;  //the current moving legend number
         /// <summary>
         /// Marker positions are stored as fractions of the current X axis, where 0 is mb.first and
         /// 1 is mb.last. The values may fall outside 0..1 while zoomed.
@@ -69,8 +69,8 @@ namespace Handheld_Software_Tools
         /// the cX/cY/cmb backups. Each finished zoom drag increments it.
         /// </summary>
         private int UpdateFlag;
-        private bool MouseFlag;
-        private bool MouseFlag1;
+        private bool MarkerDragFlag;
+        private bool LimitDragFlag;
         private bool MouseUpf;
         private bool ZoomFlag;  //execute plot zoomming 
         private bool ZoomSingle = false; //zoom a single plot
@@ -226,8 +226,8 @@ namespace Handheld_Software_Tools
             this.sy = 0;
             UpdateFlag = 0;
             ColorIndex = 1;
-            MouseFlag = false;
-            MouseFlag1 = false;
+            MarkerDragFlag = false;
+            LimitDragFlag = false;
             MouseUpf = false;
             ZoomFlag = true;
             ZoomSingle = false;
@@ -3919,7 +3919,7 @@ namespace Handheld_Software_Tools
                         if (r.Contains(e.X, e.Y) && MarkerOnOff[i])
                         {
                             ZoomFlag = false;
-                            MouseFlag = true;
+                            MarkerDragFlag = true;
                             // Renders the plot once with the dragged items hidden. Each move then
                             // draws only the lines onto a clone of this image, so the whole chart
                             // is not redrawn.
@@ -3944,12 +3944,12 @@ namespace Handheld_Software_Tools
                                 cd.DrawPlotName(FormNames, ColorIndex);
                                 cd.DrawOverLayPlots(ds, overplotds1, overplotds2, overplotds3, DisplayType, MarkerOnOff1, Xcoordinate, Ycoordinate, mb, mlimit, ColorIndex, DMI, PlotInformations, WinType);
                             }
-                            XC = i;
+                            DragMarkerIndex = i;
                             break;
                         }
                     }
                     //for Y
-                    if (!MouseFlag)
+                    if (!MarkerDragFlag)
                     {
                         for (int i = 0; i < Ycoordinate.Length; i++)
                         {
@@ -3958,7 +3958,7 @@ namespace Handheld_Software_Tools
                                 r = new Rectangle(pictureBox1.Width / 12, (int)(panel1.Height * 2 / 3 - Ycoordinate[i] * panel1.Height / 2f - 2), pictureBox1.Width * 7 / 8, 4);
                                 if (r.Contains(e.X, e.Y))
                                 {
-                                    MouseFlag1 = true;
+                                    LimitDragFlag = true;
                                     ZoomFlag = false;
                                     this.Cursor = Cursors.Hand;
                                     // Both limits are hidden for the background image and restored
@@ -3990,7 +3990,7 @@ namespace Handheld_Software_Tools
                                     }
                                     MarkerOnOff[6] = m;
                                     MarkerOnOff[7] = s;
-                                    YC = i;
+                                    DragLimitIndex = i;
                                     break;
                                 }
                             }
@@ -4020,7 +4020,7 @@ namespace Handheld_Software_Tools
         private void pictureBox1_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             // Reports the value under the cursor unless a marker is being dragged.
-            if (!MouseFlag && MdiParent.ActiveMdiChild.Equals(this))
+            if (!MarkerDragFlag && MdiParent.ActiveMdiChild.Equals(this))
             {
                 MessageEvent.ShowDotValueEvent.Instance().SendMessage(ShowDotValue(ds, e.X, DisplayType));
             }
@@ -4030,7 +4030,7 @@ namespace Handheld_Software_Tools
             }
             else
             {
-                if (!MouseFlag)
+                if (!MarkerDragFlag)
                 {
                     bool flag = false;
                     for (int i = 0; i < Xcoordinate.Length; i++)
@@ -4060,13 +4060,13 @@ namespace Handheld_Software_Tools
                         }
                     }
                 }
-                if (MouseFlag || MouseFlag1)//->left mouse is down, can drag.
+                if (MarkerDragFlag || LimitDragFlag)//->left mouse is down, can drag.
                 {
 
                     // Leaving the picture box at the top stops a marker drag.
                     if (e.Y <= 0)
                     {
-                        MouseFlag = false;
+                        MarkerDragFlag = false;
                     }
                     else
                     {
@@ -4109,10 +4109,10 @@ namespace Handheld_Software_Tools
                             MouseUpf = true;
                             if (RedrawCount1 == 3)
                             {
-                                if (MouseFlag)
-                                    Xcoordinate[XC] = (x_new - pictureBox1.Width / 12f) / (pictureBox1.Width * 7 / 8f);
-                                if (MouseFlag1)
-                                    Ycoordinate[YC] = (pictureBox1.Height * 2 / 3f - y_new) / (pictureBox1.Height / 2f);
+                                if (MarkerDragFlag)
+                                    Xcoordinate[DragMarkerIndex] = (x_new - pictureBox1.Width / 12f) / (pictureBox1.Width * 7 / 8f);
+                                if (LimitDragFlag)
+                                    Ycoordinate[DragLimitIndex] = (pictureBox1.Height * 2 / 3f - y_new) / (pictureBox1.Height / 2f);
                                 if (!PlotZoomFlag)
                                 {
                                     for (int i = 0; i < Xcoordinate.Length; i++)
@@ -4154,7 +4154,7 @@ namespace Handheld_Software_Tools
                                     Tmpbmp.Dispose();
                                 Tmpbmp = (Bitmap)Dragbmp.Clone();
                                 ChartDrawing cd = new ChartDrawing(pictureBox1);
-                                cd.CurrentLimit = YC;
+                                cd.CurrentLimit = DragLimitIndex;
                                 cd.MarkerLineDrawing(ref Tmpbmp, MarkerOnOff, Xcoordinate, Ycoordinate, mb, ds, DMI, DisplayType, PlotInformations);
                                 pictureBox1.Image = Tmpbmp;
                                 RedrawCount1 = 1;
@@ -4276,8 +4276,8 @@ namespace Handheld_Software_Tools
                 if (MouseUpf)
                 {
                     this.Cursor = Cursors.Default;
-                    MouseFlag = false;
-                    MouseFlag1 = false;
+                    MarkerDragFlag = false;
+                    LimitDragFlag = false;
                 }
                 MouseUpf = false;
                 if (ZoomFlag && ZoomSingle)
