@@ -84,7 +84,7 @@ namespace Handheld_Software_Tools
         /// Never set true here. Because it stays all false, drawing with it leaves the markers out
         /// of the drag background image.
         /// </summary>
-        private bool[] MarkerOnOff1;  //make the Markers'status as on or off
+        private bool[] MarkersOff;  //make the Markers'status as on or off
         private MBound mb;   //the max and min value of X and Y
         private MBound cmb;   //Backup of MB before change
         /// <summary>
@@ -106,7 +106,7 @@ namespace Handheld_Software_Tools
         /// <summary>
         /// Marker and limit drag redraw throttle. It redraws only on every third mouse move.
         /// </summary>
-        private int RedrawCount1;//control the times of refreshing the screen
+        private int DragRedrawCount;//control the times of refreshing the screen
         /// <summary>
         /// Texts drawn in the plot legend. Index 7 is insertion loss, 8 average cable loss, 9 main
         /// title, 10 distance unit, 12 and 13 start and stop axis values, and 14 the subtitle.
@@ -234,10 +234,10 @@ namespace Handheld_Software_Tools
             PlotZoomFlag = false;
             EnterFlag = false;
             FormNames = new string[4];
-            MarkerOnOff1 = new bool[8];
+            MarkersOff = new bool[8];
             cXcoordinate=new float [6];
             RedrawCount = 1;
-            RedrawCount1 = 1;
+            DragRedrawCount = 1;
             WinType = 0;
             DotFormat = 0;
           
@@ -3937,12 +3937,12 @@ namespace Handheld_Software_Tools
                             }
                             if (ColorIndex == 1)
                             {
-                                cd.DrawGeneralPlots(ds, DisplayType, MarkerOnOff1, Xcoordinate, Ycoordinate, mb, mlimit, DMI, PlotInformations, WinType, DotFormat);
+                                cd.DrawGeneralPlots(ds, DisplayType, MarkersOff, Xcoordinate, Ycoordinate, mb, mlimit, DMI, PlotInformations, WinType, DotFormat);
                             }
                             else if (ColorIndex > 1)
                             {
                                 cd.DrawPlotName(FormNames, ColorIndex);
-                                cd.DrawOverLayPlots(ds, overplotds1, overplotds2, overplotds3, DisplayType, MarkerOnOff1, Xcoordinate, Ycoordinate, mb, mlimit, ColorIndex, DMI, PlotInformations, WinType);
+                                cd.DrawOverLayPlots(ds, overplotds1, overplotds2, overplotds3, DisplayType, MarkersOff, Xcoordinate, Ycoordinate, mb, mlimit, ColorIndex, DMI, PlotInformations, WinType);
                             }
                             DragMarkerIndex = i;
                             break;
@@ -3986,7 +3986,7 @@ namespace Handheld_Software_Tools
                                     else if (ColorIndex > 1)
                                     {
                                         cd.DrawPlotName(FormNames, ColorIndex);
-                                        cd.DrawOverLayPlots(ds, overplotds1, overplotds2, overplotds3, DisplayType, MarkerOnOff1, Xcoordinate, Ycoordinate, mb, mlimit, ColorIndex, DMI, PlotInformations, WinType);
+                                        cd.DrawOverLayPlots(ds, overplotds1, overplotds2, overplotds3, DisplayType, MarkersOff, Xcoordinate, Ycoordinate, mb, mlimit, ColorIndex, DMI, PlotInformations, WinType);
                                     }
                                     MarkerOnOff[6] = m;
                                     MarkerOnOff[7] = s;
@@ -4107,7 +4107,7 @@ namespace Handheld_Software_Tools
                             }
                             this.Cursor = Cursors.WaitCursor;
                             MouseUpf = true;
-                            if (RedrawCount1 == 3)
+                            if (DragRedrawCount == 3)
                             {
                                 if (MarkerDragFlag)
                                     Xcoordinate[DragMarkerIndex] = (x_new - pictureBox1.Width / 12f) / (pictureBox1.Width * 7 / 8f);
@@ -4157,11 +4157,11 @@ namespace Handheld_Software_Tools
                                 cd.CurrentLimit = DragLimitIndex;
                                 cd.MarkerLineDrawing(ref Tmpbmp, MarkerOnOff, Xcoordinate, Ycoordinate, mb, ds, DMI, DisplayType, PlotInformations);
                                 pictureBox1.Image = Tmpbmp;
-                                RedrawCount1 = 1;
+                                DragRedrawCount = 1;
                             }
                             else
                             {
-                                RedrawCount1 += 1;
+                                DragRedrawCount += 1;
                             }
                             // Backups follow the drag, so Undo Zoom keeps where the user dropped
                             // the item.
