@@ -686,16 +686,16 @@ namespace Handheld_Software_Tools
         /// <returns>compare two MBound</returns>
         private bool MBCompare(MBound A, MBound B)
         {
-            short flag = 0;
+            short count = 0;
             if (A.last <= B.last)
-                flag++;
+                count++;
             if (A.first >= B.first)
-                flag++;
+                count++;
             if (A.max <= B.max)
-                flag++;
+                count++;
             if (A.min >= B.min)
-                flag++;
-            if (flag == 4)
+                count++;
+            if (count == 4)
                 return true;
             else
                 return false;
@@ -713,33 +713,33 @@ namespace Handheld_Software_Tools
             if (displaytype >= 0 && displaytype < 8)  //make sure when frequency or distance to fault
             {
                 float X = (x - pictureBox1.Width / 12.0f) / (pictureBox1.Width * 7 / 8.0f) * (mb.last - mb.first) + mb.first;
-                string temp = "";
-                string temp1 = "";
+                string xunit = "";
+                string yunit = "";
                 if (displaytype < 4)
-                    temp = " MHz";
+                    xunit = " MHz";
                 else
                 {
                     if (infoStruct.zUnit == true)
-                        temp = " ft";
+                        xunit = " ft";
                     else
-                        temp = " m";
+                        xunit = " m";
                 }
 
                 if (displaytype == 0 || displaytype == 3 || displaytype == 5)
                 {
-                    temp1 = " dB";
+                    yunit = " dB";
                 }
                 int head = 0;
                 int foot = ds.Length - 1;
                 int midle = 0;
                 int j = 0;
-                float tempc;
+                float offset;
                 // This binary search requires ds to be sorted by ascending Frequency.
                 while (head <= foot)
                 {
                     midle = (head + foot) / 2;
                     if (ds[midle].Frequency == X)
-                        return ds[midle].Magitude + "  ," + ds[midle].Frequency + temp;
+                        return ds[midle].Magitude + "  ," + ds[midle].Frequency + xunit;
                     else
                     {
                         if (ds[midle].Frequency > X)
@@ -750,19 +750,19 @@ namespace Handheld_Software_Tools
                 }
                 // With no exact hit, the search stops near X. The two neighbours of midle are
                 // checked to find the closest sample.
-                tempc = Math.Abs(ds[midle].Frequency - X);
+                offset = Math.Abs(ds[midle].Frequency - X);
                 j = midle;
-                if (midle >= 1 && tempc > Math.Abs(ds[midle - 1].Frequency - X))
+                if (midle >= 1 && offset > Math.Abs(ds[midle - 1].Frequency - X))
                 {
-                    tempc = Math.Abs(ds[midle - 1].Frequency - X);
+                    offset = Math.Abs(ds[midle - 1].Frequency - X);
                     j = midle - 1;
                 }
-                if (midle < ds.Length - 1 && tempc > Math.Abs(ds[midle + 1].Frequency - X))
+                if (midle < ds.Length - 1 && offset > Math.Abs(ds[midle + 1].Frequency - X))
                 {
                     j = midle + 1;
                 }
 
-                return ds[j].Magitude + temp1 + "  , " + ds[j].Frequency + temp;
+                return ds[j].Magitude + yunit + "  , " + ds[j].Frequency + xunit;
             }
             else
                 return string.Empty;
@@ -3963,8 +3963,8 @@ namespace Handheld_Software_Tools
                                     this.Cursor = Cursors.Hand;
                                     // Both limits are hidden for the background image and restored
                                     // right after. Their lines are drawn per move.
-                                    bool m = MarkerOnOff[6];
-                                    bool s = MarkerOnOff[7];
+                                    bool limit1On = MarkerOnOff[6];
+                                    bool limit2On = MarkerOnOff[7];
                                     MarkerOnOff[6] = false;
                                     MarkerOnOff[7] = false;
                                     if (!PlotZoomFlag)
@@ -3988,8 +3988,8 @@ namespace Handheld_Software_Tools
                                         cd.DrawPlotName(FormNames, ColorIndex);
                                         cd.DrawOverLayPlots(ds, overplotds1, overplotds2, overplotds3, DisplayType, MarkersOff, Xcoordinate, Ycoordinate, mb, mlimit, ColorIndex, DMI, PlotInformations, WinType);
                                     }
-                                    MarkerOnOff[6] = m;
-                                    MarkerOnOff[7] = s;
+                                    MarkerOnOff[6] = limit1On;
+                                    MarkerOnOff[7] = limit2On;
                                     DragLimitIndex = i;
                                     break;
                                 }
