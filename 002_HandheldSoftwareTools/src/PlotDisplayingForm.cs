@@ -3086,7 +3086,6 @@ namespace Handheld_Software_Tools
         {
             if (this.Equals(this.MdiParent.ActiveMdiChild))
             {
-            string[] SingleLimitValue = new string[4] { "Return Loss", "VSWR", "Rho", "Cable Loss" };
             if (DisplayType != e.Index)
             {
                 if (ColorIndex == 1)
@@ -3357,8 +3356,7 @@ namespace Handheld_Software_Tools
                 if (overplotinfro == null)
                     overplotinfro = new InfoStruct[4];
                 UpdatePlotInformation(ref infoStruct);
-             InfoStruct info = infoStruct;
-             overplotinfro[0] = info;
+             overplotinfro[0] = infoStruct;
                 
         }
             // For zoomed DTF traces, the reported range is the full data span and not the zoomed
@@ -4392,11 +4390,9 @@ namespace Handheld_Software_Tools
                                 // trace 0 for the Trace Information dialog.
                                 if (ColorIndex == 1)
                                 {
-                                    float tmp = Xcoordinate[0];
                                     overplotinfro = new InfoStruct[4];
                                     UpdatePlotInformation(ref infoStruct);
-                                   InfoStruct info = infoStruct;
-                                    overplotinfro[0] = info;
+                                    overplotinfro[0] = infoStruct;
 
                                }
                                 ColorIndex++;
