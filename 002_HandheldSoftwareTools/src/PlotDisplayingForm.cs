@@ -465,8 +465,8 @@ namespace Handheld_Software_Tools
                 Max = Math.Max(mb.max, a.max);
                 Min = Math.Min(mb.min, a.min);
 
-                mb.max = (float)Max;   //current max
-                mb.min = (float)Min;
+                mb.max = Max;   //current max
+                mb.min = Min;
 
                 for (int i = 0; i < Xcoordinate.Length; i++)
                 {
@@ -518,8 +518,8 @@ namespace Handheld_Software_Tools
                 Min= plotinfro.zMagitudeRange1 ;
                 Max= plotinfro.zMagitudeRange2 ;
 
-                mb.max = (float)Max;
-                mb.min = (float)Min;
+                mb.max = Max;
+                mb.min = Min;
                 
             }
             cXcoordinate = new float[Xcoordinate.Length];
@@ -1071,7 +1071,7 @@ namespace Handheld_Software_Tools
                     {
                         for (int i = 0; i < ds.Length; i++)
                         {
-                            ds[i].Magitude = (float)((ds[i].Magitude - 1) / (1 + ds[i].Magitude));
+                            ds[i].Magitude = (ds[i].Magitude - 1) / (1 + ds[i].Magitude);
                             if (ds[i].Magitude > 1)
                             {
                                 ds[i].Magitude = 1f;
@@ -1286,7 +1286,7 @@ namespace Handheld_Software_Tools
                     {
                         for (int i = 0; i < ds.Length; i++)
                         {
-                            ds[i].Magitude = (float)((ds[i].Magitude - 1) / (1 + ds[i].Magitude));
+                            ds[i].Magitude = (ds[i].Magitude - 1) / (1 + ds[i].Magitude);
                           
                         }
                         DisplayType = 7;
