@@ -2308,7 +2308,6 @@ namespace Handheld_Software_Tools
 
                     if (e.printmode == 1)
                     {
-                        left = left;
                         top = top + e.startheight;
                         
                     }
@@ -2317,13 +2316,11 @@ namespace Handheld_Software_Tools
 
                         if (pfrm.PrintIndex == 0)
                         {
-                            left = left;
                             top = top + e.startheight;
                            
                         }
                         else
                         {
-                            left = left;
                             // Slot offsets are the slot size times a spacing factor slightly above
                             // 1, such as 50/48, 33.333/32 or 25/23. This leaves a gap between
                             // stacked plots.
@@ -2338,7 +2335,6 @@ namespace Handheld_Software_Tools
                     }
                     else if (e.printmode == 3)
                     {
-                        left = left;
                         top = (int)(top + e.startheight + e.height * pfrm.PrintIndex * 33.333 / 32.0);
                         
                         HeadHeight = DrawHeader(e.g, left, top, e.width, e.height);
@@ -2347,7 +2343,6 @@ namespace Handheld_Software_Tools
                     }
                     else if (e.printmode == 4)
                     {
-                        left = left;
                         top = (int)(top+e.startheight + e.height * pfrm.PrintIndex * 25 / 23f);
                        
                         HeadHeight = DrawHeader(e.g, left, top, e.width, e.height);
@@ -2358,7 +2353,6 @@ namespace Handheld_Software_Tools
                     {
                         if (pfrm.PrintIndex == 0)
                         {
-                            left = left;
                             top = top + e.startheight;
                           
                         }
@@ -2372,7 +2366,6 @@ namespace Handheld_Software_Tools
                         }
                         else if (pfrm.PrintIndex == 2)
                         {
-                            left = left;
                             top = top + e.startheight + (int)(e.height * 52 / 48f);
                             
                         }
@@ -2393,7 +2386,6 @@ namespace Handheld_Software_Tools
                         {
 
 
-                            left = left;
                             top = (int)(top+ e.startheight + e.height * pfrm.PrintIndex * e.varm);
 
                             // Differ 7 tells ChartDrawing to use the variable-count layout.
@@ -2401,7 +2393,6 @@ namespace Handheld_Software_Tools
                         }
                         else
                         {
-                            left = left;
                             top = top + e.startheight;
                         }
 
