@@ -1934,7 +1934,7 @@ namespace Handheld_Software_Tools
         private float GetAvgCableLossPeak()
         {
             float Accumulate = 0;
-            float valve = 0;
+            float value = 0;
             int index = 0;
             int i, j, m, l;
             m = ds.Length / 2;
@@ -1947,11 +1947,11 @@ namespace Handheld_Software_Tools
             {
                 for (i = 0; i < ds.Length; i++)
                 {
-                    if (ds[i].Magitude <= valve)
+                    if (ds[i].Magitude <= value)
                     {
                         if (j == 0)
                         {
-                            valve = ds[i].Magitude;
+                            value = ds[i].Magitude;
                             index = i;
                         }
                         else
@@ -1967,7 +1967,7 @@ namespace Handheld_Software_Tools
                             }
                             if (l == j)
                             {
-                                valve = ds[i].Magitude;
+                                value = ds[i].Magitude;
                                 index = i;
                             }
                         }
@@ -1975,7 +1975,7 @@ namespace Handheld_Software_Tools
                 }
                 avg[j] = index;
                 Accumulate = Accumulate + ds[avg[j]].Magitude;
-                valve = 0;
+                value = 0;
             }
             return Accumulate / m;
         }
@@ -1985,7 +1985,7 @@ namespace Handheld_Software_Tools
         private float GetAvgCableLossValley()
         {
             float Accumulate = 0;
-            float valve = -40;
+            float value = -40;
             int index = 0;
             int i, j, m, l;
             m = ds.Length / 2;
@@ -1998,11 +1998,11 @@ namespace Handheld_Software_Tools
             {
                 for (i = 0; i < ds.Length; i++)
                 {
-                    if (ds[i].Magitude >= valve)
+                    if (ds[i].Magitude >= value)
                     {
                         if (j == 0)
                         {
-                            valve = ds[i].Magitude;
+                            value = ds[i].Magitude;
                             index = i;
                         }
                         else
@@ -2016,7 +2016,7 @@ namespace Handheld_Software_Tools
                             }
                             if (l == j)
                             {
-                                valve = ds[i].Magitude;
+                                value = ds[i].Magitude;
                                 index = i;
                             }
                         }
@@ -2024,7 +2024,7 @@ namespace Handheld_Software_Tools
                 }
                 avg[j] = index;
                 Accumulate = Accumulate + ds[avg[j]].Magitude;
-                valve = -40;
+                value = -40;
             }
             return Accumulate / m;
         }
