@@ -32,7 +32,7 @@ namespace Handheld_Software_Tools
         public static int Lx=0;  //Location of current picturebox
         public static int Ly=0;  //Location of current picturebox
         public static int DirectionChange;
-        public static int DTFplaymode;
+        public static int DTFDisplayMode;
         public static bool DTFunit;
         public static InfoStruct OverLayInfo;//Used to save the InformationStruct of the told form 
         public static int Reslution;
@@ -4251,7 +4251,7 @@ namespace Handheld_Software_Tools
                     EnterFlag = true;
                     Lx = Location.X;
                     Ly = Location.Y;
-                    DTFplaymode = DotFormat;
+                    DTFDisplayMode = DotFormat;
                     DTFunit = infoStruct.zUnit;
                     Reslution = ds.Length;
                     Mainform.Type = DisplayType;
@@ -4393,7 +4393,7 @@ namespace Handheld_Software_Tools
                                     ChangeDataInModes(ref OverLayData, DisplayModeIndex);
                              
                                 else if (DisplayModeIndex >4)
-                                    ChangeDataInDTF(ref OverLayData, DTFplaymode, DTFunit);
+                                    ChangeDataInDTF(ref OverLayData, DTFDisplayMode, DTFunit);
                                     float max = OverLayData[0].Magitude;
                                     float min = OverLayData[0].Magitude;
                                     for (int i = 1; i < ds.Length; i++)
