@@ -1938,10 +1938,10 @@ namespace Handheld_Software_Tools
             int index = 0;
             int i, j, m, l;
             m = ds.Length / 2;
-            int[] avg = new int[m];
-            for (i = 0; i < avg.Length; i++)
+            int[] chosen = new int[m];
+            for (i = 0; i < chosen.Length; i++)
             {
-                avg[i] = 0;
+                chosen[i] = 0;
             }
             for (j = 0; j < m; j++)
             {
@@ -1960,7 +1960,7 @@ namespace Handheld_Software_Tools
                             // was not found among the first j picks.
                             for (l = 0; l < j; l++)
                             {
-                                if (i == avg[l])
+                                if (i == chosen[l])
                                 {
                                     break;
                                 }
@@ -1973,8 +1973,8 @@ namespace Handheld_Software_Tools
                         }
                     }
                 }
-                avg[j] = index;
-                Accumulate = Accumulate + ds[avg[j]].Magitude;
+                chosen[j] = index;
+                Accumulate = Accumulate + ds[chosen[j]].Magitude;
                 value = 0;
             }
             return Accumulate / m;
@@ -1989,10 +1989,10 @@ namespace Handheld_Software_Tools
             int index = 0;
             int i, j, m, l;
             m = ds.Length / 2;
-            int[] avg = new int[m];
-            for (i = 0; i < avg.Length; i++)
+            int[] chosen = new int[m];
+            for (i = 0; i < chosen.Length; i++)
             {
-                avg[i] = 0;
+                chosen[i] = 0;
             }
             for (j = 0; j < m; j++)
             {
@@ -2009,7 +2009,7 @@ namespace Handheld_Software_Tools
                         {
                             for (l = 0; l < j; l++)
                             {
-                                if (i == avg[l])
+                                if (i == chosen[l])
                                 {
                                     break;
                                 }
@@ -2022,8 +2022,8 @@ namespace Handheld_Software_Tools
                         }
                     }
                 }
-                avg[j] = index;
-                Accumulate = Accumulate + ds[avg[j]].Magitude;
+                chosen[j] = index;
+                Accumulate = Accumulate + ds[chosen[j]].Magitude;
                 value = -40;
             }
             return Accumulate / m;
