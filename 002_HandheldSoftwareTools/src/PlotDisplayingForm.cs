@@ -32,7 +32,7 @@ namespace Handheld_Software_Tools
         public static int Lx=0;  //Location of current picturebox
         public static int Ly=0;  //Location of current picturebox
         public static int DirectionChange;
-        public static int DTFplaymode;
+        public static int DTFDisplayMode;
         public static bool DTFunit;
         public static InfoStruct OverLayInfo;//Used to save the InformationStruct of the told form 
         public static int Reslution;
@@ -44,8 +44,8 @@ namespace Handheld_Software_Tools
         private System.Drawing.Rectangle r, r1;   //the rectangle used to mark the movement scope
         private int sx = 0;   //the current X coordidate position
         private int sy = 0;   //the current Y coordinate position
-        private int XC;   //the current moving legend number
-        private int YC;  //the current moving legend number
+        private int DragMarkerIndex;   //the current moving legend number
+        private int DragLimitIndex;  //the current moving legend number
         /// <summary>
         /// Marker positions are stored as fractions of the current X axis, where 0 is mb.first and
         /// 1 is mb.last. The values may fall outside 0..1 while zoomed.
@@ -69,8 +69,8 @@ namespace Handheld_Software_Tools
         /// the cX/cY/cmb backups. Each finished zoom drag increments it.
         /// </summary>
         private int UpdateFlag;
-        private bool MouseFlag;
-        private bool MouseFlag1;
+        private bool MarkerDragFlag;
+        private bool LimitDragFlag;
         private bool MouseUpf;
         private bool ZoomFlag;  //execute plot zoomming 
         private bool ZoomSingle = false; //zoom a single plot
@@ -84,7 +84,7 @@ namespace Handheld_Software_Tools
         /// Never set true here. Because it stays all false, drawing with it leaves the markers out
         /// of the drag background image.
         /// </summary>
-        private bool[] MarkerOnOff1;  //make the Markers'status as on or off
+        private bool[] MarkersOff;  //make the Markers'status as on or off
         private MBound mb;   //the max and min value of X and Y
         private MBound cmb;   //Backup of MB before change
         /// <summary>
@@ -106,7 +106,7 @@ namespace Handheld_Software_Tools
         /// <summary>
         /// Marker and limit drag redraw throttle. It redraws only on every third mouse move.
         /// </summary>
-        private int RedrawCount1;//control the times of refreshing the screen
+        private int DragRedrawCount;//control the times of refreshing the screen
         /// <summary>
         /// Texts drawn in the plot legend. Index 7 is insertion loss, 8 average cable loss, 9 main
         /// title, 10 distance unit, 12 and 13 start and stop axis values, and 14 the subtitle.
@@ -193,7 +193,7 @@ namespace Handheld_Software_Tools
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem2;
         private System.Windows.Forms.ToolStripMenuItem limitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem displayModeToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5;
+        private System.Windows.Forms.ToolStripMenuItem headerInformationToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem3;
         private System.Windows.Forms.ToolStripMenuItem traceInformationToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem4;
@@ -226,18 +226,18 @@ namespace Handheld_Software_Tools
             this.sy = 0;
             UpdateFlag = 0;
             ColorIndex = 1;
-            MouseFlag = false;
-            MouseFlag1 = false;
+            MarkerDragFlag = false;
+            LimitDragFlag = false;
             MouseUpf = false;
             ZoomFlag = true;
             ZoomSingle = false;
             PlotZoomFlag = false;
             EnterFlag = false;
             FormNames = new string[4];
-            MarkerOnOff1 = new bool[8];
+            MarkersOff = new bool[8];
             cXcoordinate=new float [6];
             RedrawCount = 1;
-            RedrawCount1 = 1;
+            DragRedrawCount = 1;
             WinType = 0;
             DotFormat = 0;
           
@@ -465,8 +465,8 @@ namespace Handheld_Software_Tools
                 Max = Math.Max(mb.max, a.max);
                 Min = Math.Min(mb.min, a.min);
 
-                mb.max = (float)Max;   //current max
-                mb.min = (float)Min;
+                mb.max = Max;   //current max
+                mb.min = Min;
 
                 for (int i = 0; i < Xcoordinate.Length; i++)
                 {
@@ -518,8 +518,8 @@ namespace Handheld_Software_Tools
                 Min= plotinfro.zMagitudeRange1 ;
                 Max= plotinfro.zMagitudeRange2 ;
 
-                mb.max = (float)Max;
-                mb.min = (float)Min;
+                mb.max = Max;
+                mb.min = Min;
                 
             }
             cXcoordinate = new float[Xcoordinate.Length];
@@ -686,16 +686,16 @@ namespace Handheld_Software_Tools
         /// <returns>compare two MBound</returns>
         private bool MBCompare(MBound A, MBound B)
         {
-            short flag = 0;
+            short count = 0;
             if (A.last <= B.last)
-                flag++;
+                count++;
             if (A.first >= B.first)
-                flag++;
+                count++;
             if (A.max <= B.max)
-                flag++;
+                count++;
             if (A.min >= B.min)
-                flag++;
-            if (flag == 4)
+                count++;
+            if (count == 4)
                 return true;
             else
                 return false;
@@ -713,33 +713,33 @@ namespace Handheld_Software_Tools
             if (displaytype >= 0 && displaytype < 8)  //make sure when frequency or distance to fault
             {
                 float X = (x - pictureBox1.Width / 12.0f) / (pictureBox1.Width * 7 / 8.0f) * (mb.last - mb.first) + mb.first;
-                string temp = "";
-                string temp1 = "";
+                string xunit = "";
+                string yunit = "";
                 if (displaytype < 4)
-                    temp = " MHz";
+                    xunit = " MHz";
                 else
                 {
                     if (infoStruct.zUnit == true)
-                        temp = " ft";
+                        xunit = " ft";
                     else
-                        temp = " m";
+                        xunit = " m";
                 }
 
                 if (displaytype == 0 || displaytype == 3 || displaytype == 5)
                 {
-                    temp1 = " dB";
+                    yunit = " dB";
                 }
                 int head = 0;
                 int foot = ds.Length - 1;
                 int midle = 0;
                 int j = 0;
-                float tempc;
+                float offset;
                 // This binary search requires ds to be sorted by ascending Frequency.
                 while (head <= foot)
                 {
                     midle = (head + foot) / 2;
                     if (ds[midle].Frequency == X)
-                        return ds[midle].Magitude + "  ," + ds[midle].Frequency + temp;
+                        return ds[midle].Magitude + "  ," + ds[midle].Frequency + xunit;
                     else
                     {
                         if (ds[midle].Frequency > X)
@@ -750,19 +750,19 @@ namespace Handheld_Software_Tools
                 }
                 // With no exact hit, the search stops near X. The two neighbours of midle are
                 // checked to find the closest sample.
-                tempc = Math.Abs(ds[midle].Frequency - X);
+                offset = Math.Abs(ds[midle].Frequency - X);
                 j = midle;
-                if (midle >= 1 && tempc > Math.Abs(ds[midle - 1].Frequency - X))
+                if (midle >= 1 && offset > Math.Abs(ds[midle - 1].Frequency - X))
                 {
-                    tempc = Math.Abs(ds[midle - 1].Frequency - X);
+                    offset = Math.Abs(ds[midle - 1].Frequency - X);
                     j = midle - 1;
                 }
-                if (midle < ds.Length - 1 && tempc > Math.Abs(ds[midle + 1].Frequency - X))
+                if (midle < ds.Length - 1 && offset > Math.Abs(ds[midle + 1].Frequency - X))
                 {
                     j = midle + 1;
                 }
 
-                return ds[j].Magitude + temp1 + "  , " + ds[j].Frequency + temp;
+                return ds[j].Magitude + yunit + "  , " + ds[j].Frequency + xunit;
             }
             else
                 return string.Empty;
@@ -1071,7 +1071,7 @@ namespace Handheld_Software_Tools
                     {
                         for (int i = 0; i < ds.Length; i++)
                         {
-                            ds[i].Magitude = (float)((ds[i].Magitude - 1) / (1 + ds[i].Magitude));
+                            ds[i].Magitude = (ds[i].Magitude - 1) / (1 + ds[i].Magitude);
                             if (ds[i].Magitude > 1)
                             {
                                 ds[i].Magitude = 1f;
@@ -1286,7 +1286,7 @@ namespace Handheld_Software_Tools
                     {
                         for (int i = 0; i < ds.Length; i++)
                         {
-                            ds[i].Magitude = (float)((ds[i].Magitude - 1) / (1 + ds[i].Magitude));
+                            ds[i].Magitude = (ds[i].Magitude - 1) / (1 + ds[i].Magitude);
                           
                         }
                         DisplayType = 7;
@@ -1934,24 +1934,24 @@ namespace Handheld_Software_Tools
         private float GetAvgCableLossPeak()
         {
             float Accumulate = 0;
-            float valve = 0;
+            float value = 0;
             int index = 0;
             int i, j, m, l;
             m = ds.Length / 2;
-            int[] avg = new int[m];
-            for (i = 0; i < avg.Length; i++)
+            int[] chosen = new int[m];
+            for (i = 0; i < chosen.Length; i++)
             {
-                avg[i] = 0;
+                chosen[i] = 0;
             }
             for (j = 0; j < m; j++)
             {
                 for (i = 0; i < ds.Length; i++)
                 {
-                    if (ds[i].Magitude <= valve)
+                    if (ds[i].Magitude <= value)
                     {
                         if (j == 0)
                         {
-                            valve = ds[i].Magitude;
+                            value = ds[i].Magitude;
                             index = i;
                         }
                         else
@@ -1960,22 +1960,22 @@ namespace Handheld_Software_Tools
                             // was not found among the first j picks.
                             for (l = 0; l < j; l++)
                             {
-                                if (i == avg[l])
+                                if (i == chosen[l])
                                 {
                                     break;
                                 }
                             }
                             if (l == j)
                             {
-                                valve = ds[i].Magitude;
+                                value = ds[i].Magitude;
                                 index = i;
                             }
                         }
                     }
                 }
-                avg[j] = index;
-                Accumulate = Accumulate + ds[avg[j]].Magitude;
-                valve = 0;
+                chosen[j] = index;
+                Accumulate = Accumulate + ds[chosen[j]].Magitude;
+                value = 0;
             }
             return Accumulate / m;
         }
@@ -1985,46 +1985,46 @@ namespace Handheld_Software_Tools
         private float GetAvgCableLossValley()
         {
             float Accumulate = 0;
-            float valve = -40;
+            float value = -40;
             int index = 0;
             int i, j, m, l;
             m = ds.Length / 2;
-            int[] avg = new int[m];
-            for (i = 0; i < avg.Length; i++)
+            int[] chosen = new int[m];
+            for (i = 0; i < chosen.Length; i++)
             {
-                avg[i] = 0;
+                chosen[i] = 0;
             }
             for (j = 0; j < m; j++)
             {
                 for (i = 0; i < ds.Length; i++)
                 {
-                    if (ds[i].Magitude >= valve)
+                    if (ds[i].Magitude >= value)
                     {
                         if (j == 0)
                         {
-                            valve = ds[i].Magitude;
+                            value = ds[i].Magitude;
                             index = i;
                         }
                         else
                         {
                             for (l = 0; l < j; l++)
                             {
-                                if (i == avg[l])
+                                if (i == chosen[l])
                                 {
                                     break;
                                 }
                             }
                             if (l == j)
                             {
-                                valve = ds[i].Magitude;
+                                value = ds[i].Magitude;
                                 index = i;
                             }
                         }
                     }
                 }
-                avg[j] = index;
-                Accumulate = Accumulate + ds[avg[j]].Magitude;
-                valve = -40;
+                chosen[j] = index;
+                Accumulate = Accumulate + ds[chosen[j]].Magitude;
+                value = -40;
             }
             return Accumulate / m;
         }
@@ -2099,7 +2099,7 @@ namespace Handheld_Software_Tools
             MessageEvent.DisplayToChildEvent.Instance().OnDisplayToChild -= new MessageEvent.DisplayToChildEvent.DisplayToChildHandler(OnDisplayToChild);
             MessageEvent.DrawMarkersOnceEvent.Instance().OnDrawMarkersOnce -= new MessageEvent.DrawMarkersOnceEvent.DrawMarkersOnceHandler(OnDrawMarkersOnce);
             MessageEvent.ViewmenuEvent.Instance().OnViewmenu -= new MessageEvent.ViewmenuEvent.ViewmenuHandler(OnViewmenu);
-            MessageEvent.ChangeGraphTitleEvent.Instance().OnChangeGraphTitle -= new MessageEvent.ChangeGraphTitleEvent.ChangeGraphTitleHandler(OnChangeMainTile);
+            MessageEvent.ChangeGraphTitleEvent.Instance().OnChangeGraphTitle -= new MessageEvent.ChangeGraphTitleEvent.ChangeGraphTitleHandler(OnChangeMainTitle);
             MessageEvent.ChangeDTFUnitEvent.Instance().OnChangeDTFUnit -= new MessageEvent.ChangeDTFUnitEvent.ChangeDTFUnitHandler(OnChangeDTFUnit);
             MessageEvent.SavePlotClosingEvent.Instance().OnSavePlotClosing -= new MessageEvent.SavePlotClosingEvent.SavePlotClosingHandler(OnSavePlotClosing);
             MessageEvent.PrintHeadInforEvent.Instance().OnPrintHeadInfor -= new MessageEvent.PrintHeadInforEvent.PrintHeadInforHandler(OnPrintHeadInfor);
@@ -2308,7 +2308,6 @@ namespace Handheld_Software_Tools
 
                     if (e.printmode == 1)
                     {
-                        left = left;
                         top = top + e.startheight;
                         
                     }
@@ -2317,13 +2316,11 @@ namespace Handheld_Software_Tools
 
                         if (pfrm.PrintIndex == 0)
                         {
-                            left = left;
                             top = top + e.startheight;
                            
                         }
                         else
                         {
-                            left = left;
                             // Slot offsets are the slot size times a spacing factor slightly above
                             // 1, such as 50/48, 33.333/32 or 25/23. This leaves a gap between
                             // stacked plots.
@@ -2338,7 +2335,6 @@ namespace Handheld_Software_Tools
                     }
                     else if (e.printmode == 3)
                     {
-                        left = left;
                         top = (int)(top + e.startheight + e.height * pfrm.PrintIndex * 33.333 / 32.0);
                         
                         HeadHeight = DrawHeader(e.g, left, top, e.width, e.height);
@@ -2347,7 +2343,6 @@ namespace Handheld_Software_Tools
                     }
                     else if (e.printmode == 4)
                     {
-                        left = left;
                         top = (int)(top+e.startheight + e.height * pfrm.PrintIndex * 25 / 23f);
                        
                         HeadHeight = DrawHeader(e.g, left, top, e.width, e.height);
@@ -2358,7 +2353,6 @@ namespace Handheld_Software_Tools
                     {
                         if (pfrm.PrintIndex == 0)
                         {
-                            left = left;
                             top = top + e.startheight;
                           
                         }
@@ -2372,7 +2366,6 @@ namespace Handheld_Software_Tools
                         }
                         else if (pfrm.PrintIndex == 2)
                         {
-                            left = left;
                             top = top + e.startheight + (int)(e.height * 52 / 48f);
                             
                         }
@@ -2393,7 +2386,6 @@ namespace Handheld_Software_Tools
                         {
 
 
-                            left = left;
                             top = (int)(top+ e.startheight + e.height * pfrm.PrintIndex * e.varm);
 
                             // Differ 7 tells ChartDrawing to use the variable-count layout.
@@ -2401,7 +2393,6 @@ namespace Handheld_Software_Tools
                         }
                         else
                         {
-                            left = left;
                             top = top + e.startheight;
                         }
 
@@ -2678,7 +2669,7 @@ namespace Handheld_Software_Tools
                 // the constructor, so this form keeps its own values.
                 string mtitle=infoStruct.zMtitle;
                 string dbname = infoStruct.DBName;
-                float maxvalue;
+                float value;
                 infoStruct.DBName = "";
                 infoStruct.zMtitle = "Smith Chart";
                 infoStruct.FileName = "Smith_Chart"+Mainform.UnsaveSmp;
@@ -2691,18 +2682,18 @@ namespace Handheld_Software_Tools
                     infoStruct.zMagitudeRange1 = Min;
                     infoStruct.zMagitudeRange2 = Max;
                     
-                    maxvalue = mb.first + Xcoordinate[0] * (mb.last - mb.first);
-                    infoStruct.Marker1Value = (maxvalue - cmb.first) / (cmb.last - cmb.first);
-                    maxvalue = mb.first + Xcoordinate[1] * (mb.last - mb.first);
-                    infoStruct.Marker2Value = (maxvalue - cmb.first) / (cmb.last - cmb.first);
-                    maxvalue = mb.first + Xcoordinate[2] * (mb.last - mb.first);
-                    infoStruct.Marker3Value = (maxvalue - cmb.first) / (cmb.last - cmb.first);
-                    maxvalue = mb.first + Xcoordinate[3] * (mb.last - mb.first);
-                    infoStruct.Marker4Value = (maxvalue - cmb.first) / (cmb.last - cmb.first);
-                    maxvalue = mb.first + Xcoordinate[4] * (mb.last - mb.first);
-                    infoStruct.Marker5Value = (maxvalue - cmb.first) / (cmb.last - cmb.first);
-                    maxvalue = mb.first + Xcoordinate[5] * (mb.last - mb.first);
-                    infoStruct.Marker6Value = (maxvalue - cmb.first) / (cmb.last - cmb.first);
+                    value = mb.first + Xcoordinate[0] * (mb.last - mb.first);
+                    infoStruct.Marker1Value = (value - cmb.first) / (cmb.last - cmb.first);
+                    value = mb.first + Xcoordinate[1] * (mb.last - mb.first);
+                    infoStruct.Marker2Value = (value - cmb.first) / (cmb.last - cmb.first);
+                    value = mb.first + Xcoordinate[2] * (mb.last - mb.first);
+                    infoStruct.Marker3Value = (value - cmb.first) / (cmb.last - cmb.first);
+                    value = mb.first + Xcoordinate[3] * (mb.last - mb.first);
+                    infoStruct.Marker4Value = (value - cmb.first) / (cmb.last - cmb.first);
+                    value = mb.first + Xcoordinate[4] * (mb.last - mb.first);
+                    infoStruct.Marker5Value = (value - cmb.first) / (cmb.last - cmb.first);
+                    value = mb.first + Xcoordinate[5] * (mb.last - mb.first);
+                    infoStruct.Marker6Value = (value - cmb.first) / (cmb.last - cmb.first);
                   
                 }
                 SmithPlotfrm smithplot = new SmithPlotfrm(GetRealData(ds, DisplayType), infoStruct);
@@ -2874,28 +2865,28 @@ namespace Handheld_Software_Tools
             float maxvalue, minvalue;
             if (e.AMswitch)
             {
-                maxvalue = ds[0].Magitude;
                 minvalue = ds[0].Magitude;
+                maxvalue = ds[0].Magitude;
                 int j = 0;
                 for (j = 1; j < ds.Length; j++)
                 {
-                    if (ds[j].Magitude < maxvalue)
-                        maxvalue = ds[j].Magitude;
-                    else if (ds[j].Magitude > minvalue)
+                    if (ds[j].Magitude < minvalue)
                         minvalue = ds[j].Magitude;
+                    else if (ds[j].Magitude > maxvalue)
+                        maxvalue = ds[j].Magitude;
                 }
                 if (ColorIndex == 1)
                 {
                     // The margin scales with the value's own sign. For example, a lowest value of
                     // -30 gives mb.min -45, and a highest value of -2 gives mb.max -1.
-                    if (maxvalue > 0)
-                        mb.min = maxvalue * 0.5f;
-                    else
-                        mb.min = maxvalue * 1.5f;
                     if (minvalue > 0)
-                        mb.max = minvalue * 1.5f;
+                        mb.min = minvalue * 0.5f;
                     else
-                        mb.max = minvalue * 0.5f;
+                        mb.min = minvalue * 1.5f;
+                    if (maxvalue > 0)
+                        mb.max = maxvalue * 1.5f;
+                    else
+                        mb.max = maxvalue * 0.5f;
                     // A trace all at 0 would give a zero-height axis, as in Initial.
                     if (mb.min == mb.max)
                     {
@@ -2906,39 +2897,39 @@ namespace Handheld_Software_Tools
                 {
                     for (int k = 0; k < overplotds1.Length; k++)
                     {
-                        if (overplotds1[k].Magitude < maxvalue)
-                            maxvalue = overplotds1[k].Magitude;
-                        else if (overplotds1[k].Magitude > minvalue)
+                        if (overplotds1[k].Magitude < minvalue)
                             minvalue = overplotds1[k].Magitude;
+                        else if (overplotds1[k].Magitude > maxvalue)
+                            maxvalue = overplotds1[k].Magitude;
                     }
                     if (ColorIndex > 2)
                     {
                         for (int k = 0; k < overplotds2.Length; k++)
                         {
-                            if (overplotds2[k].Magitude < maxvalue)
-                                maxvalue = overplotds2[k].Magitude;
-                            else if (overplotds2[k].Magitude > minvalue)
+                            if (overplotds2[k].Magitude < minvalue)
                                 minvalue = overplotds2[k].Magitude;
+                            else if (overplotds2[k].Magitude > maxvalue)
+                                maxvalue = overplotds2[k].Magitude;
                         }
                         if (ColorIndex > 3)
                         {
                             for (int k = 0; k < overplotds3.Length; k++)
                             {
-                                if (overplotds3[k].Magitude < maxvalue)
-                                    maxvalue = overplotds3[k].Magitude;
-                                else if (overplotds3[k].Magitude > minvalue)
+                                if (overplotds3[k].Magitude < minvalue)
                                     minvalue = overplotds3[k].Magitude;
+                                else if (overplotds3[k].Magitude > maxvalue)
+                                    maxvalue = overplotds3[k].Magitude;
                             }
                         }
                     }
-                    if (maxvalue > 0)
-                       mb.min = maxvalue*0.5f;
-                    else
-                        mb.min = maxvalue*1.5f;
                     if (minvalue > 0)
-                        mb.max = minvalue*1.5f;
+                       mb.min = minvalue*0.5f;
                     else
-                        mb.max = minvalue*0.5f;
+                        mb.min = minvalue*1.5f;
+                    if (maxvalue > 0)
+                        mb.max = maxvalue*1.5f;
+                    else
+                        mb.max = maxvalue*0.5f;
                     if (mb.min == mb.max)
                     {
                         mb.max++; mb.min--;
@@ -3086,7 +3077,6 @@ namespace Handheld_Software_Tools
         {
             if (this.Equals(this.MdiParent.ActiveMdiChild))
             {
-            string[] SingleLimitValue = new string[4] { "Return Loss", "VSWR", "Rho", "Cable Loss" };
             if (DisplayType != e.Index)
             {
                 if (ColorIndex == 1)
@@ -3357,8 +3347,7 @@ namespace Handheld_Software_Tools
                 if (overplotinfro == null)
                     overplotinfro = new InfoStruct[4];
                 UpdatePlotInformation(ref infoStruct);
-             InfoStruct info = infoStruct;
-             overplotinfro[0] = info;
+             overplotinfro[0] = infoStruct;
                 
         }
             // For zoomed DTF traces, the reported range is the full data span and not the zoomed
@@ -3484,7 +3473,7 @@ namespace Handheld_Software_Tools
         /// </summary>
         /// <param name="o"></param>
         /// <param name="e"></param>
-        private void OnChangeMainTile(object o, MessageEventArgs.ChangeGraphTitleArgs e)
+        private void OnChangeMainTitle(object o, MessageEventArgs.ChangeGraphTitleArgs e)
         {
             if (this.Equals(this.MdiParent.ActiveMdiChild))
             {
@@ -3879,7 +3868,7 @@ namespace Handheld_Software_Tools
             MessageEvent.DisplayToChildEvent.Instance().OnDisplayToChild += new MessageEvent.DisplayToChildEvent.DisplayToChildHandler(OnDisplayToChild);
             MessageEvent.DrawMarkersOnceEvent.Instance().OnDrawMarkersOnce += new MessageEvent.DrawMarkersOnceEvent.DrawMarkersOnceHandler(OnDrawMarkersOnce);
             MessageEvent.ViewmenuEvent.Instance().OnViewmenu += new MessageEvent.ViewmenuEvent.ViewmenuHandler(OnViewmenu);
-            MessageEvent.ChangeGraphTitleEvent.Instance().OnChangeGraphTitle += new MessageEvent.ChangeGraphTitleEvent.ChangeGraphTitleHandler(OnChangeMainTile);
+            MessageEvent.ChangeGraphTitleEvent.Instance().OnChangeGraphTitle += new MessageEvent.ChangeGraphTitleEvent.ChangeGraphTitleHandler(OnChangeMainTitle);
             MessageEvent.ChangeDTFUnitEvent.Instance().OnChangeDTFUnit += new MessageEvent.ChangeDTFUnitEvent.ChangeDTFUnitHandler(OnChangeDTFUnit);
             MessageEvent.SavePlotClosingEvent.Instance().OnSavePlotClosing += new MessageEvent.SavePlotClosingEvent.SavePlotClosingHandler(OnSavePlotClosing);
             MessageEvent.PrintHeadInforEvent.Instance().OnPrintHeadInfor += new MessageEvent.PrintHeadInforEvent.PrintHeadInforHandler(OnPrintHeadInfor);
@@ -3919,7 +3908,7 @@ namespace Handheld_Software_Tools
                         if (r.Contains(e.X, e.Y) && MarkerOnOff[i])
                         {
                             ZoomFlag = false;
-                            MouseFlag = true;
+                            MarkerDragFlag = true;
                             // Renders the plot once with the dragged items hidden. Each move then
                             // draws only the lines onto a clone of this image, so the whole chart
                             // is not redrawn.
@@ -3937,19 +3926,19 @@ namespace Handheld_Software_Tools
                             }
                             if (ColorIndex == 1)
                             {
-                                cd.DrawGeneralPlots(ds, DisplayType, MarkerOnOff1, Xcoordinate, Ycoordinate, mb, mlimit, DMI, PlotInformations, WinType, DotFormat);
+                                cd.DrawGeneralPlots(ds, DisplayType, MarkersOff, Xcoordinate, Ycoordinate, mb, mlimit, DMI, PlotInformations, WinType, DotFormat);
                             }
                             else if (ColorIndex > 1)
                             {
                                 cd.DrawPlotName(FormNames, ColorIndex);
-                                cd.DrawOverLayPlots(ds, overplotds1, overplotds2, overplotds3, DisplayType, MarkerOnOff1, Xcoordinate, Ycoordinate, mb, mlimit, ColorIndex, DMI, PlotInformations, WinType);
+                                cd.DrawOverLayPlots(ds, overplotds1, overplotds2, overplotds3, DisplayType, MarkersOff, Xcoordinate, Ycoordinate, mb, mlimit, ColorIndex, DMI, PlotInformations, WinType);
                             }
-                            XC = i;
+                            DragMarkerIndex = i;
                             break;
                         }
                     }
                     //for Y
-                    if (!MouseFlag)
+                    if (!MarkerDragFlag)
                     {
                         for (int i = 0; i < Ycoordinate.Length; i++)
                         {
@@ -3958,13 +3947,13 @@ namespace Handheld_Software_Tools
                                 r = new Rectangle(pictureBox1.Width / 12, (int)(panel1.Height * 2 / 3 - Ycoordinate[i] * panel1.Height / 2f - 2), pictureBox1.Width * 7 / 8, 4);
                                 if (r.Contains(e.X, e.Y))
                                 {
-                                    MouseFlag1 = true;
+                                    LimitDragFlag = true;
                                     ZoomFlag = false;
                                     this.Cursor = Cursors.Hand;
                                     // Both limits are hidden for the background image and restored
                                     // right after. Their lines are drawn per move.
-                                    bool m = MarkerOnOff[6];
-                                    bool s = MarkerOnOff[7];
+                                    bool limit1On = MarkerOnOff[6];
+                                    bool limit2On = MarkerOnOff[7];
                                     MarkerOnOff[6] = false;
                                     MarkerOnOff[7] = false;
                                     if (!PlotZoomFlag)
@@ -3986,11 +3975,11 @@ namespace Handheld_Software_Tools
                                     else if (ColorIndex > 1)
                                     {
                                         cd.DrawPlotName(FormNames, ColorIndex);
-                                        cd.DrawOverLayPlots(ds, overplotds1, overplotds2, overplotds3, DisplayType, MarkerOnOff1, Xcoordinate, Ycoordinate, mb, mlimit, ColorIndex, DMI, PlotInformations, WinType);
+                                        cd.DrawOverLayPlots(ds, overplotds1, overplotds2, overplotds3, DisplayType, MarkersOff, Xcoordinate, Ycoordinate, mb, mlimit, ColorIndex, DMI, PlotInformations, WinType);
                                     }
-                                    MarkerOnOff[6] = m;
-                                    MarkerOnOff[7] = s;
-                                    YC = i;
+                                    MarkerOnOff[6] = limit1On;
+                                    MarkerOnOff[7] = limit2On;
+                                    DragLimitIndex = i;
                                     break;
                                 }
                             }
@@ -4020,7 +4009,7 @@ namespace Handheld_Software_Tools
         private void pictureBox1_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             // Reports the value under the cursor unless a marker is being dragged.
-            if (!MouseFlag && MdiParent.ActiveMdiChild.Equals(this))
+            if (!MarkerDragFlag && MdiParent.ActiveMdiChild.Equals(this))
             {
                 MessageEvent.ShowDotValueEvent.Instance().SendMessage(ShowDotValue(ds, e.X, DisplayType));
             }
@@ -4030,7 +4019,7 @@ namespace Handheld_Software_Tools
             }
             else
             {
-                if (!MouseFlag)
+                if (!MarkerDragFlag)
                 {
                     bool flag = false;
                     for (int i = 0; i < Xcoordinate.Length; i++)
@@ -4060,13 +4049,13 @@ namespace Handheld_Software_Tools
                         }
                     }
                 }
-                if (MouseFlag || MouseFlag1)//->left mouse is down, can drag.
+                if (MarkerDragFlag || LimitDragFlag)//->left mouse is down, can drag.
                 {
 
                     // Leaving the picture box at the top stops a marker drag.
                     if (e.Y <= 0)
                     {
-                        MouseFlag = false;
+                        MarkerDragFlag = false;
                     }
                     else
                     {
@@ -4107,12 +4096,12 @@ namespace Handheld_Software_Tools
                             }
                             this.Cursor = Cursors.WaitCursor;
                             MouseUpf = true;
-                            if (RedrawCount1 == 3)
+                            if (DragRedrawCount == 3)
                             {
-                                if (MouseFlag)
-                                    Xcoordinate[XC] = (x_new - pictureBox1.Width / 12f) / (pictureBox1.Width * 7 / 8f);
-                                if (MouseFlag1)
-                                    Ycoordinate[YC] = (pictureBox1.Height * 2 / 3f - y_new) / (pictureBox1.Height / 2f);
+                                if (MarkerDragFlag)
+                                    Xcoordinate[DragMarkerIndex] = (x_new - pictureBox1.Width / 12f) / (pictureBox1.Width * 7 / 8f);
+                                if (LimitDragFlag)
+                                    Ycoordinate[DragLimitIndex] = (pictureBox1.Height * 2 / 3f - y_new) / (pictureBox1.Height / 2f);
                                 if (!PlotZoomFlag)
                                 {
                                     for (int i = 0; i < Xcoordinate.Length; i++)
@@ -4154,14 +4143,14 @@ namespace Handheld_Software_Tools
                                     Tmpbmp.Dispose();
                                 Tmpbmp = (Bitmap)Dragbmp.Clone();
                                 ChartDrawing cd = new ChartDrawing(pictureBox1);
-                                cd.CurrentLimit = YC;
+                                cd.CurrentLimit = DragLimitIndex;
                                 cd.MarkerLineDrawing(ref Tmpbmp, MarkerOnOff, Xcoordinate, Ycoordinate, mb, ds, DMI, DisplayType, PlotInformations);
                                 pictureBox1.Image = Tmpbmp;
-                                RedrawCount1 = 1;
+                                DragRedrawCount = 1;
                             }
                             else
                             {
-                                RedrawCount1 += 1;
+                                DragRedrawCount += 1;
                             }
                             // Backups follow the drag, so Undo Zoom keeps where the user dropped
                             // the item.
@@ -4262,7 +4251,7 @@ namespace Handheld_Software_Tools
                     EnterFlag = true;
                     Lx = Location.X;
                     Ly = Location.Y;
-                    DTFplaymode = DotFormat;
+                    DTFDisplayMode = DotFormat;
                     DTFunit = infoStruct.zUnit;
                     Reslution = ds.Length;
                     Mainform.Type = DisplayType;
@@ -4276,8 +4265,8 @@ namespace Handheld_Software_Tools
                 if (MouseUpf)
                 {
                     this.Cursor = Cursors.Default;
-                    MouseFlag = false;
-                    MouseFlag1 = false;
+                    MarkerDragFlag = false;
+                    LimitDragFlag = false;
                 }
                 MouseUpf = false;
                 if (ZoomFlag && ZoomSingle)
@@ -4392,11 +4381,9 @@ namespace Handheld_Software_Tools
                                 // trace 0 for the Trace Information dialog.
                                 if (ColorIndex == 1)
                                 {
-                                    float tmp = Xcoordinate[0];
                                     overplotinfro = new InfoStruct[4];
                                     UpdatePlotInformation(ref infoStruct);
-                                   InfoStruct info = infoStruct;
-                                    overplotinfro[0] = info;
+                                    overplotinfro[0] = infoStruct;
 
                                }
                                 ColorIndex++;
@@ -4406,7 +4393,7 @@ namespace Handheld_Software_Tools
                                     ChangeDataInModes(ref OverLayData, DisplayModeIndex);
                              
                                 else if (DisplayModeIndex >4)
-                                    ChangeDataInDTF(ref OverLayData, DTFplaymode, DTFunit);
+                                    ChangeDataInDTF(ref OverLayData, DTFDisplayMode, DTFunit);
                                     float max = OverLayData[0].Magitude;
                                     float min = OverLayData[0].Magitude;
                                     for (int i = 1; i < ds.Length; i++)
@@ -4549,7 +4536,7 @@ namespace Handheld_Software_Tools
         /// </summary>
         /// <param name="o"></param>
         /// <param name="e"></param>
-        private void toolStripMenuItem5_Click(object sender, EventArgs e)
+        private void headerInformationToolStripMenuItem_Click(object sender, EventArgs e)
         {
             OpenPlotperties(0);
         }
@@ -4615,7 +4602,7 @@ namespace Handheld_Software_Tools
             this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripSeparator();
             this.limitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.displayModeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.headerInformationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripSeparator();
             this.traceInformationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripSeparator();
@@ -4653,7 +4640,7 @@ namespace Handheld_Software_Tools
             this.toolStripMenuItem2,
             this.limitToolStripMenuItem,
             this.displayModeToolStripMenuItem,
-            this.toolStripMenuItem5,
+            this.headerInformationToolStripMenuItem,
             this.toolStripMenuItem3,
             this.traceInformationToolStripMenuItem,
             this.toolStripMenuItem4,
@@ -4706,12 +4693,12 @@ namespace Handheld_Software_Tools
             this.displayModeToolStripMenuItem.Text = "&Display Mode";
             this.displayModeToolStripMenuItem.Click += new System.EventHandler(this.displayModeToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem5
+            // headerInformationToolStripMenuItem
             // 
-            this.toolStripMenuItem5.Name = "toolStripMenuItem5";
-            this.toolStripMenuItem5.Size = new System.Drawing.Size(178, 22);
-            this.toolStripMenuItem5.Text = "&Header Information";
-            this.toolStripMenuItem5.Click += new System.EventHandler(this.toolStripMenuItem5_Click);
+            this.headerInformationToolStripMenuItem.Name = "headerInformationToolStripMenuItem";
+            this.headerInformationToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
+            this.headerInformationToolStripMenuItem.Text = "&Header Information";
+            this.headerInformationToolStripMenuItem.Click += new System.EventHandler(this.headerInformationToolStripMenuItem_Click);
             // 
             // toolStripMenuItem3
             // 
