@@ -53,7 +53,7 @@ namespace VelsaRio
             if (mypara.Handle == 0)
             {
                 if (mypara.TraceModeFlag[mypara.Tracen] == 0)
-                    mypara.TraceModeFlag[mypara.Tracen] = 3;
+                    mypara.TraceModeFlag[mypara.Tracen] = (int)HY_Para.E_TRACEMODE.TRQUICKSAVE;
             }
         }
         #endregion
@@ -291,7 +291,7 @@ namespace VelsaRio
             {
                 if (initflag == 1 && rbtnView.Checked)
                 {
-                    mypara.traceModeFlag[0] = 3;
+                    mypara.traceModeFlag[0] = (int)HY_Para.E_TRACEMODE.TRQUICKSAVE;
                     MessageEvent.FileEditEvent.Instance().SendMessage();
                 }
             }
