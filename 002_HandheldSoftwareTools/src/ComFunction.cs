@@ -485,8 +485,8 @@ namespace Handheld_Software_Tools
 
             int i;
             int ResolutionCounter = 1;
-            int communication;
-            int cablecounter = 0;
+            int traceCode;
+            int cableCode = 0;
             int datacounter;
             string tempstr="";
             double max=0, min=0;
@@ -504,21 +504,21 @@ namespace Handheld_Software_Tools
             plotinfor.SN = tempstr;
 
             // Cable type codes 0-3 map to names. Any other code leaves CableType unchanged.
-            cablecounter = BitConverter.ToInt16(result, 1889);
-            if (cablecounter == 0)
+            cableCode = BitConverter.ToInt16(result, 1889);
+            if (cableCode == 0)
             {
                 plotinfor.CableType  = "Coax 1000MHz";
             }
-            else if (cablecounter == 1)
+            else if (cableCode == 1)
             {
                 plotinfor.CableType  = "Coax 2000MHz";
             }
-            else if (cablecounter == 2)
+            else if (cableCode == 2)
             {
                 plotinfor.CableType = "Coax 2500MHz";
 
             }
-            else if (cablecounter == 3)
+            else if (cableCode == 3)
             {
                 plotinfor.CableType  = "Custom";
             }
@@ -576,9 +576,9 @@ namespace Handheld_Software_Tools
 
 
 
-            communication = BitConverter.ToInt16(result, 260);
+            traceCode = BitConverter.ToInt16(result, 260);
 
-            switch (communication)
+            switch (traceCode)
             {
                 case 0:
                     plotinfor.TestDomain = "Frequency";
@@ -1378,7 +1378,7 @@ namespace Handheld_Software_Tools
                 // Magnitudes are clamped to the display range of each type. VSWR is held between 1
                 // and 65.53, return loss between -60 and 0 dB, and cable loss between -30 and 0
                 // dB.
-                if(communication==0 || communication==3)
+                if(traceCode==0 || traceCode==3)
                 {
                     if (ds[i].Magitude > 65.53F)
                     {
@@ -1389,7 +1389,7 @@ namespace Handheld_Software_Tools
                         ds[i].Magitude = 1;
                     }
                 }
-                else if(communication==1 || communication==4)
+                else if(traceCode==1 || traceCode==4)
                 {
                     if (ds[i].Magitude < -60)
                     {
@@ -1400,7 +1400,7 @@ namespace Handheld_Software_Tools
                         ds[i].Magitude = 0;
                     }           
                 }
-                else if(communication==2)
+                else if(traceCode==2)
                 {
                     if (ds[i].Magitude < -30)
                     {
