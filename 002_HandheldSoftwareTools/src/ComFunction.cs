@@ -484,7 +484,7 @@ namespace Handheld_Software_Tools
         {
 
             int i;
-            int ResolutionCounter = 1;
+            int magFlag = 1;
             int traceCode;
             int cableCode = 0;
             int datacounter;
@@ -745,11 +745,11 @@ namespace Handheld_Software_Tools
                     plotinfor.FrequencyRangeF2 = (float)BitConverter.ToDouble(result, 275);
                     plotinfor.DistanceRangeD1 = plotinfor.FrequencyRangeF1;
                     plotinfor.DistanceRangeD2 = plotinfor.FrequencyRangeF2;
-                    // Return-loss levels are stored positive. ResolutionCounter -1 makes the
+                    // Return-loss levels are stored positive. magFlag -1 makes the
                     // stored points negative dB as well.
                     max = BitConverter.ToDouble(result, 315) * -1;
                     min = BitConverter.ToDouble(result , 323) * -1;
-                    ResolutionCounter = -1;
+                    magFlag = -1;
                     if (result[1716] != 0)
                     {
                         plotinfor.Marker1Status = true;
@@ -887,7 +887,7 @@ namespace Handheld_Software_Tools
                     plotinfor.DistanceRangeD2 = plotinfor.FrequencyRangeF2;
                     max = BitConverter.ToDouble(result, 331) * -1;
                     min = BitConverter.ToDouble(result , 339) * -1;
-                    ResolutionCounter = -1;
+                    magFlag = -1;
                     if (result[1717] != 0)
                     {
                         plotinfor.Marker1Status = true;
@@ -1168,7 +1168,7 @@ namespace Handheld_Software_Tools
 
                     max = BitConverter.ToDouble(result, 363) * -1;
                     min = BitConverter.ToDouble(result , 371) * -1;
-                    ResolutionCounter = -1;
+                    magFlag = -1;
                     if (result[1719] != 0)
                     {
                         plotinfor.Marker1Status = true;
@@ -1374,7 +1374,7 @@ namespace Handheld_Software_Tools
                 // Points are spaced evenly from F1 to F2. With 5 points from 100 to 500, they fall
                 // at 100, 200, 300, 400 and 500.
                 ds[i].Frequency = ((plotinfor.FrequencyRangeF2 - plotinfor.FrequencyRangeF1) * i) / datacounter + plotinfor.FrequencyRangeF1;
-                ds[i].Magitude = Convert.ToSingle(BitConverter.ToDouble(result, 3332 + 8 * i) * ResolutionCounter);
+                ds[i].Magitude = Convert.ToSingle(BitConverter.ToDouble(result, 3332 + 8 * i) * magFlag);
                 // Magnitudes are clamped to the display range of each type. VSWR is held between 1
                 // and 65.53, return loss between -60 and 0 dB, and cable loss between -30 and 0
                 // dB.
@@ -1436,7 +1436,7 @@ namespace Handheld_Software_Tools
             // start at byte 34.
             int start = 34;
             int DataToMemEn = 0;
-            int ResolutionCounter = 1;
+            int magFlag = 1;
             int Domain = 0;
             int counter = 0;
             int LimitEn = 0;
@@ -1638,7 +1638,7 @@ namespace Handheld_Software_Tools
 
 
 
-                    ResolutionCounter = -1;
+                    magFlag = -1;
                     break;
                 case 1:
                     plotinfor.TestDomain = "Frequency";
@@ -1674,7 +1674,7 @@ namespace Handheld_Software_Tools
                     max = BitConverter.ToSingle(buffer, start) * -1.0F;
                     min = BitConverter.ToSingle(buffer, start + 4);
 
-                    ResolutionCounter = -1;
+                    magFlag = -1;
                     break;
                 case 5:
                     plotinfor.TestDomain = "Distance";
@@ -1694,7 +1694,7 @@ namespace Handheld_Software_Tools
                     plotinfor.FrequencyRangeF2 = f2;
                     max = BitConverter.ToSingle(buffer, start) * -1.0F;
                     min = BitConverter.ToSingle(buffer, start + 4);
-                    ResolutionCounter = -1;
+                    magFlag = -1;
                     break;
                 case 6:
                     plotinfor.TestDomain = "Distance";
@@ -1740,7 +1740,7 @@ namespace Handheld_Software_Tools
                     plotinfor.FrequencyRangeF2 = f2;
                     max = BitConverter.ToSingle(buffer, start) * -1.0F;
                     min = BitConverter.ToSingle(buffer, start + 4);
-                    ResolutionCounter = -1;
+                    magFlag = -1;
                     break;
 
                 case 8:
@@ -1753,7 +1753,7 @@ namespace Handheld_Software_Tools
                     f2 = plotinfor.FrequencyRangeF2;
                     max = BitConverter.ToSingle(buffer, start) * -1.0F;
                     min = BitConverter.ToSingle(buffer, start + 4);
-                    ResolutionCounter = -1;
+                    magFlag = -1;
                     break;
                 case 9:
                     plotinfor.TestDomain = "Frequency";
@@ -1789,7 +1789,7 @@ namespace Handheld_Software_Tools
                     max = BitConverter.ToSingle(buffer, start) * -1.0F;
                     min = BitConverter.ToSingle(buffer, start + 4);
 
-                    ResolutionCounter = -1;
+                    magFlag = -1;
                     break;
             }
             // The cursor moves past the whole 24-byte scale table, whichever slot was used.
@@ -1924,7 +1924,7 @@ namespace Handheld_Software_Tools
             // in the magnitude range above.
             plotinfor.SigLimitStatus = BitConverter.ToInt32(buffer, Counter(ref start, 29)) > 0 ? true : false;
 
-            plotinfor.SigLimitValue = (float)BitConverter.ToDouble(buffer, Counter(ref start,4)) * ResolutionCounter;
+            plotinfor.SigLimitValue = (float)BitConverter.ToDouble(buffer, Counter(ref start,4)) * magFlag;
             plotinfor.SigLimitValue = (plotinfor.SigLimitValue - plotinfor.zMagitudeRange1) / (plotinfor.zMagitudeRange2 - plotinfor.zMagitudeRange1);
 
             LimitEn = BitConverter.ToInt32(buffer, Counter(ref start,10));           
@@ -1943,46 +1943,46 @@ namespace Handheld_Software_Tools
                     counter = counter / 2;
                     plotinfor.MultLimit1Status = LimitEn > 0 ? true : false; ;
                     plotinfor.MultLimit1StartX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
-                    plotinfor.MultLimit1StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start,8)) * ResolutionCounter;
+                    plotinfor.MultLimit1StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start,8)) * magFlag;
 
                     plotinfor.MultLimit1StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                    plotinfor.MultLimit1StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                    plotinfor.MultLimit1StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
 
                     counter--;
                     if (counter > 0)
                     {
                         plotinfor.MultLimit2Status = LimitEn > 0 ? true : false; ;
                         plotinfor.MultLimit2StartX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                        plotinfor.MultLimit2StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                        plotinfor.MultLimit2StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
 
                         plotinfor.MultLimit2StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                        plotinfor.MultLimit2StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                        plotinfor.MultLimit2StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                         counter--;
                         if (counter > 0)
                         {
                             plotinfor.MultLimit3Status = LimitEn > 0 ? true : false; ;
                             plotinfor.MultLimit3StartX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                            plotinfor.MultLimit3StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                            plotinfor.MultLimit3StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
 
                             plotinfor.MultLimit3StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                            plotinfor.MultLimit3StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                            plotinfor.MultLimit3StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                             counter--;
                             if (counter > 0)
                             {
                                 plotinfor.MultLimit4Status = LimitEn > 0 ? true : false; ;
                                 plotinfor.MultLimit4StartX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                                plotinfor.MultLimit4StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                                plotinfor.MultLimit4StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
 
                                 plotinfor.MultLimit4StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                                plotinfor.MultLimit4StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                                plotinfor.MultLimit4StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                                 counter--;
                                 if (counter > 0)
                                 {
                                     plotinfor.MultLimit5Status = LimitEn > 0 ? true : false; ;
                                     plotinfor.MultLimit5StartX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                                    plotinfor.MultLimit5StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                                    plotinfor.MultLimit5StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                                     plotinfor.MultLimit5StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                                    plotinfor.MultLimit5StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                                    plotinfor.MultLimit5StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                                     counter--;
                                 }
                             }
@@ -1998,7 +1998,7 @@ namespace Handheld_Software_Tools
                     // point 2 to point 3.
                     plotinfor.MultLimit1Status = LimitEn > 0 ? true : false; ;
                     plotinfor.MultLimit1StartX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
-                    plotinfor.MultLimit1StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                    plotinfor.MultLimit1StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                     if (counter == 1)
                     {
                         plotinfor.MultLimit1StopX = plotinfor.MultLimit1StartX;
@@ -2007,14 +2007,14 @@ namespace Handheld_Software_Tools
                     else
                     {
                         plotinfor.MultLimit1StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                        plotinfor.MultLimit1StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                        plotinfor.MultLimit1StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                         plotinfor.MultLimit2Status = LimitEn > 0 ? true : false;
                         if (counter == 3)
                         {
                             plotinfor.MultLimit2StartX = plotinfor.MultLimit1StopX;
                             plotinfor.MultLimit2StartY = plotinfor.MultLimit1StopY;
                             plotinfor.MultLimit2StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                            plotinfor.MultLimit2StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                            plotinfor.MultLimit2StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                         }
                     }
                     #endregion
@@ -2035,7 +2035,7 @@ namespace Handheld_Software_Tools
             i = 0;
             plotinfor.SigLimitStatus1 = BitConverter.ToInt32(buffer, Counter(ref start, 29)) > 0 ? true : false;
 
-            plotinfor.SigLimitValue1 = (float)BitConverter.ToDouble(buffer, Counter(ref start, 4)) * ResolutionCounter;
+            plotinfor.SigLimitValue1 = (float)BitConverter.ToDouble(buffer, Counter(ref start, 4)) * magFlag;
             plotinfor.SigLimitValue1 = (plotinfor.SigLimitValue1 - plotinfor.zMagitudeRange1) / (plotinfor.zMagitudeRange2 - plotinfor.zMagitudeRange1);
          
 
@@ -2051,46 +2051,46 @@ namespace Handheld_Software_Tools
                     counter = counter / 2;
                     plotinfor.MultLimit6Status = LimitEn > 0 ? true : false; ;
                     plotinfor.MultLimit6StartX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
-                    plotinfor.MultLimit6StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                    plotinfor.MultLimit6StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
 
                     plotinfor.MultLimit6StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                    plotinfor.MultLimit6StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                    plotinfor.MultLimit6StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
 
                     counter--;
                     if (counter > 0)
                     {
                         plotinfor.MultLimit7Status = LimitEn > 0 ? true : false; ;
                         plotinfor.MultLimit7StartX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                        plotinfor.MultLimit7StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                        plotinfor.MultLimit7StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
 
                         plotinfor.MultLimit7StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                        plotinfor.MultLimit7StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                        plotinfor.MultLimit7StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                         counter--;
                         if (counter > 0)
                         {
                             plotinfor.MultLimit8Status = LimitEn > 0 ? true : false; ;
                             plotinfor.MultLimit8StartX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                            plotinfor.MultLimit8StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                            plotinfor.MultLimit8StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
 
                             plotinfor.MultLimit8StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                            plotinfor.MultLimit8StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                            plotinfor.MultLimit8StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                             counter--;
                             if (counter > 0)
                             {
                                 plotinfor.MultLimit9Status = LimitEn > 0 ? true : false; ;
                                 plotinfor.MultLimit9StartX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                                plotinfor.MultLimit9StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                                plotinfor.MultLimit9StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
 
                                 plotinfor.MultLimit9StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                                plotinfor.MultLimit9StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                                plotinfor.MultLimit9StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                                 counter--;
                                 if (counter > 0)
                                 {
                                     plotinfor.MultLimit10Status = LimitEn > 0 ? true : false; ;
                                     plotinfor.MultLimit10StartX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                                    plotinfor.MultLimit10StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                                    plotinfor.MultLimit10StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                                     plotinfor.MultLimit10StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                                    plotinfor.MultLimit10StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                                    plotinfor.MultLimit10StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                                     counter--;
                                 }
                             }
@@ -2103,7 +2103,7 @@ namespace Handheld_Software_Tools
                     #region Multi Limits
                     plotinfor.MultLimit6Status = LimitEn > 0 ? true : false; ;
                     plotinfor.MultLimit6StartX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
-                    plotinfor.MultLimit6StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                    plotinfor.MultLimit6StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                     if (counter == 1)
                     {
                         plotinfor.MultLimit6StopX = plotinfor.MultLimit6StartX;
@@ -2112,14 +2112,14 @@ namespace Handheld_Software_Tools
                     else
                     {
                         plotinfor.MultLimit6StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                        plotinfor.MultLimit6StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                        plotinfor.MultLimit6StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                         plotinfor.MultLimit7Status = LimitEn > 0 ? true : false;
                         if (counter == 3)
                         {
                             plotinfor.MultLimit7StartX = plotinfor.MultLimit6StopX;
                             plotinfor.MultLimit7StartY = plotinfor.MultLimit6StopY;
                             plotinfor.MultLimit7StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                            plotinfor.MultLimit7StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                            plotinfor.MultLimit7StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                         }
                     }
                     #endregion
@@ -2188,7 +2188,7 @@ namespace Handheld_Software_Tools
             {
                 // With 1 point, the divisor Resolution - 1 is 0.
                 ds[i].Frequency = ((f2 - f1) * i) / (plotinfor.Resolution - 1) + f1;
-                ds[i].Magitude = BitConverter.ToSingle(buffer, start)  * ResolutionCounter;
+                ds[i].Magitude = BitConverter.ToSingle(buffer, start)  * magFlag;
                 start = start + 4;
             }
 
