@@ -1419,7 +1419,7 @@ namespace Handheld_Software_Tools
             }
             // The last point is set to F2 exactly, so float rounding in the spacing cannot leave
             // it short of the stop value.
-            ds[ds.Length - 1].Frequency = (float)plotinfor.FrequencyRangeF2;
+            ds[ds.Length - 1].Frequency = plotinfor.FrequencyRangeF2;
         }
 
 
@@ -1797,10 +1797,9 @@ namespace Handheld_Software_Tools
 
             #region Range1
 
-            max = (float)max;
             // The bottom of the range is the top minus 10 steps. A top of 0 with a step of 5 gives
             // -50. SetPlot reverses this by dividing the range by 10.
-            min = (float)(max - min * 10);
+            min = max - min * 10;
            plotinfor.zMagitudeRange1 = Convert.ToSingle(Math.Min(max, min));
             plotinfor.zMagitudeRange2 = Convert.ToSingle(Math.Max(max, min));
 
@@ -2367,7 +2366,7 @@ namespace Handheld_Software_Tools
                     break;
                 case 1:
                 case 9:
-                    max = (float)plotinfor.zMagitudeRange2;
+                    max = plotinfor.zMagitudeRange2;
                     min = (plotinfor.zMagitudeRange2 - plotinfor.zMagitudeRange1) / 10;
                     start = start + 8;
                     SetParameter(ref buffer, BitConverter.GetBytes(max), ref start, 0);
@@ -2376,7 +2375,7 @@ namespace Handheld_Software_Tools
                     break;
                 case 2:
                 case 10: //DP_SMITH_PHASE:
-                    max = (float)plotinfor.zMagitudeRange2;
+                    max = plotinfor.zMagitudeRange2;
                     min = (plotinfor.zMagitudeRange2 - plotinfor.zMagitudeRange1) / 10;
                     start = start + 16;
                     SetParameter(ref buffer, BitConverter.GetBytes(max), ref start, 0);
@@ -2401,7 +2400,7 @@ namespace Handheld_Software_Tools
                     start = start + 16;
                     break;
                 case 6:
-                    max = (float)plotinfor.zMagitudeRange2;
+                    max = plotinfor.zMagitudeRange2;
                     min = (plotinfor.zMagitudeRange2 - plotinfor.zMagitudeRange1) / 10;
                     start = start + 8;
                     SetParameter(ref buffer, BitConverter.GetBytes(max), ref start, 0);
@@ -2409,7 +2408,7 @@ namespace Handheld_Software_Tools
                     start = start + 8;
                     break;
                 case 7:
-                    max = (float)plotinfor.zMagitudeRange2;
+                    max = plotinfor.zMagitudeRange2;
                     min = (plotinfor.zMagitudeRange2 - plotinfor.zMagitudeRange1) / 10;
                     start = start + 16;
                     SetParameter(ref buffer, BitConverter.GetBytes(max), ref start, 0);
