@@ -137,7 +137,6 @@ namespace Handheld_Software_Tools
             byte[] wdata = new byte[15000];
             int wdatacounter = 0;
             int state=0;
-            wdatacounter = 0;
             // Both the length and each byte come from re-encoding cmd, so the command is encoded
             // once per byte.
             while (wdatacounter < System.Text.Encoding.GetEncoding("gb2312" ).GetBytes(cmd).Length)
@@ -367,8 +366,7 @@ namespace Handheld_Software_Tools
 
                 ch[i] = Convert.ToChar(buffer[offset + i]);
             }
-            String str = new string(ch, 0, j);
-            return str;
+            return new string(ch, 0, j);
         }
         // 往文件头部写充零
         public static void StrToUpdateFile(string str, ref byte[] buffer, int start, int fullsize)
@@ -2776,9 +2774,7 @@ namespace Handheld_Software_Tools
         /// </summary>
         static int BCD2DEC(int bcdvalue)
         {
-            int temp;
-            temp = (bcdvalue & 0xF) + ((bcdvalue >> 4) & 0xF) * 10 + ((bcdvalue >> 8) & 0xF) * 100 + ((bcdvalue >> 12) & 0xF) * 1000;
-            return temp;
+            return (bcdvalue & 0xF) + ((bcdvalue >> 4) & 0xF) * 10 + ((bcdvalue >> 8) & 0xF) * 100 + ((bcdvalue >> 12) & 0xF) * 1000;
         }
 
 

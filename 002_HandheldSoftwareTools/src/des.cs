@@ -59,8 +59,7 @@ namespace Handheld_Software_Tools
             //Store the string data from pToDecrypt into the array 
             for (int x = 0; x < pToDecrypt.Length / 2; x++) 
             { 
-                int i = (Convert.ToInt32(pToDecrypt.Substring(x * 2, 2), 16)); 
-                inputByteArray[x] = (byte)i; 
+                inputByteArray[x] = (byte)Convert.ToInt32(pToDecrypt.Substring(x * 2, 2), 16); 
             } 
 
             des.Key = Encoding.ASCII.GetBytes(sKey); 
