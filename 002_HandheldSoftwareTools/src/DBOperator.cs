@@ -65,11 +65,11 @@ namespace Handheld_Software_Tools
                                         "," + 
                                         "primary key(InfoId))";                               // creata information table
                 string strCreateOpeView = "create view operators as select Operator from Information";    // create operator view
-                string strCreateRadioView = "create view tablenames as select TableName from Information";  // create plot tablename view
+                string strCreateTableNameView = "create view tablenames as select TableName from Information";  // create plot tablename view
 
                 OleDbCommand myOleDbCommand1 = new OleDbCommand(strCreateTable, myAccessConn);
                 OleDbCommand myOleDbCommand2 = new OleDbCommand(strCreateOpeView, myAccessConn);
-                OleDbCommand myOleDbCommand3 = new OleDbCommand(strCreateRadioView, myAccessConn);
+                OleDbCommand myOleDbCommand3 = new OleDbCommand(strCreateTableNameView, myAccessConn);
             
                 // Execute the create operations.
                 myAccessConn.Open();
@@ -309,12 +309,12 @@ namespace Handheld_Software_Tools
                 myOleDbCommand.Parameters["@InfoId"].Value = infoId;
 
                 // transaction
-                OleDbTransaction myRadioTransaction = myAccessConn.BeginTransaction();
-                myOleDbCommand.Transaction = myRadioTransaction;
+                OleDbTransaction myTransaction = myAccessConn.BeginTransaction();
+                myOleDbCommand.Transaction = myTransaction;
          
                 // Execute the delete operation
                 myOleDbCommand.ExecuteNonQuery();
-                myRadioTransaction.Commit();
+                myTransaction.Commit();
                 return true;
             }
             catch (Exception er)
