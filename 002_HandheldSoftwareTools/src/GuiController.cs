@@ -179,13 +179,13 @@ namespace Handheld_Software_Tools
             byte[] buffer = new byte[25000];
             int rcved = 0;
             int i = 0;
-            int lhpno;
-            lhpno = ComFunction.GetCurrentPlot("ReadCurTRace?", ref buffer, ref rcved);
-            if (lhpno == -1)
+            int pointCount;
+            pointCount = ComFunction.GetCurrentPlot("ReadCurTRace?", ref buffer, ref rcved);
+            if (pointCount == -1)
             {
                 System.Windows.Forms.MessageBox.Show("Check USB connection!", "Error!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
             }
-            else if (lhpno == -2)
+            else if (pointCount == -2)
             {
                 System.Windows.Forms.MessageBox.Show("Device rejected visiting!", "Error!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
             }
@@ -198,13 +198,13 @@ namespace Handheld_Software_Tools
                 {
                     partdata[i] = buffer[i];
                 }
-                _DataSource[] tempLhp = new _DataSource[lhpno];
+                _DataSource[] points = new _DataSource[pointCount];
                 InfoStruct info = new InfoStruct();
-                ComFunction.GetPlot(partdata, ref tempLhp, ref info);
+                ComFunction.GetPlot(partdata, ref points, ref info);
                 // UnsaveGp numbers unsaved charts. It is incremented only after a chart is shown,
                 // so names stay unique.
                 info.FileName = "New_Chart" + Mainform.UnsaveGp.ToString();
-                PlotDisplayingForm frmnwt = new PlotDisplayingForm(tempLhp, info);
+                PlotDisplayingForm frmnwt = new PlotDisplayingForm(points, info);
                 frmnwt.MdiParent = mfrm;
                 frmnwt.GetDeviceFile = partdata;
                 frmnwt.Text = info.FileName;
