@@ -415,17 +415,15 @@ namespace Handheld_Software_Tools
 					}
 					if(tp >= 0&& tp <= 100)
 					{
-						// Percent is scaled to a fraction. In this branch rl holds rho and rc
-						// holds return loss, and their assignments to txtRC and txtRL follow that
-						// swap.
+						// Percent is scaled to a fraction.
 						tp /= 100;
 						// rho = sqrt(1 - TP). For example, 96% gives 0.2, which gives RL 13.9794
 						// dB and VSWR 1.5.
-						rl = Math.Round(Math.Sqrt(1-tp),4);
-						rc = Math.Min(60,Math.Round(-20*Math.Log10(rl),4));
-						vswrC = Math.Min(65,Math.Round((1+rl)/(1-rl),4));
-						txtRC.Text = rl.ToString();
-						txtRL.Text = rc.ToString();
+						rc = Math.Round(Math.Sqrt(1-tp),4);
+						rl = Math.Min(60,Math.Round(-20*Math.Log10(rc),4));
+						vswrC = Math.Min(65,Math.Round((1+rc)/(1-rc),4));
+						txtRC.Text = rc.ToString();
+						txtRL.Text = rl.ToString();
 						txtVSWR.Text = vswrC.ToString();
 						lblMessage.Text = "Enter a known value,then click  calculate button.";
 						lblMessage.ForeColor = Color.Blue;
