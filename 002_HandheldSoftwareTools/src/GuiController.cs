@@ -37,12 +37,12 @@ namespace Handheld_Software_Tools
         }
 
         /// <summary>
-        /// Sflag is true while a calculator is open. In that case ShowAClEvent is sent so the open
+        /// IsOpen is true while a calculator is open. In that case ShowAClEvent is sent so the open
         /// calculator activates itself.
         /// </summary>
         public void ShowMeasurementCalculator()
         {
-            if (!MeasurementCaculator.Sflag)
+            if (!MeasurementCaculator.IsOpen)
             {
                 MeasurementCaculator frmMtc = new MeasurementCaculator();
                 frmMtc.Show();

@@ -262,7 +262,7 @@ namespace Handheld_Software_Tools
 		/// Lets GuiController tell whether a calculator is already open. It is set in the
 		/// constructor and cleared on FormClosed.
 		/// </summary>
-		public  static bool Sflag= false;
+		public  static bool IsOpen= false;
 		public MeasurementCaculator()
 		{
 
@@ -270,7 +270,7 @@ namespace Handheld_Software_Tools
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
-			Sflag = true;
+			IsOpen = true;
 		}
 
 		private void btnCancel_Click(object sender, System.EventArgs e)
@@ -548,7 +548,7 @@ namespace Handheld_Software_Tools
 
 		private void MeasurementCaculator_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
 		{
-			Sflag = false;
+			IsOpen = false;
 			MessageEvent.ShowAClEvent.Instance().OnShowACl -= this.OnShowACl;
 		}
 
