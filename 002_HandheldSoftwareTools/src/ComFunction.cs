@@ -25,7 +25,7 @@ namespace Handheld_Software_Tools
             int returncounter = 0;    
             int max=1000;   
             int i=0;
-            int AllCounter=0;
+            int headersInReply=0;
             // The loop runs until the headers received add up to the total the instrument reports.
             // max starts at 1000 only so the first request is sent. After that, the reply replaces
             // it.
@@ -39,13 +39,13 @@ namespace Handheld_Software_Tools
                     // This counts the whole 58-byte headers in this reply, after the 4-byte length
                     // prefix. For example, returncounter 1164 gives (1164-4)/58 = 20 headers. A
                     // trailing partial header is ignored.
-                    AllCounter = (returncounter - 4) / 58;
-                    i += AllCounter;
+                    headersInReply = (returncounter - 4) / 58;
+                    i += headersInReply;
                     counter = 0;
                     // DevList holds only the headers of the current reply. FileHeaders collects
                     // them across replies.
                     DevList.Clear();
-                    while (counter < AllCounter)
+                    while (counter < headersInReply)
                     {
                         byte[] bHeader = new byte[58];
                         for (int j = 0; j < 58; j++)
