@@ -25,7 +25,7 @@ namespace Handheld_Software_Tools
             int returncounter = 0;    
             int max=1000;   
             int i=0;
-            int AllCounter=0;
+            int headersInReply=0;
             // The loop runs until the headers received add up to the total the instrument reports.
             // max starts at 1000 only so the first request is sent. After that, the reply replaces
             // it.
@@ -39,13 +39,13 @@ namespace Handheld_Software_Tools
                     // This counts the whole 58-byte headers in this reply, after the 4-byte length
                     // prefix. For example, returncounter 1164 gives (1164-4)/58 = 20 headers. A
                     // trailing partial header is ignored.
-                    AllCounter = (returncounter - 4) / 58;
-                    i += AllCounter;
+                    headersInReply = (returncounter - 4) / 58;
+                    i += headersInReply;
                     counter = 0;
                     // DevList holds only the headers of the current reply. FileHeaders collects
                     // them across replies.
                     DevList.Clear();
-                    while (counter < AllCounter)
+                    while (counter < headersInReply)
                     {
                         byte[] bHeader = new byte[58];
                         for (int j = 0; j < 58; j++)
@@ -137,7 +137,6 @@ namespace Handheld_Software_Tools
             byte[] wdata = new byte[15000];
             int wdatacounter = 0;
             int state=0;
-            wdatacounter = 0;
             // Both the length and each byte come from re-encoding cmd, so the command is encoded
             // once per byte.
             while (wdatacounter < System.Text.Encoding.GetEncoding("gb2312" ).GetBytes(cmd).Length)
@@ -367,8 +366,7 @@ namespace Handheld_Software_Tools
 
                 ch[i] = Convert.ToChar(buffer[offset + i]);
             }
-            String str = new string(ch, 0, j);
-            return str;
+            return new string(ch, 0, j);
         }
         // 往文件头部写充零
         public static void StrToUpdateFile(string str, ref byte[] buffer, int start, int fullsize)
@@ -484,9 +482,9 @@ namespace Handheld_Software_Tools
         {
 
             int i;
-            int ResolutionCounter = 1;
-            int communication;
-            int cablecounter = 0;
+            int magFlag = 1;
+            int traceCode;
+            int cableCode = 0;
             int datacounter;
             string tempstr="";
             double max=0, min=0;
@@ -504,21 +502,21 @@ namespace Handheld_Software_Tools
             plotinfor.SN = tempstr;
 
             // Cable type codes 0-3 map to names. Any other code leaves CableType unchanged.
-            cablecounter = BitConverter.ToInt16(result, 1889);
-            if (cablecounter == 0)
+            cableCode = BitConverter.ToInt16(result, 1889);
+            if (cableCode == 0)
             {
                 plotinfor.CableType  = "Coax 1000MHz";
             }
-            else if (cablecounter == 1)
+            else if (cableCode == 1)
             {
                 plotinfor.CableType  = "Coax 2000MHz";
             }
-            else if (cablecounter == 2)
+            else if (cableCode == 2)
             {
                 plotinfor.CableType = "Coax 2500MHz";
 
             }
-            else if (cablecounter == 3)
+            else if (cableCode == 3)
             {
                 plotinfor.CableType  = "Custom";
             }
@@ -576,9 +574,9 @@ namespace Handheld_Software_Tools
 
 
 
-            communication = BitConverter.ToInt16(result, 260);
+            traceCode = BitConverter.ToInt16(result, 260);
 
-            switch (communication)
+            switch (traceCode)
             {
                 case 0:
                     plotinfor.TestDomain = "Frequency";
@@ -745,11 +743,11 @@ namespace Handheld_Software_Tools
                     plotinfor.FrequencyRangeF2 = (float)BitConverter.ToDouble(result, 275);
                     plotinfor.DistanceRangeD1 = plotinfor.FrequencyRangeF1;
                     plotinfor.DistanceRangeD2 = plotinfor.FrequencyRangeF2;
-                    // Return-loss levels are stored positive. ResolutionCounter -1 makes the
+                    // Return-loss levels are stored positive. magFlag -1 makes the
                     // stored points negative dB as well.
                     max = BitConverter.ToDouble(result, 315) * -1;
                     min = BitConverter.ToDouble(result , 323) * -1;
-                    ResolutionCounter = -1;
+                    magFlag = -1;
                     if (result[1716] != 0)
                     {
                         plotinfor.Marker1Status = true;
@@ -887,7 +885,7 @@ namespace Handheld_Software_Tools
                     plotinfor.DistanceRangeD2 = plotinfor.FrequencyRangeF2;
                     max = BitConverter.ToDouble(result, 331) * -1;
                     min = BitConverter.ToDouble(result , 339) * -1;
-                    ResolutionCounter = -1;
+                    magFlag = -1;
                     if (result[1717] != 0)
                     {
                         plotinfor.Marker1Status = true;
@@ -1168,7 +1166,7 @@ namespace Handheld_Software_Tools
 
                     max = BitConverter.ToDouble(result, 363) * -1;
                     min = BitConverter.ToDouble(result , 371) * -1;
-                    ResolutionCounter = -1;
+                    magFlag = -1;
                     if (result[1719] != 0)
                     {
                         plotinfor.Marker1Status = true;
@@ -1374,11 +1372,11 @@ namespace Handheld_Software_Tools
                 // Points are spaced evenly from F1 to F2. With 5 points from 100 to 500, they fall
                 // at 100, 200, 300, 400 and 500.
                 ds[i].Frequency = ((plotinfor.FrequencyRangeF2 - plotinfor.FrequencyRangeF1) * i) / datacounter + plotinfor.FrequencyRangeF1;
-                ds[i].Magitude = Convert.ToSingle(BitConverter.ToDouble(result, 3332 + 8 * i) * ResolutionCounter);
+                ds[i].Magitude = Convert.ToSingle(BitConverter.ToDouble(result, 3332 + 8 * i) * magFlag);
                 // Magnitudes are clamped to the display range of each type. VSWR is held between 1
                 // and 65.53, return loss between -60 and 0 dB, and cable loss between -30 and 0
                 // dB.
-                if(communication==0 || communication==3)
+                if(traceCode==0 || traceCode==3)
                 {
                     if (ds[i].Magitude > 65.53F)
                     {
@@ -1389,7 +1387,7 @@ namespace Handheld_Software_Tools
                         ds[i].Magitude = 1;
                     }
                 }
-                else if(communication==1 || communication==4)
+                else if(traceCode==1 || traceCode==4)
                 {
                     if (ds[i].Magitude < -60)
                     {
@@ -1400,7 +1398,7 @@ namespace Handheld_Software_Tools
                         ds[i].Magitude = 0;
                     }           
                 }
-                else if(communication==2)
+                else if(traceCode==2)
                 {
                     if (ds[i].Magitude < -30)
                     {
@@ -1419,7 +1417,7 @@ namespace Handheld_Software_Tools
             }
             // The last point is set to F2 exactly, so float rounding in the spacing cannot leave
             // it short of the stop value.
-            ds[ds.Length - 1].Frequency = (float)plotinfor.FrequencyRangeF2;
+            ds[ds.Length - 1].Frequency = plotinfor.FrequencyRangeF2;
         }
 
 
@@ -1436,7 +1434,7 @@ namespace Handheld_Software_Tools
             // start at byte 34.
             int start = 34;
             int DataToMemEn = 0;
-            int ResolutionCounter = 1;
+            int magFlag = 1;
             int Domain = 0;
             int counter = 0;
             int LimitEn = 0;
@@ -1638,7 +1636,7 @@ namespace Handheld_Software_Tools
 
 
 
-                    ResolutionCounter = -1;
+                    magFlag = -1;
                     break;
                 case 1:
                     plotinfor.TestDomain = "Frequency";
@@ -1674,7 +1672,7 @@ namespace Handheld_Software_Tools
                     max = BitConverter.ToSingle(buffer, start) * -1.0F;
                     min = BitConverter.ToSingle(buffer, start + 4);
 
-                    ResolutionCounter = -1;
+                    magFlag = -1;
                     break;
                 case 5:
                     plotinfor.TestDomain = "Distance";
@@ -1694,7 +1692,7 @@ namespace Handheld_Software_Tools
                     plotinfor.FrequencyRangeF2 = f2;
                     max = BitConverter.ToSingle(buffer, start) * -1.0F;
                     min = BitConverter.ToSingle(buffer, start + 4);
-                    ResolutionCounter = -1;
+                    magFlag = -1;
                     break;
                 case 6:
                     plotinfor.TestDomain = "Distance";
@@ -1740,7 +1738,7 @@ namespace Handheld_Software_Tools
                     plotinfor.FrequencyRangeF2 = f2;
                     max = BitConverter.ToSingle(buffer, start) * -1.0F;
                     min = BitConverter.ToSingle(buffer, start + 4);
-                    ResolutionCounter = -1;
+                    magFlag = -1;
                     break;
 
                 case 8:
@@ -1753,7 +1751,7 @@ namespace Handheld_Software_Tools
                     f2 = plotinfor.FrequencyRangeF2;
                     max = BitConverter.ToSingle(buffer, start) * -1.0F;
                     min = BitConverter.ToSingle(buffer, start + 4);
-                    ResolutionCounter = -1;
+                    magFlag = -1;
                     break;
                 case 9:
                     plotinfor.TestDomain = "Frequency";
@@ -1789,7 +1787,7 @@ namespace Handheld_Software_Tools
                     max = BitConverter.ToSingle(buffer, start) * -1.0F;
                     min = BitConverter.ToSingle(buffer, start + 4);
 
-                    ResolutionCounter = -1;
+                    magFlag = -1;
                     break;
             }
             // The cursor moves past the whole 24-byte scale table, whichever slot was used.
@@ -1797,10 +1795,9 @@ namespace Handheld_Software_Tools
 
             #region Range1
 
-            max = (float)max;
             // The bottom of the range is the top minus 10 steps. A top of 0 with a step of 5 gives
             // -50. SetPlot reverses this by dividing the range by 10.
-            min = (float)(max - min * 10);
+            min = max - min * 10;
            plotinfor.zMagitudeRange1 = Convert.ToSingle(Math.Min(max, min));
             plotinfor.zMagitudeRange2 = Convert.ToSingle(Math.Max(max, min));
 
@@ -1924,7 +1921,7 @@ namespace Handheld_Software_Tools
             // in the magnitude range above.
             plotinfor.SigLimitStatus = BitConverter.ToInt32(buffer, Counter(ref start, 29)) > 0 ? true : false;
 
-            plotinfor.SigLimitValue = (float)BitConverter.ToDouble(buffer, Counter(ref start,4)) * ResolutionCounter;
+            plotinfor.SigLimitValue = (float)BitConverter.ToDouble(buffer, Counter(ref start,4)) * magFlag;
             plotinfor.SigLimitValue = (plotinfor.SigLimitValue - plotinfor.zMagitudeRange1) / (plotinfor.zMagitudeRange2 - plotinfor.zMagitudeRange1);
 
             LimitEn = BitConverter.ToInt32(buffer, Counter(ref start,10));           
@@ -1943,46 +1940,46 @@ namespace Handheld_Software_Tools
                     counter = counter / 2;
                     plotinfor.MultLimit1Status = LimitEn > 0 ? true : false; ;
                     plotinfor.MultLimit1StartX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
-                    plotinfor.MultLimit1StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start,8)) * ResolutionCounter;
+                    plotinfor.MultLimit1StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start,8)) * magFlag;
 
                     plotinfor.MultLimit1StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                    plotinfor.MultLimit1StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                    plotinfor.MultLimit1StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
 
                     counter--;
                     if (counter > 0)
                     {
                         plotinfor.MultLimit2Status = LimitEn > 0 ? true : false; ;
                         plotinfor.MultLimit2StartX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                        plotinfor.MultLimit2StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                        plotinfor.MultLimit2StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
 
                         plotinfor.MultLimit2StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                        plotinfor.MultLimit2StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                        plotinfor.MultLimit2StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                         counter--;
                         if (counter > 0)
                         {
                             plotinfor.MultLimit3Status = LimitEn > 0 ? true : false; ;
                             plotinfor.MultLimit3StartX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                            plotinfor.MultLimit3StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                            plotinfor.MultLimit3StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
 
                             plotinfor.MultLimit3StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                            plotinfor.MultLimit3StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                            plotinfor.MultLimit3StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                             counter--;
                             if (counter > 0)
                             {
                                 plotinfor.MultLimit4Status = LimitEn > 0 ? true : false; ;
                                 plotinfor.MultLimit4StartX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                                plotinfor.MultLimit4StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                                plotinfor.MultLimit4StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
 
                                 plotinfor.MultLimit4StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                                plotinfor.MultLimit4StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                                plotinfor.MultLimit4StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                                 counter--;
                                 if (counter > 0)
                                 {
                                     plotinfor.MultLimit5Status = LimitEn > 0 ? true : false; ;
                                     plotinfor.MultLimit5StartX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                                    plotinfor.MultLimit5StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                                    plotinfor.MultLimit5StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                                     plotinfor.MultLimit5StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                                    plotinfor.MultLimit5StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                                    plotinfor.MultLimit5StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                                     counter--;
                                 }
                             }
@@ -1998,7 +1995,7 @@ namespace Handheld_Software_Tools
                     // point 2 to point 3.
                     plotinfor.MultLimit1Status = LimitEn > 0 ? true : false; ;
                     plotinfor.MultLimit1StartX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
-                    plotinfor.MultLimit1StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                    plotinfor.MultLimit1StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                     if (counter == 1)
                     {
                         plotinfor.MultLimit1StopX = plotinfor.MultLimit1StartX;
@@ -2007,14 +2004,14 @@ namespace Handheld_Software_Tools
                     else
                     {
                         plotinfor.MultLimit1StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                        plotinfor.MultLimit1StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                        plotinfor.MultLimit1StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                         plotinfor.MultLimit2Status = LimitEn > 0 ? true : false;
                         if (counter == 3)
                         {
                             plotinfor.MultLimit2StartX = plotinfor.MultLimit1StopX;
                             plotinfor.MultLimit2StartY = plotinfor.MultLimit1StopY;
                             plotinfor.MultLimit2StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                            plotinfor.MultLimit2StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                            plotinfor.MultLimit2StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                         }
                     }
                     #endregion
@@ -2035,7 +2032,7 @@ namespace Handheld_Software_Tools
             i = 0;
             plotinfor.SigLimitStatus1 = BitConverter.ToInt32(buffer, Counter(ref start, 29)) > 0 ? true : false;
 
-            plotinfor.SigLimitValue1 = (float)BitConverter.ToDouble(buffer, Counter(ref start, 4)) * ResolutionCounter;
+            plotinfor.SigLimitValue1 = (float)BitConverter.ToDouble(buffer, Counter(ref start, 4)) * magFlag;
             plotinfor.SigLimitValue1 = (plotinfor.SigLimitValue1 - plotinfor.zMagitudeRange1) / (plotinfor.zMagitudeRange2 - plotinfor.zMagitudeRange1);
          
 
@@ -2051,46 +2048,46 @@ namespace Handheld_Software_Tools
                     counter = counter / 2;
                     plotinfor.MultLimit6Status = LimitEn > 0 ? true : false; ;
                     plotinfor.MultLimit6StartX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
-                    plotinfor.MultLimit6StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                    plotinfor.MultLimit6StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
 
                     plotinfor.MultLimit6StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                    plotinfor.MultLimit6StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                    plotinfor.MultLimit6StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
 
                     counter--;
                     if (counter > 0)
                     {
                         plotinfor.MultLimit7Status = LimitEn > 0 ? true : false; ;
                         plotinfor.MultLimit7StartX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                        plotinfor.MultLimit7StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                        plotinfor.MultLimit7StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
 
                         plotinfor.MultLimit7StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                        plotinfor.MultLimit7StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                        plotinfor.MultLimit7StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                         counter--;
                         if (counter > 0)
                         {
                             plotinfor.MultLimit8Status = LimitEn > 0 ? true : false; ;
                             plotinfor.MultLimit8StartX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                            plotinfor.MultLimit8StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                            plotinfor.MultLimit8StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
 
                             plotinfor.MultLimit8StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                            plotinfor.MultLimit8StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                            plotinfor.MultLimit8StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                             counter--;
                             if (counter > 0)
                             {
                                 plotinfor.MultLimit9Status = LimitEn > 0 ? true : false; ;
                                 plotinfor.MultLimit9StartX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                                plotinfor.MultLimit9StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                                plotinfor.MultLimit9StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
 
                                 plotinfor.MultLimit9StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                                plotinfor.MultLimit9StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                                plotinfor.MultLimit9StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                                 counter--;
                                 if (counter > 0)
                                 {
                                     plotinfor.MultLimit10Status = LimitEn > 0 ? true : false; ;
                                     plotinfor.MultLimit10StartX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                                    plotinfor.MultLimit10StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                                    plotinfor.MultLimit10StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                                     plotinfor.MultLimit10StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                                    plotinfor.MultLimit10StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                                    plotinfor.MultLimit10StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                                     counter--;
                                 }
                             }
@@ -2103,7 +2100,7 @@ namespace Handheld_Software_Tools
                     #region Multi Limits
                     plotinfor.MultLimit6Status = LimitEn > 0 ? true : false; ;
                     plotinfor.MultLimit6StartX = (float)(BitConverter.ToDouble(buffer, start) / 1000000F);
-                    plotinfor.MultLimit6StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                    plotinfor.MultLimit6StartY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                     if (counter == 1)
                     {
                         plotinfor.MultLimit6StopX = plotinfor.MultLimit6StartX;
@@ -2112,14 +2109,14 @@ namespace Handheld_Software_Tools
                     else
                     {
                         plotinfor.MultLimit6StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                        plotinfor.MultLimit6StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                        plotinfor.MultLimit6StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                         plotinfor.MultLimit7Status = LimitEn > 0 ? true : false;
                         if (counter == 3)
                         {
                             plotinfor.MultLimit7StartX = plotinfor.MultLimit6StopX;
                             plotinfor.MultLimit7StartY = plotinfor.MultLimit6StopY;
                             plotinfor.MultLimit7StopX = (float)(BitConverter.ToDouble(buffer, Counter(ref start, 8)) / 1000000F);
-                            plotinfor.MultLimit7StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * ResolutionCounter;
+                            plotinfor.MultLimit7StopY = (float)BitConverter.ToDouble(buffer, Counter(ref start, 8)) * magFlag;
                         }
                     }
                     #endregion
@@ -2188,7 +2185,7 @@ namespace Handheld_Software_Tools
             {
                 // With 1 point, the divisor Resolution - 1 is 0.
                 ds[i].Frequency = ((f2 - f1) * i) / (plotinfor.Resolution - 1) + f1;
-                ds[i].Magitude = BitConverter.ToSingle(buffer, start)  * ResolutionCounter;
+                ds[i].Magitude = BitConverter.ToSingle(buffer, start)  * magFlag;
                 start = start + 4;
             }
 
@@ -2367,7 +2364,7 @@ namespace Handheld_Software_Tools
                     break;
                 case 1:
                 case 9:
-                    max = (float)plotinfor.zMagitudeRange2;
+                    max = plotinfor.zMagitudeRange2;
                     min = (plotinfor.zMagitudeRange2 - plotinfor.zMagitudeRange1) / 10;
                     start = start + 8;
                     SetParameter(ref buffer, BitConverter.GetBytes(max), ref start, 0);
@@ -2376,7 +2373,7 @@ namespace Handheld_Software_Tools
                     break;
                 case 2:
                 case 10: //DP_SMITH_PHASE:
-                    max = (float)plotinfor.zMagitudeRange2;
+                    max = plotinfor.zMagitudeRange2;
                     min = (plotinfor.zMagitudeRange2 - plotinfor.zMagitudeRange1) / 10;
                     start = start + 16;
                     SetParameter(ref buffer, BitConverter.GetBytes(max), ref start, 0);
@@ -2401,7 +2398,7 @@ namespace Handheld_Software_Tools
                     start = start + 16;
                     break;
                 case 6:
-                    max = (float)plotinfor.zMagitudeRange2;
+                    max = plotinfor.zMagitudeRange2;
                     min = (plotinfor.zMagitudeRange2 - plotinfor.zMagitudeRange1) / 10;
                     start = start + 8;
                     SetParameter(ref buffer, BitConverter.GetBytes(max), ref start, 0);
@@ -2409,7 +2406,7 @@ namespace Handheld_Software_Tools
                     start = start + 8;
                     break;
                 case 7:
-                    max = (float)plotinfor.zMagitudeRange2;
+                    max = plotinfor.zMagitudeRange2;
                     min = (plotinfor.zMagitudeRange2 - plotinfor.zMagitudeRange1) / 10;
                     start = start + 16;
                     SetParameter(ref buffer, BitConverter.GetBytes(max), ref start, 0);
@@ -2777,9 +2774,7 @@ namespace Handheld_Software_Tools
         /// </summary>
         static int BCD2DEC(int bcdvalue)
         {
-            int temp;
-            temp = (bcdvalue & 0xF) + ((bcdvalue >> 4) & 0xF) * 10 + ((bcdvalue >> 8) & 0xF) * 100 + ((bcdvalue >> 12) & 0xF) * 1000;
-            return temp;
+            return (bcdvalue & 0xF) + ((bcdvalue >> 4) & 0xF) * 10 + ((bcdvalue >> 8) & 0xF) * 100 + ((bcdvalue >> 12) & 0xF) * 1000;
         }
 
 

@@ -262,7 +262,7 @@ namespace Handheld_Software_Tools
 		/// Lets GuiController tell whether a calculator is already open. It is set in the
 		/// constructor and cleared on FormClosed.
 		/// </summary>
-		public  static bool Sflag= false;
+		public  static bool IsOpen= false;
 		public MeasurementCaculator()
 		{
 
@@ -270,7 +270,7 @@ namespace Handheld_Software_Tools
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
-			Sflag = true;
+			IsOpen = true;
 		}
 
 		private void btnCancel_Click(object sender, System.EventArgs e)
@@ -415,17 +415,15 @@ namespace Handheld_Software_Tools
 					}
 					if(tp >= 0&& tp <= 100)
 					{
-						// Percent is scaled to a fraction. In this branch rl holds rho and rc
-						// holds return loss, and their assignments to txtRC and txtRL follow that
-						// swap.
+						// Percent is scaled to a fraction.
 						tp /= 100;
 						// rho = sqrt(1 - TP). For example, 96% gives 0.2, which gives RL 13.9794
 						// dB and VSWR 1.5.
-						rl = Math.Round(Math.Sqrt(1-tp),4);
-						rc = Math.Min(60,Math.Round(-20*Math.Log10(rl),4));
-						vswrC = Math.Min(65,Math.Round((1+rl)/(1-rl),4));
-						txtRC.Text = rl.ToString();
-						txtRL.Text = rc.ToString();
+						rc = Math.Round(Math.Sqrt(1-tp),4);
+						rl = Math.Min(60,Math.Round(-20*Math.Log10(rc),4));
+						vswrC = Math.Min(65,Math.Round((1+rc)/(1-rc),4));
+						txtRC.Text = rc.ToString();
+						txtRL.Text = rl.ToString();
 						txtVSWR.Text = vswrC.ToString();
 						lblMessage.Text = "Enter a known value,then click  calculate button.";
 						lblMessage.ForeColor = Color.Blue;
@@ -550,7 +548,7 @@ namespace Handheld_Software_Tools
 
 		private void MeasurementCaculator_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
 		{
-			Sflag = false;
+			IsOpen = false;
 			MessageEvent.ShowAClEvent.Instance().OnShowACl -= this.OnShowACl;
 		}
 
