@@ -65,8 +65,8 @@ namespace VelsaRio
 			this.sweepTrigToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.markerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-			this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+			this.limitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.systemToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.peakSearchToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
 			this.filePrintToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -267,8 +267,8 @@ namespace VelsaRio
 			this.sweepTrigToolStripMenuItem,
 			this.markerToolStripMenuItem,
 			this.toolStripSeparator1,
-			this.toolStripMenuItem1,
-			this.toolStripMenuItem2,
+			this.limitToolStripMenuItem,
+			this.systemToolStripMenuItem,
 			this.peakSearchToolStripMenuItem,
 			this.toolStripSeparator2,
 			this.filePrintToolStripMenuItem,
@@ -332,15 +332,15 @@ namespace VelsaRio
 			// 
 			this.toolStripSeparator1.Name = "toolStripSeparator1";
 			// 
-			// toolStripMenuItem1
+			// limitToolStripMenuItem
 			// 
-			this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-			this.toolStripMenuItem1.Text = "Limit";
+			this.limitToolStripMenuItem.Name = "limitToolStripMenuItem";
+			this.limitToolStripMenuItem.Text = "Limit";
 			// 
-			// toolStripMenuItem2
+			// systemToolStripMenuItem
 			// 
-			this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-			this.toolStripMenuItem2.Text = "System";
+			this.systemToolStripMenuItem.Name = "systemToolStripMenuItem";
+			this.systemToolStripMenuItem.Text = "System";
 			// 
 			// peakSearchToolStripMenuItem
 			// 
@@ -460,8 +460,8 @@ namespace VelsaRio
 		internal System.Windows.Forms.ToolStripMenuItem sweepTrigToolStripMenuItem;
 		internal System.Windows.Forms.ToolStripMenuItem markerToolStripMenuItem;
 		internal System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-		internal System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
-		internal System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+		internal System.Windows.Forms.ToolStripMenuItem limitToolStripMenuItem;
+		internal System.Windows.Forms.ToolStripMenuItem systemToolStripMenuItem;
 		internal System.Windows.Forms.ToolStripMenuItem peakSearchToolStripMenuItem;
 		internal System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
 		internal System.Windows.Forms.ToolStripMenuItem filePrintToolStripMenuItem;

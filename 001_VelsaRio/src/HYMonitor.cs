@@ -69,8 +69,8 @@ namespace VelsaRio
                 new ToolStripItem[] { toolStripButton1, toolStripButton2, toolStripButton3, toolStripButton4, toolStripButton5, toolStripButton9, toolStripButton14, toolStripButton10,
                     toolStripButton13, toolStripButton16, toolStripButton11, toolStripButton12, toolStripButton17, toolStripButton18, toolStripButton19, tsbModePreset },
                 new ToolStripItem[] { freqSpanToolStripMenuItem, null, amplitudeToolStripMenuItem, bWAvgToolStripMenuItem, sweepTrigToolStripMenuItem, viewTraceToolStripMenuItem,
-                    detDisplayToolStripMenuItem, markerToolStripMenuItem, measureToolStripMenuItem, modeToolStripMenuItem, peakSearchToolStripMenuItem, toolStripMenuItem1,
-                    toolStripMenuItem2, filePrintToolStripMenuItem, qSaveToolStripMenuItem } };
+                    detDisplayToolStripMenuItem, markerToolStripMenuItem, measureToolStripMenuItem, modeToolStripMenuItem, peakSearchToolStripMenuItem, limitToolStripMenuItem,
+                    systemToolStripMenuItem, filePrintToolStripMenuItem, qSaveToolStripMenuItem } };
             foreach (ToolStripItem[] row in keys)
                 for (int i = 0; i < row.Length; i++)
                 {

@@ -49,7 +49,7 @@ namespace VelsaRio
                 k.toolStripButton14, k.toolStripButton16, k.toolStripButton17, k.toolStripButton18, k.toolStripButton19, k.tsbModePreset,
                 k.freqSpanToolStripMenuItem, k.amplitudeToolStripMenuItem, k.viewTraceToolStripMenuItem, k.modeToolStripMenuItem,
                 k.bWAvgToolStripMenuItem, k.detDisplayToolStripMenuItem, k.measureToolStripMenuItem, k.sweepTrigToolStripMenuItem,
-                k.markerToolStripMenuItem, k.toolStripMenuItem1, k.toolStripMenuItem2, k.filePrintToolStripMenuItem, k.peakSearchToolStripMenuItem,
+                k.markerToolStripMenuItem, k.limitToolStripMenuItem, k.systemToolStripMenuItem, k.filePrintToolStripMenuItem, k.peakSearchToolStripMenuItem,
                 k.qSaveToolStripMenuItem, k.toolStripSeparator1, k.toolStripSeparator2, k.tsbSpectrogram, k.tsbPlay, k.tsbtomonitor, k.tsbAddNote,
                 k.tsbStartLog, k.tsbStopLog, k.toolStripReport, k.copyTracesToolStripMenuItem, k.pasteTracesToolStripMenuItem,
                 k.captureTraceForAnalysisToolStripMenuItem })

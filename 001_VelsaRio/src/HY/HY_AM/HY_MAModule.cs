@@ -77,8 +77,8 @@ namespace VelsaRio.HY.HY_AM
                 k.measureToolStripMenuItem.Visible=false;
                 k.sweepTrigToolStripMenuItem.Visible=false;
                 k.markerToolStripMenuItem.Visible=false;
-                k.toolStripMenuItem1.Visible=false;
-                k.toolStripMenuItem2.Visible=false;
+                k.limitToolStripMenuItem.Visible=false;
+                k.systemToolStripMenuItem.Visible=false;
                 k.filePrintToolStripMenuItem.Visible=false;
                 k.peakSearchToolStripMenuItem.Visible=false;
                 k.qSaveToolStripMenuItem.Visible=false;
@@ -114,8 +114,8 @@ namespace VelsaRio.HY.HY_AM
                 k.measureToolStripMenuItem.Visible=false;
                 k.sweepTrigToolStripMenuItem.Visible=false;
                 k.markerToolStripMenuItem.Visible=false;
-                k.toolStripMenuItem1.Visible=false;
-                k.toolStripMenuItem2.Visible=false;
+                k.limitToolStripMenuItem.Visible=false;
+                k.systemToolStripMenuItem.Visible=false;
                 k.filePrintToolStripMenuItem.Visible=false;
                 k.peakSearchToolStripMenuItem.Visible=false;
                 k.qSaveToolStripMenuItem.Visible=false;

@@ -57,7 +57,7 @@ namespace VelsaRio.HY.HY_CAT
                 k.tsbSpectrogram, k.tsbPlay, k.tsbtomonitor, k.tsbAddNote, k.tsbStartLog, k.tsbStopLog, k.toolStripReport,
                 k.keyPadToolStripMenuItem, k.freqSpanToolStripMenuItem, k.amplitudeToolStripMenuItem, k.viewTraceToolStripMenuItem,
                 k.modeToolStripMenuItem, k.bWAvgToolStripMenuItem, k.detDisplayToolStripMenuItem, k.measureToolStripMenuItem,
-                k.sweepTrigToolStripMenuItem, k.markerToolStripMenuItem, k.toolStripMenuItem1, k.toolStripMenuItem2, k.filePrintToolStripMenuItem,
+                k.sweepTrigToolStripMenuItem, k.markerToolStripMenuItem, k.limitToolStripMenuItem, k.systemToolStripMenuItem, k.filePrintToolStripMenuItem,
                 k.peakSearchToolStripMenuItem, k.qSaveToolStripMenuItem, k.toolStripSeparator1, k.toolStripSeparator2,
                 k.copyTracesToolStripMenuItem, k.pasteTracesToolStripMenuItem, k.captureTraceForAnalysisToolStripMenuItem })
                 item.Visible = false;
