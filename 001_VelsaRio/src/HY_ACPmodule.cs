@@ -140,7 +140,7 @@ namespace VelsaRio
             sm.WriteByte(hy_sapara.ScaleEn);
             sm.WriteByte(hy_sapara.DisplayLineEn);
             sm.Write(BitConverter.GetBytes(hy_sapara.DispLineValue), 0, 8);
-            // There are exactly 6 marker records of 60 bytes each, so Mark must hold at least 6
+            // There are exactly 6 marker records of 68 bytes each, so Mark must hold at least 6
             // entries.
             for (i = 0; i < 6; i++)
             {
@@ -168,7 +168,7 @@ namespace VelsaRio
             sm.Write(BitConverter.GetBytes(hy_sapara.PeakThValue), 0, 4);
             sm.Write(BitConverter.GetBytes(hy_sapara.PeakExValue), 0, 4);
             sm.Write(BitConverter.GetBytes(hy_sapara.PeakType), 0, 4);
-            // There are 4 trace records of 28 bytes each, including 6 bytes of zero padding.
+            // There are 4 trace records of 30 bytes each, including 6 bytes of zero padding.
             for (i = 0; i < 4; i++)
             {
                 sm.Write(BitConverter.GetBytes(hy_sapara.TraceModeFlag[i]), 0, 4);
