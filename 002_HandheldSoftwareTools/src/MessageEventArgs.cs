@@ -50,8 +50,8 @@ namespace Handheld_Software_Tools
             public int startheight;
             public int plotNum;
             public bool choosed;
-            public float varm;
-            public int varn;
+            public float slotStep;
+            public int plotsPerPage;
             public Graphics g;
             public int left, top;
 
@@ -68,8 +68,8 @@ namespace Handheld_Software_Tools
                 startheight = sht;
                 plotNum = plotnum;
                 choosed = co;
-                varm = m;
-                varn = n;
+                slotStep = m;
+                plotsPerPage = n;
                 this.g = g;
                 this.left = left;
                 this.top = top;

@@ -2254,7 +2254,7 @@ namespace Handheld_Software_Tools
                 bool matchflag = false;
                 int MaximumPrintPlotCount = 0;
                 // Print modes 1-4 put 1-4 plots per page, 5 puts four in a 2×2 grid, and 6 uses
-                // the caller's count e.varn when e.choosed is set.
+                // the caller's count e.plotsPerPage when e.choosed is set.
                 switch (e.printmode)
                 {
                     case 1:
@@ -2275,7 +2275,7 @@ namespace Handheld_Software_Tools
                         break;
                     case 6:
                         if (e.choosed)
-                            MaximumPrintPlotCount = e.varn;
+                            MaximumPrintPlotCount = e.plotsPerPage;
                         else
                             MaximumPrintPlotCount = 1;
                         break;
@@ -2386,7 +2386,7 @@ namespace Handheld_Software_Tools
                         {
 
 
-                            top = (int)(top+ e.startheight + e.height * pfrm.PrintIndex * e.varm);
+                            top = (int)(top+ e.startheight + e.height * pfrm.PrintIndex * e.slotStep);
 
                             // Differ 7 tells ChartDrawing to use the variable-count layout.
                             Differ = 7;
