@@ -237,7 +237,7 @@ namespace Handheld_Software_Tools
                     {
                         for (int i = 0; i < mlimit.Length; i++)
                         {
-                            if (mlimit[i].NoFlag)
+                            if (mlimit[i].OnFlag)
                                 g.DrawLine(pen, MapX(mlimit[i].sX, mb), MapY(mlimit[i].sY, mb), MapX(mlimit[i].eX, mb), MapY(mlimit[i].eY, mb));
                         }
                     }

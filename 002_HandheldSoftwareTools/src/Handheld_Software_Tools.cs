@@ -121,7 +121,7 @@ namespace Handheld_Software_Tools
     /// </summary>
     public struct MultiLimit
     {
-        public bool NoFlag;
+        public bool OnFlag;
         public float sX, sY, eX, eY;
     }
 #endregion

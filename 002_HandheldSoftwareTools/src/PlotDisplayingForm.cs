@@ -265,61 +265,61 @@ namespace Handheld_Software_Tools
             MBound a = new MBound(plotinfro.FrequencyRangeF1, plotinfro.FrequencyRangeF2, plotinfro.zMagitudeRange1, plotinfro.zMagitudeRange2);
             
             mlimit = new MultiLimit [10];
-            mlimit[0].NoFlag = plotinfro.MultLimit1Status;
+            mlimit[0].OnFlag = plotinfro.MultLimit1Status;
             mlimit[0].sX = plotinfro.MultLimit1StartX;
             mlimit[0].sY = plotinfro.MultLimit1StartY;
             mlimit[0].eX = plotinfro.MultLimit1StopX;
             mlimit[0].eY = plotinfro.MultLimit1StopY;
 
-            mlimit[1].NoFlag = plotinfro.MultLimit2Status;
+            mlimit[1].OnFlag = plotinfro.MultLimit2Status;
             mlimit[1].sX = plotinfro.MultLimit2StartX;
             mlimit[1].sY = plotinfro.MultLimit2StartY;
             mlimit[1].eX = plotinfro.MultLimit2StopX;
             mlimit[1].eY = plotinfro.MultLimit2StopY;
 
-            mlimit[2].NoFlag = plotinfro.MultLimit3Status;
+            mlimit[2].OnFlag = plotinfro.MultLimit3Status;
             mlimit[2].sX = plotinfro.MultLimit3StartX;
             mlimit[2].sY = plotinfro.MultLimit3StartY;
             mlimit[2].eX = plotinfro.MultLimit3StopX;
             mlimit[2].eY = plotinfro.MultLimit3StopY;
 
-            mlimit[3].NoFlag = plotinfro.MultLimit4Status;
+            mlimit[3].OnFlag = plotinfro.MultLimit4Status;
             mlimit[3].sX = plotinfro.MultLimit4StartX;
             mlimit[3].sY = plotinfro.MultLimit4StartY;
             mlimit[3].eX = plotinfro.MultLimit4StopX;
             mlimit[3].eY = plotinfro.MultLimit4StopY;
 
-            mlimit[4].NoFlag = plotinfro.MultLimit5Status;
+            mlimit[4].OnFlag = plotinfro.MultLimit5Status;
             mlimit[4].sX = plotinfro.MultLimit5StartX;
             mlimit[4].sY = plotinfro.MultLimit5StartY;
             mlimit[4].eX = plotinfro.MultLimit5StopX;
             mlimit[4].eY = plotinfro.MultLimit5StopY;
 
-            mlimit[5].NoFlag = plotinfro.MultLimit6Status;
+            mlimit[5].OnFlag = plotinfro.MultLimit6Status;
             mlimit[5].sX = plotinfro.MultLimit6StartX;
             mlimit[5].sY = plotinfro.MultLimit6StartY;
             mlimit[5].eX = plotinfro.MultLimit6StopX;
             mlimit[5].eY = plotinfro.MultLimit6StopY;
 
-            mlimit[6].NoFlag = plotinfro.MultLimit7Status;
+            mlimit[6].OnFlag = plotinfro.MultLimit7Status;
             mlimit[6].sX = plotinfro.MultLimit7StartX;
             mlimit[6].sY = plotinfro.MultLimit7StartY;
             mlimit[6].eX = plotinfro.MultLimit7StopX;
             mlimit[6].eY = plotinfro.MultLimit7StopY;
 
-            mlimit[7].NoFlag = plotinfro.MultLimit8Status;
+            mlimit[7].OnFlag = plotinfro.MultLimit8Status;
             mlimit[7].sX = plotinfro.MultLimit8StartX;
             mlimit[7].sY = plotinfro.MultLimit8StartY;
             mlimit[7].eX = plotinfro.MultLimit8StopX;
             mlimit[7].eY = plotinfro.MultLimit8StopY;
 
-            mlimit[8].NoFlag = plotinfro.MultLimit9Status;
+            mlimit[8].OnFlag = plotinfro.MultLimit9Status;
             mlimit[8].sX = plotinfro.MultLimit9StartX;
             mlimit[8].sY = plotinfro.MultLimit9StartY;
             mlimit[8].eX = plotinfro.MultLimit9StopX;
             mlimit[8].eY = plotinfro.MultLimit9StopY;
 
-            mlimit[9].NoFlag = plotinfro.MultLimit10Status;
+            mlimit[9].OnFlag = plotinfro.MultLimit10Status;
             mlimit[9].sX = plotinfro.MultLimit10StartX;
             mlimit[9].sY = plotinfro.MultLimit10StartY;
             mlimit[9].eX = plotinfro.MultLimit10StopX;
@@ -1587,61 +1587,61 @@ namespace Handheld_Software_Tools
             plotinfro.SigLimitValue1 = Ycoordinate[1];
 
 
-            plotinfro.MultLimit1Status = mlimit[0].NoFlag;
+            plotinfro.MultLimit1Status = mlimit[0].OnFlag;
             plotinfro.MultLimit1StartX = mlimit[0].sX;
             plotinfro.MultLimit1StartY = mlimit[0].sY;
             plotinfro.MultLimit1StopX = mlimit[0].eX;
             plotinfro.MultLimit1StopY = mlimit[0].eY;
 
-            plotinfro.MultLimit2Status = mlimit[1].NoFlag;
+            plotinfro.MultLimit2Status = mlimit[1].OnFlag;
             plotinfro.MultLimit2StartX = mlimit[1].sX;
             plotinfro.MultLimit2StartY = mlimit[1].sY;
             plotinfro.MultLimit2StopX = mlimit[1].eX;
             plotinfro.MultLimit2StopY = mlimit[1].eY;
 
-            plotinfro.MultLimit3Status = mlimit[2].NoFlag;
+            plotinfro.MultLimit3Status = mlimit[2].OnFlag;
             plotinfro.MultLimit3StartX = mlimit[2].sX;
             plotinfro.MultLimit3StartY = mlimit[2].sY;
             plotinfro.MultLimit3StopX = mlimit[2].eX;
             plotinfro.MultLimit3StopY = mlimit[2].eY;
 
-            plotinfro.MultLimit4Status = mlimit[3].NoFlag;
+            plotinfro.MultLimit4Status = mlimit[3].OnFlag;
             plotinfro.MultLimit4StartX = mlimit[3].sX;
             plotinfro.MultLimit4StartY = mlimit[3].sY;
             plotinfro.MultLimit4StopX = mlimit[3].eX;
             plotinfro.MultLimit4StopY = mlimit[3].eY;
 
-            plotinfro.MultLimit5Status = mlimit[4].NoFlag;
+            plotinfro.MultLimit5Status = mlimit[4].OnFlag;
             plotinfro.MultLimit5StartX = mlimit[4].sX;
             plotinfro.MultLimit5StartY = mlimit[4].sY;
             plotinfro.MultLimit5StopX = mlimit[4].eX;
             plotinfro.MultLimit5StopY = mlimit[4].eY;
 
-            plotinfro.MultLimit6Status = mlimit[5].NoFlag;
+            plotinfro.MultLimit6Status = mlimit[5].OnFlag;
             plotinfro.MultLimit6StartX = mlimit[5].sX;
             plotinfro.MultLimit6StartY = mlimit[5].sY;
             plotinfro.MultLimit6StopX = mlimit[5].eX;
             plotinfro.MultLimit6StopY = mlimit[5].eY;
 
-            plotinfro.MultLimit7Status = mlimit[6].NoFlag;
+            plotinfro.MultLimit7Status = mlimit[6].OnFlag;
             plotinfro.MultLimit7StartX = mlimit[6].sX;
             plotinfro.MultLimit7StartY = mlimit[6].sY;
             plotinfro.MultLimit7StopX = mlimit[6].eX;
             plotinfro.MultLimit7StopY = mlimit[6].eY;
 
-            plotinfro.MultLimit8Status = mlimit[7].NoFlag;
+            plotinfro.MultLimit8Status = mlimit[7].OnFlag;
             plotinfro.MultLimit8StartX = mlimit[7].sX;
             plotinfro.MultLimit8StartY = mlimit[7].sY;
             plotinfro.MultLimit8StopX = mlimit[7].eX;
             plotinfro.MultLimit8StopY = mlimit[7].eY;
 
-            plotinfro.MultLimit9Status = mlimit[8].NoFlag;
+            plotinfro.MultLimit9Status = mlimit[8].OnFlag;
             plotinfro.MultLimit9StartX = mlimit[8].sX;
             plotinfro.MultLimit9StartY = mlimit[8].sY;
             plotinfro.MultLimit9StopX = mlimit[8].eX;
             plotinfro.MultLimit9StopY = mlimit[8].eY;
 
-            plotinfro.MultLimit10Status = mlimit[9].NoFlag;
+            plotinfro.MultLimit10Status = mlimit[9].OnFlag;
             plotinfro.MultLimit10StartX = mlimit[9].sX;
             plotinfro.MultLimit10StartY = mlimit[9].sY;
             plotinfro.MultLimit10StopX = mlimit[9].eX;
@@ -1785,7 +1785,7 @@ namespace Handheld_Software_Tools
                 int j=0;
                 for (int i = 0; i < 10; i++)
                 {
-                    if (mlimit[i].NoFlag)
+                    if (mlimit[i].OnFlag)
                         j++;
                 }
                 if (j > 0)
@@ -2476,7 +2476,7 @@ namespace Handheld_Software_Tools
                     // limit clears all ten multi-limits.
                     for (int i = 0; i < 10; i++)
                     {
-                        mlimit[i].NoFlag = false;
+                        mlimit[i].OnFlag = false;
                     }
                 }
                 else
@@ -2816,7 +2816,7 @@ namespace Handheld_Software_Tools
             {
                 for (int i = 0; i < 10; i++)
                 {
-                    mlimit[i].NoFlag = e.mlimit[i].NoFlag;
+                    mlimit[i].OnFlag = e.mlimit[i].OnFlag;
                     mlimit[i].sX = e.mlimit[i].sX;
                     mlimit[i].sY = e.mlimit[i].sY;
                     mlimit[i].eX = e.mlimit[i].eX;
@@ -2827,7 +2827,7 @@ namespace Handheld_Software_Tools
             {
                 for (int i = 0; i < 10; i++)
                 {
-                    mlimit[i].NoFlag = false;
+                    mlimit[i].OnFlag = false;
                 }
             }
             if (pictureBox1.Height < 1 || pictureBox1.Width < 1)
@@ -2984,7 +2984,7 @@ namespace Handheld_Software_Tools
                 MarkerOnOff[7] = false;
                 for (int i = 0; i < 10; i++)
                 {
-                    mlimit[i].NoFlag = false;
+                    mlimit[i].OnFlag = false;
                 }
                 if (ColorIndex == 1)
                 {
@@ -3022,7 +3022,7 @@ namespace Handheld_Software_Tools
 
                 for (int i = 0; i < 10; i++)
                 {
-                    mlimit[i].NoFlag = false;
+                    mlimit[i].OnFlag = false;
                 }
                 for (int i = 0; i < Ycoordinate.Length; i++)
                 {

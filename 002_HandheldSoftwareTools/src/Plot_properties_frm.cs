@@ -132,7 +132,7 @@ namespace Handheld_Software_Tools
                 for (int i = 0; i < 10; i++)
                 {
                     DataGridViewCellCollection c = dgvMultiLimit.Rows[i].Cells;
-                    mlimit[i].NoFlag = Convert.ToBoolean(c[0].Value);
+                    mlimit[i].OnFlag = Convert.ToBoolean(c[0].Value);
                     mlimit[i].sX = Num(c[1].Value);
                     mlimit[i].sY = Num(c[2].Value);
                     mlimit[i].eX = Num(c[3].Value);

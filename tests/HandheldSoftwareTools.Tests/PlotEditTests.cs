@@ -164,7 +164,7 @@ namespace HandheldSoftwareTools.Tests
                 Assert.False(Bench.Field<bool[]>(opened, "MarkerOnOff")[6]);
                 PlotDisplayingForm again = SaveAndOpen(f, Bench.Temp("multi.trc"));
                 MultiLimit[] m = Bench.Field<MultiLimit[]>(again, "mlimit");
-                Assert.Equal(new[] { true, true, false, false, false, true, false }, m.Take(7).Select(l => l.NoFlag));
+                Assert.Equal(new[] { true, true, false, false, false, true, false }, m.Take(7).Select(l => l.OnFlag));
                 Assert.Equal(new[] { 200f, -12f, 300f, -12f, 300f, -18f, 400f, -18f }, new[] { m[1].sX, m[1].sY, m[1].eX, m[1].eY, m[5].sX, m[5].sY, m[5].eX, m[5].eY });
                 Assert.Equal(captured.Select(d => d.Magitude), Bench.Field<_DataSource[]>(again, "ds").Select(d => d.Magitude));
             }
